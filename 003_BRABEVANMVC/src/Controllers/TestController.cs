@@ -1,0 +1,12 @@
+namespace BRABEVAN.MVC.Controllers
+{
+    using System.Web.Mvc;
+
+    public class TestController : Controller
+    {
+        public ActionResult Index()
+        {
+            return View();
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Web;
+using System.Net.Http;
+using BRABEVAN.MVC.Classes;
+using log4net;
+using BRABEVAN.MVC.Repository;
+using Newtonsoft.Json.Linq;
+using System.Web.Script.Serialization;
+using BRABEVAN.MVC.Controllers;
+
+namespace BRABEVAN.MVC.Service
+{
+    /// <summary>
+    /// Services derive from AbstractController, which supplies CallApi and HTTPAction.
+    /// </summary>
+    public abstract class AbstractService : AbstractController
+    {
+        protected AbstractService()
+        {
+        }
+    }
+}

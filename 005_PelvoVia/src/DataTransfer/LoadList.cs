@@ -1,0 +1,7 @@
+namespace PelvoVia.DataTransfer
+{
+    public class LoadList
+    {
+        
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+
+namespace PelvoVia
+{
+    /// <summary>
+    /// Barcode for an item in a given unit, with the factor converting between FromUnit and ToUnit.
+    /// </summary>
+    public class tAPI_Barcodes
+    {
+        [Key]
+        public string ItemCode { get; set; }
+        public string FromUnit { get; set; }
+        public string ToUnit { get; set; }
+        public decimal Factor { get; set; }
+        public string Barcode { get; set; }
+        public DateTime DateModified { get; set; }
+    }
+}

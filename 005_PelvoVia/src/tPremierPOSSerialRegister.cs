@@ -1,0 +1,29 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+
+namespace PelvoVia
+{
+    /// <summary>
+    /// Keyed on ItemID only, so serials of one item share the key.
+    /// </summary>
+    public class tPremierPOSSerialRegister
+    {
+        [Key]
+        public int       ItemID                { get; set; }
+        public string    SerialNumber1         { get; set; }
+        public string    SerialNumber2         { get; set; }
+        public DateTime  DateReceived          { get; set; }
+        public int?      PurchaseID            { get; set; }
+        public string    PurchaseOrderNumber   { get; set; }
+        public string    ReceiptNumber         { get; set; }
+        /// <summary>
+        /// Sale and return references are nullable until the item is sold or returned.
+        /// </summary>
+        public int?      SaleIDSold            { get; set; }
+        public string    InvoiceNumberSold     { get; set; }
+        public int?      SaleIDReturned        { get; set; }
+        public string    InvoiceNumberReturned { get; set; }
+        public DateTime? DateSold              { get; set; }
+
+    }
+}

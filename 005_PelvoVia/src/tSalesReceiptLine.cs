@@ -1,0 +1,23 @@
+namespace PelvoVia
+{
+    using System.ComponentModel.DataAnnotations;
+    
+    /// <summary>
+    /// Keyed by GReceiptID only; GReceiptLineNo tells the lines of a receipt apart.
+    /// </summary>
+    public class tSalesReceiptLine
+    {
+        [Key]
+        public int GReceiptID { get; set; }
+        public int GReceiptLineNo { get; set; }
+        public string Barcode { get; set; }
+        public int ItemID { get; set; }
+        /// <summary>
+        /// Decimal quantity; non-nullable, so zero is the unset value.
+        /// </summary>
+        public decimal Quantity { get; set; }
+        public string ItemNumber { get; set; }
+        public string ItemName { get; set; }
+        public bool InMYOB { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using SimpleORM.Model;
+using System.Data.SqlClient;
+using SimpleORM.Annotation;
+using RenriLor.Wrapper.Util;
+
+namespace SimpleORM.DataAccess
+{
+    /// <summary>
+    /// Adds no queries of its own; all access comes from the IDaoAbs base.
+    /// </summary>
+    public class CartonDetailsService : RenriLor.Wrapper.IDaoAbs<tCartonDetails>
+    {
+        public CartonDetailsService(string connStr)
+            : base(connStr)
+        {
+        }
+    }
+}
