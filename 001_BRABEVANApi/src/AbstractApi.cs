@@ -32,7 +32,7 @@ namespace BRABEVAN.Api
 
 
                 DataSet ds = new DataSet();
-                string retrunValue = client.fVALBERO_PickFunctions(exoFunctionType, param, accInfo, out ds);
+                string retrunValue = client.fVALBERO_PickFunctions(exoFunctionType, param, accInfo, ref ds);
                 accInfo.Dispose();
                 // A reply shorter than five characters makes Substring throw, and the catch below
                 // turns that into a null result.
@@ -77,7 +77,7 @@ namespace BRABEVAN.Api
                 client.Endpoint.Binding.SendTimeout = inTime;
 
                 DataSet ds = new DataSet();
-                string retrunValue = client.fEXOFunctions("ExecuteSQL_MirrorDatabase", sSql, accInfo, out ds);
+                string retrunValue = client.fEXOFunctions("ExecuteSQL_MirrorDatabase", sSql, accInfo, ref ds);
                 accInfo.Dispose();
                 if (retrunValue.Substring(0, 5) != "ERR~~")
                 {
@@ -120,7 +120,7 @@ namespace BRABEVAN.Api
 
             try
             {
-                String retrunValue = client.fEXOFunctions("EXOGetDataset", sql, ds, out dsOut);
+                String retrunValue = client.fEXOFunctions("EXOGetDataset", sql, ds, ref dsOut);
                 if (retrunValue.Substring(0, 5) != "ERR~~")
                 {
                     return retrunValue;
@@ -149,7 +149,7 @@ namespace BRABEVAN.Api
 
             try
             {
-                string retrunValue = client.fEXOFunctions("MirrorGetDataset", sql, ds, out dsOut);
+                string retrunValue = client.fEXOFunctions("MirrorGetDataset", sql, ds, ref dsOut);
 
             }
             catch (Exception ex)
@@ -184,7 +184,7 @@ namespace BRABEVAN.Api
 
             try
             {
-                string retrunValue = client.fEXOFunctions("EXOGetDataset", sql, ds, out dsOut);
+                string retrunValue = client.fEXOFunctions("EXOGetDataset", sql, ds, ref dsOut);
 
             }
             catch (Exception ex)
@@ -216,7 +216,7 @@ namespace BRABEVAN.Api
 
             try
             {
-                string retrunValue = client.fEXOFunctions("EXOGetDataset", sql, ds, out dsOut);
+                string retrunValue = client.fEXOFunctions("EXOGetDataset", sql, ds, ref dsOut);
 
             }
             catch (Exception ex)
@@ -249,7 +249,7 @@ namespace BRABEVAN.Api
 
             try
             {
-                string retrunValue = client.fEXOFunctions(database, sql, ds, out dsOut);
+                string retrunValue = client.fEXOFunctions(database, sql, ds, ref dsOut);
 
             }
             catch (Exception ex)
@@ -304,7 +304,7 @@ namespace BRABEVAN.Api
 
             try
             {
-                string retrunValue = client.fEXOFunctions(functionName, sSql, inputData, out outputData);
+                string retrunValue = client.fEXOFunctions(functionName, sSql, inputData, ref outputData);
                 return retrunValue;
 
             }
@@ -325,7 +325,7 @@ namespace BRABEVAN.Api
 
             try
             {
-                string retrunValue = client.fEXOFunctions(functionType, sSql, ds, out outputData);
+                string retrunValue = client.fEXOFunctions(functionType, sSql, ds, ref outputData);
                 return retrunValue;
 
             }
@@ -382,7 +382,7 @@ namespace BRABEVAN.Api
 
                 DataSet dsOut = new DataSet();
 
-                string retrunValue = client.fVALBERO_PickFunctions("Get_Printer_List_on_Server", null, queryDS, out dsOut);
+                string retrunValue = client.fVALBERO_PickFunctions("Get_Printer_List_on_Server", null, queryDS, ref dsOut);
 
                 if (retrunValue.Contains("~~"))
                 {
@@ -448,7 +448,7 @@ namespace BRABEVAN.Api
                 // culture, so 1.5 may be sent as "1,5".
                 string sParam = sItemCode + "~~" + sPrinter + "~~" + sLabelFormat + "~~" + iNumberOfLabels + "~~" + iSSCCQty + "~~" + sSSCCSerialBatch + "~~" + sSSCCExpDate;
 
-                string retrunValue = client.fVALBERO_PickFunctions("Label4PrintSSCCsByItem", sParam, queryDS, out dsOut);
+                string retrunValue = client.fVALBERO_PickFunctions("Label4PrintSSCCsByItem", sParam, queryDS, ref dsOut);
 
                 // Success means characters 1 to 5 of the reply are "OK ~~". A reply shorter than
                 // six characters throws here, and the catch returns false.
@@ -491,9 +491,9 @@ namespace BRABEVAN.Api
                 client.Endpoint.Binding.SendTimeout = inTime;
 
                 DataSet ds = new DataSet();
-                string retrunValue = client.fVALBERO_PickFunctions(exoFunctionType, param, accInfo, out ds);
+                string retrunValue = client.fVALBERO_PickFunctions(exoFunctionType, param, accInfo, ref ds);
                 accInfo.Dispose();
-                if (retrunValue.Substring(1, 5) != "ERR~~")
+                if (retrunValue.Substring(0, 5) != "ERR~~")
                 {
                     if (ds != null)
                     {

@@ -1,5 +1,7 @@
 #pragma warning disable 1591
 
+using BRABEVAN.Api.ServiceVALBERO_MirrorDB;
+
 namespace BRABEVAN.Api.VALBEROService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="VALBEROService.IServiceVALBERO_MirrorDB")]

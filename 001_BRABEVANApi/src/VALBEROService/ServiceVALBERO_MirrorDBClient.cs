@@ -1,3 +1,5 @@
+using BRABEVAN.Api.ServiceVALBERO_MirrorDB;
+
 namespace BRABEVAN.Api.VALBEROService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
