@@ -19,3 +19,38 @@ mysql -e "CREATE USER IF NOT EXISTS 'valbero'@'%' IDENTIFIED BY 'valbero';
   CREATE USER IF NOT EXISTS 'valbero'@'localhost' IDENTIFIED BY 'valbero';
   GRANT ALL ON *.* TO 'valbero'@'%'; GRANT ALL ON *.* TO 'valbero'@'localhost'; FLUSH PRIVILEGES;"
 echo "MariaDB ready on 127.0.0.1:3306"
+
+# The web apps: one fastcgi-mono-server4 each, behind nginx.
+# name, content root, public port, fastcgi port
+apps="backend:004_CaldeZo/src:8081:9081 site:003_BRABEVANMVC/src:8080:9080"
+[ -f 004_CaldeZo/src/bin/CaldeZo.dll ] || dotnet build Enterprise.slnx -nologo -v q
+conf="$PWD/run/nginx.conf"
+{
+  echo "pid $PWD/run/nginx.pid; error_log $PWD/run/nginx-error.log;"
+  echo "events {}"
+  echo "http { access_log off; client_max_body_size 50m;"
+  for app in $apps; do
+    IFS=: read -r name dir port fport <<< "$app"
+    echo "  server { listen 127.0.0.1:$port; root $PWD/$dir; location ~ ^/(bin|obj)/ { deny all; } location / {"
+    echo "    fastcgi_pass 127.0.0.1:$fport; include /etc/nginx/fastcgi_params;"
+    echo "    fastcgi_param PATH_INFO \"\"; fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name; } }"
+  done
+  echo "}"
+} > "$conf"
+for app in $apps; do
+  IFS=: read -r name dir port fport <<< "$app"
+  [ -d "$dir/bin" ] || continue
+  pkill -f "socket=tcp:127.0.0.1:$fport" || true
+  (cd "$dir" && nohup fastcgi-mono-server4 /applications=/:"$PWD" /socket=tcp:127.0.0.1:"$fport" \
+    > "$OLDPWD/run/$name.log" 2>&1 &)
+done
+[ -f run/nginx.pid ] && kill "$(cat run/nginx.pid)" 2>/dev/null && sleep 1 || true
+nginx -c "$conf" </dev/null >/dev/null 2>&1
+for app in $apps; do
+  IFS=: read -r name dir port fport <<< "$app"
+  [ -d "$dir/bin" ] || continue
+  for i in $(seq 120); do
+    case "$(curl -s -o /dev/null -w '%{http_code}' "http://127.0.0.1:$port/")" in 000|502|504) sleep 1;; *) break;; esac
+  done
+  echo "$name ready on http://127.0.0.1:$port/"
+done

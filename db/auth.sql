@@ -26,7 +26,7 @@ CREATE TABLE IF NOT EXISTS tUser_Registration (
   User_Password VARCHAR(100),
   CompanyDatabaseGUID CHAR(36),
   CRM_Access TINYINT(1),
-  Access_Level INT
+  Access_Level INT NOT NULL DEFAULT 1
 );
 
 CREATE TABLE IF NOT EXISTS tUser_Permissions (

@@ -25,5 +25,6 @@ namespace CaldeZo
         public string ERPSystem { get; set; }
         public string Database_Username { get; set; }
         public string Database_Pwd { get; set; }
+        public string ERP_Connection { get; set; }
     }
 }

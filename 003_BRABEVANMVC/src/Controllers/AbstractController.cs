@@ -18,7 +18,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using PelvoVia.POCO;
 using System.Web.Security;
-using PelvoVia.Common.Helper;
 using System.Diagnostics;
 
 namespace BRABEVAN.MVC.Controllers

@@ -1,5 +1,4 @@
 using BRABEVAN.MVC.Attribute;
-using BRABEVAN.MVC.Filters;
 using BRABEVAN.MVC.Models;
 using BRABEVAN.MVC.Models.ViewModel;
 using PelvoVia;

@@ -4,7 +4,6 @@ using System.Web.Mvc;
 using BRABEVAN.DataAccess;
 using BRABEVAN.MVC.Models.ViewModel;
 using log4net;
-using BRABEVAN.MVC.Models.InputModel;
 
 namespace BRABEVAN.MVC.Controllers
 {

@@ -12,7 +12,7 @@ namespace RenriLor.Wrapper.BusinessInterface {
         protected LogService _logger;
         protected SystemParamService _systemParamService;
         protected SalesHDRService _salesHDRService = null;
-        protected ShipmentTypeService _shipmentTypeService = null;
+        protected DataAccess.SAB.ShipmentTypeService _shipmentTypeService = null;
         protected APICustomerService _tAPICustomerService;
         protected tAPI_WarehousesService _tAPI_WarehousesService;
         
@@ -21,7 +21,7 @@ namespace RenriLor.Wrapper.BusinessInterface {
                 _logger = new LogService(connStr);
                 _systemParamService = new SystemParamService(connStr);
                 _salesHDRService = new SalesHDRService(connStr);
-                _shipmentTypeService = new ShipmentTypeService(connStr);
+                _shipmentTypeService = new DataAccess.SAB.ShipmentTypeService(connStr);
                 _tAPICustomerService = new APICustomerService(connStr);
                 _tAPI_WarehousesService = new tAPI_WarehousesService(connStr);
 

@@ -1,4 +1,3 @@
-using RenriLor.Wrapper.Database;
 using System;
 using System.Linq;
 using System.Text;

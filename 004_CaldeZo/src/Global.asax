@@ -1,0 +1,1 @@
+<%@ Application Inherits="RenriLor.WebApi.WebApiApplication" Language="C#" %>
