@@ -41,8 +41,8 @@ for app in $apps; do
   IFS=: read -r name dir port fport <<< "$app"
   [ -d "$dir/bin" ] || continue
   pkill -f "socket=tcp:127.0.0.1:$fport" || true
-  (cd "$dir" && nohup fastcgi-mono-server4 /applications=/:"$PWD" /socket=tcp:127.0.0.1:"$fport" \
-    > "$OLDPWD/run/$name.log" 2>&1 &)
+  (cd "$dir" && exec fastcgi-mono-server4 /applications=/:"$PWD" /socket=tcp:127.0.0.1:"$fport" \
+    > "$OLDPWD/run/$name.log" 2>&1 < /dev/null) &
 done
 [ -f run/nginx.pid ] && kill "$(cat run/nginx.pid)" 2>/dev/null && sleep 1 || true
 nginx -c "$conf" </dev/null >/dev/null 2>&1

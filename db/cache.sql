@@ -51,3 +51,20 @@ CREATE TABLE IF NOT EXISTS tAPI_StockItems (
   ItemCode VARCHAR(50) NOT NULL PRIMARY KEY,
   ItemName VARCHAR(200)
 );
+
+CREATE TABLE IF NOT EXISTS tSalesOrderCartonWeights (
+  SaleID INT NOT NULL,
+  BoxNo VARCHAR(50) NOT NULL,
+  Weight DECIMAL(19,4),
+  ShipmentCarrier VARCHAR(50),
+  ShipVia INT,
+  ArticleNo VARCHAR(50),
+  eParcelBarcode VARCHAR(100),
+  eParcelDeliveryPostCode VARCHAR(20),
+  eParcelConsignmentNumber VARCHAR(100),
+  eParcelDateTimeUpdated DATETIME,
+  Carton_Length DECIMAL(19,4),
+  Carton_Width DECIMAL(19,4),
+  Carton_Height DECIMAL(19,4),
+  PRIMARY KEY (SaleID, BoxNo)
+);
