@@ -40,7 +40,7 @@ conf="$PWD/run/nginx.conf"
 for app in $apps; do
   IFS=: read -r name dir port fport <<< "$app"
   [ -d "$dir/bin" ] || continue
-  pkill -f "socket=tcp:127.0.0.1:$fport" || true
+  while pkill -f "socket=tcp:127.0.0.1:$fport"; do sleep 1; done
   (cd "$dir" && exec fastcgi-mono-server4 /applications=/:"$PWD" /socket=tcp:127.0.0.1:"$fport" \
     > "$OLDPWD/run/$name.log" 2>&1 < /dev/null) &
 done
