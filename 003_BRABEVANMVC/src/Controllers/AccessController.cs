@@ -53,7 +53,7 @@ namespace BRABEVAN.MVC.Controllers
             return View(view);
         }
 
-        private static string GetAccessLevel(List<UserPermission> permissions, string accessArea)
+        internal static string GetAccessLevel(List<UserPermission> permissions, string accessArea)
         {
             return permissions.Any(x => x.Access_Area.ToUpper() == accessArea) ? permissions.Find(x => x.Access_Area.ToUpper() == accessArea).Access_Level.ToUpper() : "N";
         }

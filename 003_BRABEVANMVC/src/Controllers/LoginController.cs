@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
-using System.Linq;
 using System.Web.Mvc;
 using System.Web.Script.Serialization;
 using BRABEVAN.MVC.Models;
@@ -51,8 +50,7 @@ namespace BRABEVAN.MVC.Controllers
                 return View();
             }
 
-            Func<string, string> level = area =>
-                permissions.Where(x => x.Access_Area != null && x.Access_Area.ToUpper() == area).Select(x => (x.Access_Level ?? "N").ToUpper()).FirstOrDefault() ?? "N";
+            Func<string, string> level = area => AccessController.GetAccessLevel(permissions, area);
 
             Session["SessionContext"] = new SessionContext
             {
