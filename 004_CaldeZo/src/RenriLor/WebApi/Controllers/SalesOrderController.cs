@@ -1,0 +1,4 @@
+namespace RenriLor.WebApi.Controllers
+{
+  public partial class SalesOrderController : AbstractApiController { }
+}
