@@ -171,7 +171,7 @@ namespace RenriLor.Wrapper.Factory
                     CartonVolume = Double.Parse(((frieghtEntry.CartonHeight * frieghtEntry.CartonLength * frieghtEntry.CartonWidth)).ToString()),
                     UnitType = frieghtEntry.UnitOfMeasure,
 
-                    CustomerName = cust.CardCode,
+                    CustomerName = cust.Name,
                     CartonWeight = Double.Parse(frieghtEntry.CartonWeight.ToString()),
                     DestPostCode = frieghtEntry.DestPostCode,
 

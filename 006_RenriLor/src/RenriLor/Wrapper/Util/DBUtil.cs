@@ -41,6 +41,29 @@ namespace RenriLor.Wrapper.Util
             return list;
         }
 
+        public static DataTable ConvertToDataTable<T>(T item)
+        {
+            return ConvertToDataTable<T>(new List<T> { item });
+        }
+
+        /// <summary>
+        /// One column per property of T and one row per item; a null item gives no row.
+        /// </summary>
+        public static DataTable ConvertToDataTable<T>(IList<T> items)
+        {
+            IList<PropertyInfo> properties = GetColumnProperties(typeof(T));
+            var table = new DataTable(GetTableName(typeof(T)));
+            foreach (PropertyInfo property in properties)
+            {
+                table.Columns.Add(GetColumnName(property), Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType);
+            }
+            foreach (T item in items.Where(i => i != null))
+            {
+                table.Rows.Add(properties.Select(p => p.GetValue(item, null) ?? DBNull.Value).ToArray());
+            }
+            return table;
+        }
+
         /// <summary>
         /// The [Table] name, or else the class name.
         /// </summary>

@@ -1,0 +1,9 @@
+using System;
+
+namespace RenriLor.Wrapper.CustomException
+{
+    public class VALBEROException : Exception
+    {
+        public VALBEROException(string message) : base(message) { }
+    }
+}
