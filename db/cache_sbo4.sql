@@ -29,3 +29,17 @@ CREATE TABLE IF NOT EXISTS tAPI_BatchSerials (
   WHSCode VARCHAR(20),
   BinAbs INT
 );
+
+CREATE TABLE IF NOT EXISTS tPickDetailsBin (
+  PickID INT,
+  PickEntry INT,
+  BinAbs INT,
+  BinCode VARCHAR(50),
+  ItemCode VARCHAR(50),
+  Qty DECIMAL(19,4),
+  Batch VARCHAR(100),
+  Serial VARCHAR(100)
+);
+
+INSERT INTO tSystem_Params (Param_Type, Param_Function_Name, ERPSystem, Param)
+SELECT 'SBO4', 'UnderChecker', '*', 'N' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM tSystem_Params WHERE Param_Function_Name = 'UnderChecker');

@@ -60,6 +60,7 @@ namespace PelvoVia
         SBO4UseStickyTransferMode,
         SSCCLabels_PrinterSettings_MC,
         MYOBEmployeeDepartmentDefault,
-        OvernightInterval
+        OvernightInterval,
+        UnderChecker
     }
 }

@@ -176,7 +176,7 @@ namespace BRABEVAN.MVC.Controllers
                 PickLinesDictionary = SavedPickLines[SelectedPicked];
             }
             SystemParams parameters = new SystemParameterService().GetParameters(CurrentSession);
-            return View(new
+            return View(new PickLinesParam
             {
                 sbo = pickId,
                 periodAllowed = parameters[SystemParamsType.UnderChecker],

@@ -7,6 +7,7 @@ namespace PelvoVia.DataTransfer
     public enum PickOrderStatus
     {
         PARK = 2,
+        ParkOrder = 2,
         Complete = 4
     }
 }

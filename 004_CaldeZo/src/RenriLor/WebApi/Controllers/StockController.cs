@@ -41,7 +41,7 @@ namespace RenriLor.WebApi.Controllers
       return Read<tAPI_BatchSerials>("SELECT bs.* FROM tAPI_BatchSerials bs JOIN tAPI_BinLocations l ON l.BinAbs = bs.BinAbs JOIN tAPI_Barcodes b ON b.ItemCode = bs.ItemCode WHERE l.BinCode = @1 AND b.Barcode = @2 AND bs.WHSCode = @3", connectionString, bin, barcode, warehouse).FirstOrDefault();
     }
 
-    private static IList<T> Read<T>(string sql, string connectionString, params object[] parameters)
+    internal static IList<T> Read<T>(string sql, string connectionString, params object[] parameters)
     {
       return DBUtil.ConvertDataTableToModel<T>(new DataAccessAbs().GetDataTable(sql, connectionString, parameters), typeof(T));
     }
