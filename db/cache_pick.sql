@@ -2,6 +2,14 @@
 CREATE DATABASE IF NOT EXISTS valbero_cache;
 USE valbero_cache;
 
+-- The pick status codes that the board's tabs list and its actions set.
+CREATE TABLE IF NOT EXISTS tPickStatus (
+  PickStatus VARCHAR(10) NOT NULL PRIMARY KEY,
+  StatusName VARCHAR(30)
+);
+INSERT IGNORE INTO tPickStatus VALUES ('0','RELEASED'), ('1','RETRIEVED'), ('2','PARKED'), ('3','PICKED'),
+  ('4','COMPLETED'), ('5','READY_TO_BE_PACKED'), ('6','PACK_RETRIEVED'), ('7','PACK_PARKED'), ('8','PACKED');
+
 CREATE TABLE IF NOT EXISTS tPickHeader (
   PickHeaderGUID CHAR(36) NOT NULL PRIMARY KEY,
   PickID BIGINT,
@@ -38,6 +46,7 @@ CREATE TABLE IF NOT EXISTS tPickDetails (
   PickID INT NOT NULL,
   PickEntry INT NOT NULL,
   PickQtty DECIMAL(19,4),
+  PackQtty DECIMAL(19,4),
   PickStatus VARCHAR(10),
   PickHeaderGUID CHAR(36) NOT NULL,
   BinCode VARCHAR(50),
