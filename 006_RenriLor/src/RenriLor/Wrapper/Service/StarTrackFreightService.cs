@@ -40,13 +40,23 @@ namespace RenriLor.Wrapper.Service
             string printerName, string destPath, string senderCode, string senderName, IPrintService printService)
         {
             var text = new StringBuilder();
-            text.AppendLine("Despatch report " + Path.GetFileName(manefestFilePath));
+            text.AppendLine("Despatch report " + Path.GetFileName(manefestFilePath) + " " + DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
             text.AppendLine("Sender: " + senderCode + " " + senderName);
             foreach (var m in manifestData.Cast<StarTractFreightManifestData>())
             {
                 text.AppendLine(string.Join("  ", m.ConnoteID, m.ArticleId, m.SalesOrderNumber, m.CustomerName, m.DestCity, m.NoOfItems, m.CartonWeight));
             }
-            printService.PrintLabel(printerName, Encoding.UTF8.GetBytes(text.ToString()));
+            byte[] report = Encoding.UTF8.GetBytes(text.ToString());
+            File.WriteAllBytes(Path.Combine(destPath, DespatchReportName(Path.GetFileName(manefestFilePath))), report);
+            printService.PrintLabel(printerName, report);
+        }
+
+        /// <summary>
+        /// The file in the destination folder that keeps a manifest's despatch report.
+        /// </summary>
+        public static string DespatchReportName(string manifestName)
+        {
+            return "Despatch_" + manifestName;
         }
 
         /// <summary>
