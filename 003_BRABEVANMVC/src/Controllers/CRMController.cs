@@ -7,7 +7,6 @@ using System.Web.Mvc;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.UI;
 using PelvoVia;
-using RenriLor.Wrapper;
 using System.Xml.Serialization;
 using CaldeZo;
 using System.Web.WebPages;
@@ -16,7 +15,6 @@ using System.Web.Routing;
 using System.Configuration;
 using BRABEVAN.MVC.Models.ViewModel;
 using BRABEVAN.MVC.Models;
-using BRABEVAN.MVC.Utility;
 using System.IO;
 using System.Reflection;
 using BRABEVAN.DataAccess;
@@ -2141,7 +2139,7 @@ namespace BRABEVAN.MVC.Controllers
         {
             List<TaskAttendees> list = new List<TaskAttendees>();
             list = TaskAttendees;
-            view.RowId = TaskAttendees.Count + 1;
+            view.RowId = list.Select(x => x.RowId).DefaultIfEmpty().Max() + 1;
             list.Add(view);
             TaskAttendees = list.OrderBy(x => x.AttendeeEmail).ToList();
             return JavaScript("parent.CloseWindowAttendee()");

@@ -4,7 +4,10 @@ namespace RenriLor.WebApi.Controllers
   using System.Collections.Generic;
   using System.Data;
   using System.Linq;
+  using System.Net.Http.Formatting;
   using System.Web.Http;
+  using System.Web.Http.Controllers;
+  using Newtonsoft.Json;
   using PelvoVia;
   using RenriLor.Wrapper;
   using RenriLor.Wrapper.Util;
@@ -14,6 +17,7 @@ namespace RenriLor.WebApi.Controllers
   /// activities, tasks and attendees. A delete marks the row Deleted = 'Y'; reads leave such rows out.
   /// The lists show every row with viewAll, else only the user's own (owner, or assigned/creator for tasks).
   /// </summary>
+  [UtcDates]
   public class CRMController : AbstractApiController
   {
     private const string LeadSql = "SELECT l.*, s.LeadStatusName AS StatusName, g.LeadStageName AS StageName FROM tCRM_Leads l LEFT JOIN tCRM_LeadStatus s ON s.LeadStatusID = l.LeadStatus LEFT JOIN tCRM_LeadStage g ON g.LeadStageID = l.LeadStage WHERE l.Deleted = 'N' ";
@@ -363,6 +367,19 @@ namespace RenriLor.WebApi.Controllers
     private static void MarkDeleted(string connectionString, string table, string key, int id, string user)
     {
       new DataAccessAbs().ExecuteNonQuery("UPDATE " + table + " SET Deleted = 'Y', DeletedBy = @2 WHERE " + key + " = @1", connectionString, new object[] { id, user });
+    }
+  }
+
+  /// <summary>
+  /// Dates written as "\/Date(ms)\/" without an offset, the only form Mono's JavaScriptSerializer reads
+  /// (the database's dates carry no kind, which Json.NET would write with the local offset).
+  /// </summary>
+  public sealed class UtcDates : Attribute, IControllerConfiguration
+  {
+    public void Initialize(HttpControllerSettings settings, HttpControllerDescriptor descriptor)
+    {
+      settings.Formatters.Remove(settings.Formatters.JsonFormatter);
+      settings.Formatters.Add(new JsonMediaTypeFormatter { SerializerSettings = { DateFormatHandling = DateFormatHandling.MicrosoftDateFormat, DateTimeZoneHandling = DateTimeZoneHandling.Utc } });
     }
   }
 }
