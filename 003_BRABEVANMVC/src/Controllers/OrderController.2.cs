@@ -8,19 +8,13 @@ using System.Linq;
 using System.Web;
 using System.Web.Http;
 using System.Web.Mvc;
-using BRABEVAN.Api.Api;
 using BRABEVAN.DataAccess;
 using BRABEVAN.MVC.Attribute;
-using BRABEVAN.MVC.Models.Builders;
-using BRABEVAN.MVC.Models.PageModels;
 using BRABEVAN.MVC.Models.ViewModel;
 using BRABEVAN.MVC.Service;
-using BRABEVAN.MVC.Service.JsonResultHelper;
-using BRABEVAN.MVC.Service.PagingHelper;
 using PelvoVia;
 using PelvoVia.DataTransfer;
 using PelvoVia.POCO;
-using RenriLor.Wrapper;
 using log4net;
 using Newtonsoft.Json;
 using CrystalDecisions.CrystalReports.Engine;
@@ -46,6 +40,7 @@ namespace BRABEVAN.MVC.Controllers
             if (orderId != "")
             {
                 Session["OrderId"] = orderId;
+                ViewBag.IsEdit = true;
                 orderView = new OrderView();
                 return View(orderView);
             }
@@ -167,6 +162,12 @@ namespace BRABEVAN.MVC.Controllers
                 }
             }
 
+            // The order screens' warehouse (the company's first) and the login password for the history calls.
+            if (Session["Warehouse"] == null)
+            {
+                Session["Warehouse"] = new WarehouseService().GetWarehouses(currentSession).Select(w => w.WHCode).FirstOrDefault() ?? "";
+            }
+            Session["password"] = currentSession.Password;
             if (Session["OrderId"] == null)
             {
                 Session["InvoiceNumber"] = new OrderService().GetInvoiceNumber(currentSession,

@@ -10,8 +10,6 @@ using Kendo.Mvc.Extensions;
 using Kendo.Mvc.UI;
 using BRABEVAN.DataAccess;
 using BRABEVAN.MVC.Attribute;
-using BRABEVAN.MVC.Library;
-using BRABEVAN.MVC.Models.EnumType;
 using PelvoVia;
 using BRABEVAN.MVC.Models.ViewModel;
 using BRABEVAN.MVC.Service;
@@ -100,6 +98,7 @@ namespace BRABEVAN.MVC.Controllers
                     orderLineView.TotalPrice = viewModel.TotalPrice;
                     orderLineView.QuantityOnHand = viewModel.QuantityOnHand;
                     orderLineView.DiscountPercentage = viewModel.DiscountPercentage;
+                    orderLineView.TaxRate = viewModel.TaxRate;
 
                     log.Debug("Update: " + viewModel.ToString());
                     SessionOrderLine = list;

@@ -7,7 +7,6 @@ using BRABEVAN.MVC.Attribute;
 using BRABEVAN.MVC.Models;
 using BRABEVAN.MVC.Models.ViewModel;
 using BRABEVAN.MVC.Service;
-using CaldeZo;
 using PelvoVia;
 using PelvoVia.POCO;
 using System;
@@ -312,7 +311,7 @@ namespace BRABEVAN.MVC.Controllers
         [HttpGet]
         public ActionResult CheckStockExist(string stockCode)
         {
-            return Json(checkitemExist(stockCode));
+            return Json(checkitemExist(stockCode), JsonRequestBehavior.AllowGet);
         }
 
         [HttpPost]

@@ -12,7 +12,6 @@ using log4net;
 using BRABEVAN.MVC.Service;
 using PelvoVia.POCO;
 using PelvoVia;
-using BRABEVAN.MVC.Helpers;
 using BRABEVAN.DataAccess;
 using BRABEVAN.MVC.Models;
 
