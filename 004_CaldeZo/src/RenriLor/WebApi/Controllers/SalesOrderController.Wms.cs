@@ -43,13 +43,13 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<SalesOrderLine> GetOrderLines(string connectionstring, string warehouse, string dateFrom, string dateTo, string docNumber)
     {
-      return StockController.Read<SalesOrderLine>(Lines + OpenFrom + "AND h.DocNum = @4 ORDER BY l.LineNum", connectionstring, warehouse, dateFrom, dateTo, docNumber);
+      return ReadLines(Lines + OpenFrom + "AND h.DocNum = @4 ORDER BY l.LineNum", connectionstring, warehouse, dateFrom, dateTo, docNumber);
     }
 
     [HttpGet]
     public IList<SalesOrderLine> GetBackOrderLines(string connectionstring, string warehouse, string dateFrom, string dateTo, string docNumber)
     {
-      return StockController.Read<SalesOrderLine>(Lines + OpenFrom + Short + "AND h.DocNum = @4 ORDER BY l.LineNum", connectionstring, warehouse, dateFrom, dateTo, docNumber);
+      return ReadLines(Lines + OpenFrom + Short + "AND h.DocNum = @4 ORDER BY l.LineNum", connectionstring, warehouse, dateFrom, dateTo, docNumber);
     }
 
     [HttpGet]
@@ -127,16 +127,34 @@ namespace RenriLor.WebApi.Controllers
 
     private static IList<SalesOrder> Orders(string connection, string where, params object[] parameters)
     {
-      return StockController.Read<SalesOrder>(@"SELECT h.DocNum AS DocNumber, h.DocNum AS HRDSalesID, h.CardCode AS CustomerCode, h.CardName AS CustomerName, l.Location AS Warehouse,
+      var orders = StockController.Read<SalesOrder>(@"SELECT h.DocNum AS DocNumber, h.DocNum AS HRDSalesID, h.CardCode AS CustomerCode, h.CardName AS CustomerName, l.Location AS Warehouse,
  h.DocDueDate AS DueDate, h.ShippingPostCode, MIN(l.ItemCode) AS ItemCode" + OpenFrom + where + "GROUP BY h.DocNum, h.CardCode, h.CardName, l.Location, h.DocDueDate, h.ShippingPostCode ORDER BY h.DocDueDate, h.DocNum", connection, parameters);
+      foreach (var order in orders)
+      {
+        order.DueDate = DateTime.SpecifyKind(order.DueDate, DateTimeKind.Utc);
+      }
+      return orders;
     }
 
     private static IList<SalesOrderLine> Picks(string connection, string status)
     {
-      return StockController.Read<SalesOrderLine>(@"SELECT d.PickID AS PickId, d.PickEntry, d.ORD_QUANT AS QuantityOrdered, d.PickQtty AS PickedQty, d.PackQtty AS PackedQty, d.LOCATION AS Warehouse,
+      return ReadLines(@"SELECT d.PickID AS PickId, d.PickEntry, d.ORD_QUANT AS QuantityOrdered, d.PickQtty AS PickedQty, d.PackQtty AS PackedQty, d.LOCATION AS Warehouse,
  d.STOCKCODE AS ItemCode, d.Description, d.BinCode, d.PickStatus, d.HDR_SalesID AS DocNumber, d.HDR_SalesID AS HRDSalesID, h.ReqDate AS DueDate, d.ERP_DeliveryNote, d.ShipVia
  FROM tPickDetails d JOIN tPickHeader h ON h.PickHeaderGUID = d.PickHeaderGUID JOIN tPickStatus s ON s.PickStatus = d.PickStatus
  WHERE s.StatusName = @1 ORDER BY d.PickID DESC, d.PickEntry", connection, status);
+    }
+
+    /// <summary>
+    /// Lines with their due dates as UTC, which the site's JavaScriptSerializer reads.
+    /// </summary>
+    private static IList<SalesOrderLine> ReadLines(string sql, string connection, params object[] parameters)
+    {
+      var lines = StockController.Read<SalesOrderLine>(sql, connection, parameters);
+      foreach (var line in lines)
+      {
+        line.DueDate = DateTime.SpecifyKind(line.DueDate, DateTimeKind.Utc);
+      }
+      return lines;
     }
   }
 }
