@@ -177,13 +177,18 @@ namespace RenriLor.WebApi.Controllers
     }
 
     /// <summary>
-    /// The manifests not yet sent to the carrier.
+    /// The manifests not yet sent to the carrier (dates sent as UTC, the form the site's serializer reads).
     /// </summary>
     [HttpGet]
     public IList<ManifestViewData> GetManifestFiles(string companyId)
     {
       var table = new DataAccessAbs().GetDataTable("SELECT Id, ManifestName, Date FROM tAPI_FreightManifest WHERE SentToFTP = 0 ORDER BY Id", this.FreightConnection(companyId));
-      return DBUtil.ConvertDataTableToModel<ManifestViewData>(table, typeof(ManifestViewData));
+      var manifests = DBUtil.ConvertDataTableToModel<ManifestViewData>(table, typeof(ManifestViewData));
+      foreach (var m in manifests)
+      {
+        m.Date = DateTime.SpecifyKind(m.Date, DateTimeKind.Utc);
+      }
+      return manifests;
     }
 
     /// <summary>
