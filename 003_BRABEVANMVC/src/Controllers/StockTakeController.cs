@@ -105,7 +105,7 @@ namespace BRABEVAN.MVC.Controllers
             SessionContext currentSession = CurrentSession;
             IList<Warehouse> warehouses = new WarehouseService().GetWarehouses(currentSession);
             Session["warehouse"] = warehouses;
-            return View(new StockTakeView());
+            return View(TempData["SavedModel"] as StockTakeView ?? new StockTakeView());
         }
 
         [HttpPost]
