@@ -14,7 +14,7 @@ if ! mysqladmin ping >/dev/null 2>&1; then
   for i in $(seq 60); do mysqladmin ping >/dev/null 2>&1 && break; sleep 1; done
 fi
 mysql -e "SET GLOBAL sql_mode='MSSQL'"
-for f in db/*.sql; do mysql < "$f"; done
+for f in $(printf "%s\n" db/*.sql | LC_ALL=C sort); do mysql < "$f"; done
 mysql -e "CREATE USER IF NOT EXISTS 'valbero'@'%' IDENTIFIED BY 'valbero';
   CREATE USER IF NOT EXISTS 'valbero'@'localhost' IDENTIFIED BY 'valbero';
   GRANT ALL ON *.* TO 'valbero'@'%'; GRANT ALL ON *.* TO 'valbero'@'localhost'; FLUSH PRIVILEGES;"
@@ -24,6 +24,15 @@ echo "MariaDB ready on 127.0.0.1:3306"
 # name, content root, public port, fastcgi port
 apps="backend:004_CaldeZo/src:8081:9081 site:003_BRABEVANMVC/src:8080:9080"
 [ -f 004_CaldeZo/src/bin/CaldeZo.dll ] || dotnet build Enterprise.slnx -nologo -v q
+
+# The MirrorDB stand-in (stubs/MirrorDb), a WCF service on 127.0.0.1:8733, before the web apps.
+mirror=stubs/MirrorDb/bin/Debug/net48/MirrorDb.exe
+[ -f "$mirror" ] || dotnet build Enterprise.slnx -nologo -v q
+while pkill -f "mono $mirror"; do sleep 1; done
+(exec mono "$mirror" > run/mirrordb.log 2>&1 < /dev/null) &
+for i in $(seq 60); do curl -s -o /dev/null http://127.0.0.1:8733/ServiceVALBERO_MirrorDB/ && break; sleep 1; done
+echo "MirrorDB stand-in ready on http://127.0.0.1:8733/"
+
 conf="$PWD/run/nginx.conf"
 {
   echo "pid $PWD/run/nginx.pid; error_log $PWD/run/nginx-error.log;"

@@ -68,3 +68,14 @@ CREATE TABLE IF NOT EXISTS tSalesOrderCartonWeights (
   Carton_Height DECIMAL(19,4),
   PRIMARY KEY (SaleID, BoxNo)
 );
+
+CREATE TABLE IF NOT EXISTS tAPI_Warehouses (
+  WHCode VARCHAR(20) NOT NULL PRIMARY KEY,
+  WHName VARCHAR(100),
+  Street VARCHAR(100),
+  City VARCHAR(50),
+  State VARCHAR(50),
+  PostCode VARCHAR(20),
+  Country VARCHAR(50),
+  Phone VARCHAR(30)
+);

@@ -1,8 +1,6 @@
 using System.Web;
 using System.Net.Http;
-using BRABEVAN.MVC.Classes;
 using log4net;
-using BRABEVAN.MVC.Repository;
 using Newtonsoft.Json.Linq;
 using System.Web.Script.Serialization;
 using BRABEVAN.MVC.Controllers;
