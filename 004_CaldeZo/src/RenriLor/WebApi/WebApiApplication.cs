@@ -20,6 +20,7 @@ namespace RenriLor.WebApi
                 config.Routes.MapHttpRoute("DefaultApi", "{controller}/{action}");
                 config.Formatters.Remove(config.Formatters.XmlFormatter);
                 config.Formatters.JsonFormatter.SerializerSettings.DateFormatHandling = DateFormatHandling.MicrosoftDateFormat;
+                config.Formatters.JsonFormatter.SerializerSettings.DateTimeZoneHandling = DateTimeZoneHandling.Utc;
                 config.MessageHandlers.Add(new PlusSignHandler());
             });
         }
