@@ -108,3 +108,52 @@ CREATE TABLE IF NOT EXISTS tAPI_Sales_Lines_Template (
   DiscountPercentage DECIMAL(9,4),
   LineTotal DECIMAL(19,4)
 );
+
+-- The ERP's sales lines, mirrored: a customer's price history.
+CREATE TABLE IF NOT EXISTS tAPI_SalesHistory (
+  CustomerId VARCHAR(50),
+  OrderNbr VARCHAR(50),
+  SaleDate DATETIME,
+  InventoryId VARCHAR(50),
+  ItemDescription VARCHAR(200),
+  Quantity DECIMAL(19,4),
+  UnitPrice DECIMAL(19,4),
+  DiscountPercent DECIMAL(9,4),
+  TaxRate DECIMAL(9,4),
+  LineTotal DECIMAL(19,4),
+  OrderTotal DECIMAL(19,4),
+  OpenQty DECIMAL(19,4)
+);
+
+-- Unsaved order lines (drafts) of a login, customer and order.
+CREATE TABLE IF NOT EXISTS tAPI_OrderCache (
+  Id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  OrderNumber VARCHAR(50),
+  StockCode VARCHAR(50),
+  Description VARCHAR(200),
+  Quantity DECIMAL(19,4),
+  UnitPrice DECIMAL(19,4),
+  TaxRate DECIMAL(9,4),
+  DiscountPercentage DECIMAL(9,4),
+  Active TINYINT(1),
+  UpdatedTime DATETIME,
+  CustomerCode VARCHAR(50),
+  LoginEmail VARCHAR(100),
+  LineNumber INT
+);
+
+CREATE TABLE IF NOT EXISTS tAPI_ARCustomerAddress (
+  Id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CardCode VARCHAR(50),
+  Location INT NOT NULL DEFAULT 0,
+  Street1 VARCHAR(100),
+  City VARCHAR(100),
+  State VARCHAR(50),
+  PostCode VARCHAR(20),
+  Country VARCHAR(50)
+);
+
+INSERT IGNORE INTO tAPI_Country (CountryID, CountryName) VALUES ('AU', 'Australia'), ('NZ', 'New Zealand');
+INSERT IGNORE INTO tAPI_State (StateID, StateName, CountryID) VALUES ('WA', 'Western Australia', 'AU'), ('NSW', 'New South Wales', 'AU'),
+  ('VIC', 'Victoria', 'AU'), ('QLD', 'Queensland', 'AU'), ('SA', 'South Australia', 'AU'), ('TAS', 'Tasmania', 'AU'),
+  ('NT', 'Northern Territory', 'AU'), ('ACT', 'Australian Capital Territory', 'AU');

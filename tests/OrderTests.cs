@@ -15,10 +15,10 @@ namespace Tests
         /// Logged in with a new customer chosen. Its items: A at 10 with 10% tax (8 to this customer from
         /// 5 on) and B at 20 without tax.
         /// </summary>
-        private static Browser Customer(out string code)
+        private static Browser Customer(out string code, string existing = null)
         {
-            code = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Db.Scalar(Db.Cache, string.Format(@"INSERT INTO tAPI_Customers (CardCode, Name, Address3) VALUES ('{0}', 'Customer {0}', 'Perth');
+            code = existing ?? "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            if (existing == null) Db.Scalar(Db.Cache, string.Format(@"INSERT INTO tAPI_Customers (CardCode, Name, Address3) VALUES ('{0}', 'Customer {0}', 'Perth');
 INSERT INTO tAPI_StockItems (ItemCode, ItemName, DefaultPrice, TaxRate, QuantityOnHand) VALUES ('{0}A', 'Item A', 10, 10, 50), ('{0}B', 'Item B', 20, 0, 5);
 INSERT INTO tAPI_ItemPrices (ItemCode, CardCode, MinQty, Price) VALUES ('{0}A', '{0}', 5, 8)", code));
             var browser = new Browser();
@@ -136,6 +136,83 @@ INSERT INTO tAPI_ItemPrices (ItemCode, CardCode, MinQty, Price) VALUES ('{0}A', 
             Assert.Contains("\"TaxAmount\":3.6000,\"UnitPrice\":8.0000,\"TotalPrice\":39.6000", AddLine(browser, code + "A", 5, 10));
             Assert.Contains("Does not exist", AddLine(browser, code + "X", 1));
             Assert.Contains("is not available", browser.Form(Site + "OrderLineCreate", Line("0", code + "X", "1", "1", "0")));
+        }
+        [Fact]
+        public void ReordersALineFromTheHistory()
+        {
+            string code;
+            var browser = Customer(out code);
+            Db.Scalar(Db.Cache, "INSERT INTO tAPI_SalesHistory (CustomerId, OrderNbr, SaleDate, InventoryId, ItemDescription, Quantity, UnitPrice, OrderTotal) VALUES ('" + code + "', 'H1', NOW() - INTERVAL 9 DAY, '" + code + "B', 'Item B', 2, 19, 38)");
+            browser.Get(Site + "Create?cache=false");
+            Assert.Contains("\"OrderNbr\":\"H1\"", browser.Post(Site + "Itempricehistorydetailsbycustomers", ""));
+            browser.Form(Site + "UpdateEasyOrder", new NameValueCollection { { "models[0].StockCode", code + "B" }, { "models[0].QtyOnShipments", "3" } });
+            Assert.Contains("\"StockCode\":\"" + code + "B\",\"Quantity\":3", browser.Post(Site + "GetAllOrderLines", ""));
+        }
+
+        [Fact]
+        public void SavesATemplateAndStartsAnOrderFromIt()
+        {
+            string code;
+            var browser = Customer(out code);
+            browser.Get(Site + "Create?cache=false");
+            AddLine(browser, code + "B", 2);
+            var template = Header("");
+            template["btnSave"] = "0";
+            template["TemplateName"] = "Weekly";
+            browser.Form(Site + "Create", template);
+            browser.Get(Site + "Create?cache=false");
+            string id = System.Text.RegularExpressions.Regex.Match(browser.Post(Site + "ListTemplate_Read", ""), "\"TemplateName\":\"Weekly\",\"Id\":\"([^\"]+)\"").Groups[1].Value;
+            browser.Form(Site + "UpdateOrdersByTemplate", new NameValueCollection { { "templateId", id } });
+            browser.Form(Site + "Create", Header("from template"));
+            Assert.Equal("40.0000", Hdr(code, "OrderTotal"));
+        }
+
+        [Fact]
+        public void ReadsBackDraftLinesAfterANewLogin()
+        {
+            string code;
+            var browser = Customer(out code);
+            browser.Get(Site + "Create?cache=false");
+            AddLine(browser, code + "B", 2);
+            Assert.Equal("true", browser.Post(Site + "SaveXMLCache", ""));
+            browser = Customer(out code, code);
+            browser.Get(Site + "Create?cache=false");
+            Assert.Equal("true", browser.Post(Site + "HasXmlCache", ""));
+            Assert.Contains("\"StockCode\":\"" + code + "B\"", browser.Get(Site + "GetCachedLines?customerId=" + code));
+            browser.Post(Site + "ReadFromXmlCache", "");
+            Assert.Contains("\"StockCode\":\"" + code + "B\",\"Quantity\":2", browser.Post(Site + "GetAllOrderLines", ""));
+            browser.Post(Site + "DeleteFromXmlCache", "");
+            Assert.Equal("false", browser.Post(Site + "HasXmlCache", ""));
+        }
+
+        [Fact]
+        public void ChangesTheDeliveryAddress()
+        {
+            string code;
+            var browser = Customer(out code);
+            Db.Scalar(Db.Cache, "INSERT INTO tAPI_ARCustomerAddress (CardCode, Street1, City, State, PostCode, Country) VALUES ('" + code + "', '5 Bay Rd', 'Fremantle', 'WA', '6160', 'AU')");
+            string id = Convert.ToString(Db.Scalar(Db.Cache, "SELECT Id FROM tAPI_ARCustomerAddress WHERE CardCode = '" + code + "'"));
+            browser.Get(Site + "Create?cache=false");
+            Assert.Contains("5 Bay Rd", browser.Form(Site + "CustomerAddress_Read", new NameValueCollection { { "customerId", code } }));
+            Assert.Contains("value=\"5 Bay Rd\"", browser.Get(Site + "CustomerAddress?customerName=" + code + "&addressSelected=" + id));
+            browser.Form(Site + "SaveAddress", new NameValueCollection { { "model", "{\"Id\":\"" + id + "\",\"Street\":\"9 New St\",\"Suburb\":\"Perth\",\"State\":\"WA\",\"PostCode\":\"6000\",\"Country\":\"AU\"}" } });
+            AddLine(browser, code + "B", 1);
+            var header = Header("delivered");
+            header["AddressId"] = id;
+            browser.Form(Site + "Create", header);
+            Assert.Equal("9 New St Perth WA 6000 AU", Hdr(code, "CONCAT_WS(' ', Street, City, State, PostCode, Country)"));
+        }
+
+        [Fact]
+        public void PrintsAnOrder()
+        {
+            string code;
+            var browser = Customer(out code);
+            SaveOrder(browser, code);
+            string pdf = browser.Get(Site + "Report/" + Hdr(code, "Reference"));
+            Assert.StartsWith("%PDF", pdf);
+            Assert.Contains("ItemCode: " + code + "A", pdf);
+            Assert.Contains("ItemCode: " + code + "B  ItemDesc: line  ItemImage:   ItemCharacter:   Qty: 2  UnitePrice: 20  GST: 0  LineTotal: 40", pdf);
         }
     }
 }

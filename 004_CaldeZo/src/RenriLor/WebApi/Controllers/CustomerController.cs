@@ -4,6 +4,8 @@ namespace RenriLor.WebApi.Controllers
   using System.Linq;
   using System.Web.Http;
   using PelvoVia;
+  using PelvoVia.DataTransfer;
+  using PelvoVia.POCO;
   using RenriLor.Wrapper;
   using RenriLor.Wrapper.Util;
 
@@ -33,6 +35,19 @@ namespace RenriLor.WebApi.Controllers
     public Customer GetAllCustomerById_Mirrorcache(string connectionstring, string customerId)
     {
       return Read<Customer>(Customers + "WHERE CardCode = @1", connectionstring, customerId).FirstOrDefault();
+    }
+
+    [HttpGet]
+    public IList<tAPI_ARCustomerAddress> GetCustomerAddress(string companyId, string customerId)
+    {
+      return Read<tAPI_ARCustomerAddress>("SELECT * FROM tAPI_ARCustomerAddress WHERE CardCode = @1", this.ReadCompany("CompanyDatabaseGUID", companyId).VALBEROCacheDB_Connection, customerId);
+    }
+
+    [HttpPost]
+    public bool UpdateCustomerAddress(UpdateCustomerAddressRequesst request)
+    {
+      var a = request.Address;
+      return new DataAccessAbs().ExecuteNonQuery("UPDATE tAPI_ARCustomerAddress SET Location = @1, Street1 = @2, City = @3, State = @4, PostCode = @5, Country = @6 WHERE Id = @7 AND CardCode = @8", this.ReadCompany("CompanyDatabaseGUID", request.CompanyGUID).VALBEROCacheDB_Connection, new object[] { a.Location, a.Street1, a.City, a.State, a.PostCode, a.Country, a.Id, a.CardCode }) > 0;
     }
 
     internal static IList<T> Read<T>(string sql, string connectionString, params object[] parameters)

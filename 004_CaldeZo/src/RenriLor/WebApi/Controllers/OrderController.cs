@@ -126,5 +126,27 @@ namespace RenriLor.WebApi.Controllers
       }
       return templates;
     }
+
+    /// <summary>
+    /// The customer's sales lines between the dates (dd/MM/yyyy), of one item or, with itemCode "", of all.
+    /// </summary>
+    [HttpGet]
+    public IList<ItemPriceHistory> GetSalesHistoryByCustomerByInventoryId_MirrorCache(string connectionstring, string customerId, string itemCode, string dateFrom, string dateTo)
+    {
+      Func<string, DateTime> date = d => DateTime.ParseExact(d, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+      var table = new DataAccessAbs().GetDataTable("SELECT h.*, h.InventoryId AS StockCode, s.QuantityOnHand AS StockOnHand, s.QuantityOnHand AS StockAvailble FROM tAPI_SalesHistory h LEFT JOIN tAPI_StockItems s ON s.ItemCode = h.InventoryId WHERE h.CustomerId = @1 AND (@2 = '' OR h.InventoryId = @2) AND h.SaleDate >= @3 AND h.SaleDate < @4 ORDER BY h.SaleDate DESC", connectionstring, new object[] { customerId, itemCode ?? "", date(dateFrom), date(dateTo).AddDays(1) });
+      var history = DBUtil.ConvertDataTableToModel<ItemPriceHistory>(table, typeof(ItemPriceHistory));
+      for (int i = 0; i < history.Count; i++)
+      {
+        history[i].Date = ((DateTime)table.Rows[i]["SaleDate"]).ToString("dd/MM/yyyy");
+      }
+      return history;
+    }
+
+    [HttpGet]
+    public IList<ItemPriceHistory> GetSalesHistoryByCustomerByInventoryIdforstock_MirrorCache(string connectionstring, string customerId, string itemCode, string dateFrom, string dateTo)
+    {
+      return this.GetSalesHistoryByCustomerByInventoryId_MirrorCache(connectionstring, customerId, itemCode, dateFrom, dateTo);
+    }
   }
 }
