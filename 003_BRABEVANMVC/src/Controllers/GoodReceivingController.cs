@@ -8,7 +8,6 @@ using System.Web.Mvc;
 using BRABEVAN.DataAccess;
 using BRABEVAN.MVC.Models.ViewModel;
 using log4net;
-using BRABEVAN.MVC.Models.InputModel;
 using PelvoVia;
 using Kendo.Mvc;
 using Kendo.Mvc.UI;
@@ -109,7 +108,7 @@ namespace BRABEVAN.MVC.Controllers
         {
             // An empty code clears the selection without a lookup. Any other code is stored only
             // when the lookup finds at least one supplier.
-            if (supplier == "")
+            if (string.IsNullOrEmpty(supplier))
             {
                 this.SelectedSupplier = supplier;
                 return Json(true);
