@@ -112,5 +112,69 @@ namespace Tests
             Assert.DoesNotContain(enough, backOrders);
             Assert.DoesNotContain(shortOf, Post("BackOrderRead", "filters", "IA"));
         }
+
+        /// <summary>
+        /// A picked pick of a new order, opened to be shipped by ship method 1.
+        /// </summary>
+        private string Ship(string name)
+        {
+            string doc = Order(name, "IA:2");
+            Release(doc);
+            string pick = Pick(doc);
+            Db.Scalar(Db.Cache, "UPDATE tPickDetails SET PickStatus = '3', PickQtty = ORD_QUANT WHERE PickID = " + pick);
+            Assert.Contains("\"PickId\":" + pick, Post("Picked_Read"));
+            Assert.Contains("Ship via", browser.Get(Site + "AdvancedOption?pickId=" + pick + "&orderNumber=" + doc + "&sessionID=PICK&iserror=false"));
+            Post("SaveShipVia", "shipvia", "1");
+            return doc;
+        }
+
+        [Fact]
+        public void CartonsAreAddedToThePickAndDeleted()
+        {
+            string doc = Ship("H");
+            Post("CartonDetail_Create", "CartonLength", "30", "CartonWidth", "20", "CartonHeight", "20", "CartonWeight", "1.5");
+            Post("CartonDetail_Create", "CartonLength", "60", "CartonWidth", "40", "CartonHeight", "40", "CartonWeight", "5");
+            string cartons = Post("CartonDetail_Read");
+            Assert.Contains("\"Total\":2", cartons);
+            string guid = cartons.Substring(cartons.IndexOf("\"CTN_GUID\":\"") + 12, 36);
+            Assert.Equal("true", Post("CartonDetail_Delete", "CTN_GUID", guid));
+            Assert.Contains("\"Total\":1", Post("CartonDetail_Read"));
+            Assert.Equal("true", Post("AddNewCarton", "pickID", Pick(doc), "docNum", doc, "warehouse", wh, "noOfItems", "1", "shipVia", "1", "priority", "EXP",
+                "CtnNo", "2", "iLength", "1", "iWidth", "1", "iHeight", "1", "iWeight", "1", "unitType", "CTN", "requireATL", "false"));
+            Assert.Contains("\"Total\":2", Post("CartonDetail_Read"));
+        }
+
+        [Fact]
+        public void NewConsignmentNumberAdvances()
+        {
+            Ship("I");
+            Post("GetNewConsignmentNumber");
+            string first = Post("GetConsignmentNumber").Trim('"');
+            Post("SaveConsignmentNumber", "consignment", "");
+            Post("GetNewConsignmentNumber");
+            string second = Post("GetConsignmentNumber").Trim('"');
+            Assert.Equal(long.Parse(first.Substring(2)) + 1, long.Parse(second.Substring(2)));
+        }
+
+        [Fact]
+        public void ShipmentCompletesThePickAndIsShown()
+        {
+            string doc = Ship("J");
+            Post("CreateShipment", "orderNum", doc, "freightAmount", "12.5", "pickId", Pick(doc), "shipmentType", "1");
+            string completed = Post("Completed_Read");
+            Assert.Contains("\"DocNumber\":\"" + doc + "\"", completed);
+            string shipment = Db.Scalar(Db.Cache, "SELECT MAX(ERP_DeliveryNote) FROM tPickDetails WHERE HDR_SalesID = '" + doc + "'").ToString();
+            Assert.Contains("\"ERP_DeliveryNote\":\"" + shipment + "\"", completed);
+            string details = Post("GetShipmentDetails", "sNumber", shipment);
+            Assert.Contains("\"BaseDocNbr\":\"" + doc + "\"", details);
+            Assert.Contains("\"ShipVia\":\"StarTrack Express\"", details);
+        }
+
+        [Fact]
+        public void CartonsAreManagedOnlyForShipMethodsWithUnitTypes()
+        {
+            Assert.Equal("true", Post("CheckSupportCartonManagement", "shipvia", "1"));
+            Assert.Equal("false", Post("CheckSupportCartonManagement", "shipvia", "2"));
+        }
     }
 }

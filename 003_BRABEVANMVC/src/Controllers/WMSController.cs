@@ -312,7 +312,7 @@ namespace BRABEVAN.MVC.Controllers
             }
             log.Debug("GetNewConsignmentNumber = " + ConsignmentNo);
 
-            return Json("");
+            return Json(ConsignmentNo);
         }
 
         [HttpPost]

@@ -7,6 +7,7 @@ namespace RenriLor.WebApi.Controllers
   using PelvoVia;
   using PelvoVia.DataTransfer;
   using RenriLor.Wrapper;
+  using RenriLor.Wrapper.DataAccess;
 
   /// <summary>
   /// The pick/pack board: open orders (tAPI_Sales_HDR/Lines) released into picks (tPickHeader/tPickDetails, HDR_SalesID = DocNum),
@@ -118,6 +119,25 @@ namespace RenriLor.WebApi.Controllers
       var access = new DataAccessAbs();
       access.ExecuteNonQuery("DELETE FROM tPickHeader WHERE PickID = @1", request.ConnectionString, new object[] { request.PickId });
       return access.ExecuteNonQuery("DELETE FROM tPickDetails WHERE PickID = @1", request.ConnectionString, new object[] { request.PickId }) > 0;
+    }
+
+    /// <summary>
+    /// Ships the order's lines of the pick: a shipment numbered from tLatestNumbers with the pick's cartons and consignment,
+    /// whose number becomes the lines' delivery note, and the lines completed.
+    /// </summary>
+    [HttpPut]
+    public bool CreateShipment(ShipmentRequest request)
+    {
+      string connection = request.Connectionstring;
+      string number = "SH" + (new LatestNumberService(connection).ReadAndUpdateLastestNumber("Shipment", "WMS") + 1).ToString("0");
+      var access = new DataAccessAbs();
+      access.ExecuteNonQuery(@"INSERT INTO tShipmentDetails (ShipNbr, BaseDocNbr, SOLineID, ItemCode, ItemDescription, OrdQty, ShipQty, WhsCode, ShipType, ShipVia, ShipTotalCartons, FreightAmount, ConnoteID, SSCC)
+ SELECT @1, d.HDR_SalesID, d.SOLINEID, d.STOCKCODE, d.Description, d.ORD_QUANT, d.PickQtty, d.LOCATION, @4, t.ShipVia,
+ (SELECT COUNT(*) FROM tAPI_CartonDetails c WHERE c.PickID = @2), @5, (SELECT MAX(ConnoteID) FROM tAPI_CartonDetails c WHERE c.PickID = @2), (SELECT MAX(ArticleNo) FROM tAPI_CartonDetails c WHERE c.PickID = @2)
+ FROM tPickDetails d LEFT JOIN tAPI_ShippingTypes t ON t.AbsEntry = @4 WHERE d.PickID = @2 AND d.HDR_SalesID = @3",
+        connection, new object[] { number, request.PickedId, request.DocNum, request.ShipmentType, request.FreightAmount });
+      return access.ExecuteNonQuery("UPDATE tPickDetails d JOIN tPickStatus s ON s.StatusName = @4 SET d.ERP_DeliveryNote = @1, d.FreightAmount = @5, d.PickStatus = s.PickStatus WHERE d.PickID = @2 AND d.HDR_SalesID = @3",
+        connection, new object[] { number, request.PickedId, request.DocNum, "COMPLETED", request.FreightAmount }) > 0;
     }
 
     private string Cache(string companyId)

@@ -1,0 +1,46 @@
+namespace RenriLor.WebApi.Controllers
+{
+  using System.Collections.Generic;
+  using System.Linq;
+  using System.Web.Http;
+  using PelvoVia.POJO;
+  using RenriLor.Wrapper.DataAccess;
+  using RenriLor.Wrapper.Model;
+  using SimpleORM.DataAccess;
+
+  /// <summary>
+  /// Ship methods (ShipVia is a method's AbsEntry), their priorities and carton unit types. A ship method supports carton
+  /// management when it has carton unit types.
+  /// </summary>
+  public class ShipmentTypeController : AbstractApiController
+  {
+    [HttpGet]
+    public IList<SimpleORM.Model.tAPI_ShippingTypes> GetAllTypes(string companyId)
+    {
+      return new tAPI_ShippingTypesService(this.Cache(companyId)).ReadAll();
+    }
+
+    [HttpGet]
+    public IList<tAPI_ShippingPriority> GetAllPriority(string companyId, string shipVia)
+    {
+      return StockController.Read<tAPI_ShippingPriority>("SELECT * FROM tAPI_ShippingPriority WHERE ShipVia = @1 ORDER BY Priority", this.Cache(companyId), shipVia);
+    }
+
+    [HttpGet]
+    public IList<CartonUnitType> GetAllUnitType(string companyId, string shipVia, string shipPriority)
+    {
+      return new CartonUnitTypeService(this.Cache(companyId)).ReadAll().Where(u => u.ShipVia == shipVia && u.ShipPriority == shipPriority).ToList();
+    }
+
+    [HttpGet]
+    public bool CheckCartonManagement(string companyId, string shipVia)
+    {
+      return new CartonUnitTypeService(this.Cache(companyId)).ReadAll().Any(u => u.ShipVia == shipVia);
+    }
+
+    private string Cache(string companyId)
+    {
+      return this.ReadCompany("CompanyDatabaseGUID", companyId).VALBEROCacheDB_Connection;
+    }
+  }
+}
