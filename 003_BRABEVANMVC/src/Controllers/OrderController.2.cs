@@ -163,7 +163,7 @@ namespace BRABEVAN.MVC.Controllers
             }
 
             // The order screens' warehouse (the company's first) and the login password for the history calls.
-            if (Session["Warehouse"] == null)
+            if (!(Session["Warehouse"] is string))
             {
                 Session["Warehouse"] = new WarehouseService().GetWarehouses(currentSession).Select(w => w.WHCode).FirstOrDefault() ?? "";
             }

@@ -1,6 +1,7 @@
 namespace RenriLor.WebApi.Controllers
 {
   using System.Collections.Generic;
+  using System.Linq;
   using System.Web.Http;
   using PelvoVia.POCO;
   using RenriLor.Wrapper;
@@ -8,13 +9,20 @@ namespace RenriLor.WebApi.Controllers
   public class CountryController : AbstractApiController
   {
     /// <summary>
-    /// All countries of the company's cache database.
+    /// All countries of the company's cache database, each with its states.
     /// </summary>
     [HttpGet]
     public IList<tAPI_Country> Countries(string companyGuid)
     {
       var company = this.ReadCompany("CompanyDatabaseGUID", companyGuid);
-      return new IDaoAbs<tAPI_Country>(company.VALBEROCacheDB_Connection).ReadAll();
+      var countries = new IDaoAbs<tAPI_Country>(company.VALBEROCacheDB_Connection).ReadAll();
+      var states = new IDaoAbs<tAPI_State>(company.VALBEROCacheDB_Connection).ReadAll();
+      foreach (var country in countries)
+      {
+        country.States = states.Where(s => s.CountryID == country.CountryID).ToList();
+      }
+
+      return countries;
     }
   }
 }
