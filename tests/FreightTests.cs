@@ -21,12 +21,12 @@ namespace Tests
         }
 
         /// <summary>
-        /// Two StarTrack cartons of the pick, on one consignment, not yet manifested; returns the consignment.
+        /// Two StarTrack cartons of the pick, on one consignment, the only ones not yet manifested; returns the consignment.
         /// </summary>
         private static string Cartons(int pick)
         {
             string connote = "FT" + pick;
-            Db.Scalar(Db.Cache, string.Format(@"DELETE FROM tAPI_CartonDetails WHERE PickID = '{0}';
+            Db.Scalar(Db.Cache, string.Format(@"DELETE FROM tAPI_CartonDetails WHERE PickID = '{0}'; UPDATE tAPI_CartonDetails SET Processed2File = 1;
 INSERT IGNORE INTO tAPI_Customers (CardCode, Name, Address1, Address3, Phone1) VALUES ('FRT-C1', 'Freight customer', '1 Dock St', 'Melbourne', '0300000000');
 INSERT IGNORE INTO tAPI_ShippingTypes (AbsEntry, ShipVia, Description) VALUES ('91', 'StarTrack Express', 'Express'), ('92', 'StarTrack Premium', 'Premium');
 INSERT INTO tAPI_CartonDetails (CTN_GUID, PickID, DocNum, CardCode, CartonNo, CartonLength, CartonWidth, CartonHeight, CartonWeight, NoOfItems, ShipVia, ConnoteID, ArticleNo, Processed2File)

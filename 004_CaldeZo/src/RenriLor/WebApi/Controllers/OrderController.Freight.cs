@@ -24,7 +24,7 @@ namespace RenriLor.WebApi.Controllers
         "WHERE d.HDR_SalesID = @1 ORDER BY d.SOLINEID",
         connectionstring, new object[] { docNum });
       return table.Rows.Cast<DataRow>().Select(r => table.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName,
-        c => r[c] is DateTime ? DateTime.SpecifyKind((DateTime)r[c], DateTimeKind.Utc) : r[c])).ToList();
+        c => r[c])).ToList();
     }
   }
 }

@@ -35,7 +35,6 @@ namespace RenriLor.WebApi.Controllers
       {
         orders[i].Date = ((DateTime)table.Rows[i]["DocDate"]).ToString("dd/MM/yyyy HH:mm:ss");
         orders[i].RequestedOn = ((DateTime)table.Rows[i]["DueDate"]).ToString("dd/MM/yyyy HH:mm:ss");
-        orders[i].LastModifiedDate = DateTime.SpecifyKind(orders[i].LastModifiedDate, DateTimeKind.Utc);
       }
       return orders;
     }
@@ -119,12 +118,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<Template> GetTemplates(string connectionstring, string customerCode)
     {
-      var templates = CustomerController.Read<Template>("SELECT h.TemplateGUID AS Id, h.TemplateName, h.OrderTotal, h.CardCode, l.OrderLineId, l.LineNum, l.ItemCode, l.Description, l.UnitPrice, l.DiscountPercentage, l.Discount, l.TaxRate, l.OrdQtty, l.LineTotal, s.QuantityOnHand AS TotalStock FROM tAPI_Sales_HDR_Template h LEFT JOIN tAPI_Sales_Lines_Template l ON l.TemplateGUID = h.TemplateGUID LEFT JOIN tAPI_StockItems s ON s.ItemCode = l.ItemCode WHERE h.CardCode = @1 ORDER BY h.TemplateName, l.LineNum", connectionstring, customerCode);
-      foreach (var t in templates)
-      {
-        t.DocDate = t.DueDate = DateTime.SpecifyKind(DateTime.MinValue, DateTimeKind.Utc);
-      }
-      return templates;
+      return CustomerController.Read<Template>("SELECT h.TemplateGUID AS Id, h.TemplateName, h.OrderTotal, h.CardCode, l.OrderLineId, l.LineNum, l.ItemCode, l.Description, l.UnitPrice, l.DiscountPercentage, l.Discount, l.TaxRate, l.OrdQtty, l.LineTotal, s.QuantityOnHand AS TotalStock FROM tAPI_Sales_HDR_Template h LEFT JOIN tAPI_Sales_Lines_Template l ON l.TemplateGUID = h.TemplateGUID LEFT JOIN tAPI_StockItems s ON s.ItemCode = l.ItemCode WHERE h.CardCode = @1 ORDER BY h.TemplateName, l.LineNum", connectionstring, customerCode);
     }
 
     /// <summary>

@@ -40,7 +40,6 @@ namespace RenriLor.WebApi.Controllers
       var suppliers = DBUtil.ConvertDataTableToModel<tAPI_Suppliers>(table, typeof(tAPI_Suppliers));
       return DBUtil.ConvertDataTableToModel<tGoodsReceiptHeaderNew>(table, typeof(tGoodsReceiptHeaderNew)).Select((r, i) =>
       {
-        r.GRDateTime = DateTime.SpecifyKind(r.GRDateTime, DateTimeKind.Utc);
         return new ReceiptListResult { ReceiptHeader = r, Supplier = suppliers[i] };
       }).ToList();
     }

@@ -147,13 +147,8 @@ namespace RenriLor.WebApi.Controllers
 
     private static IList<SalesOrder> Orders(string connection, string where, params object[] parameters)
     {
-      var orders = StockController.Read<SalesOrder>(@"SELECT h.DocNum AS DocNumber, h.DocNum AS HRDSalesID, h.CardCode AS CustomerCode, h.CardName AS CustomerName, l.Location AS Warehouse,
+      return StockController.Read<SalesOrder>(@"SELECT h.DocNum AS DocNumber, h.DocNum AS HRDSalesID, h.CardCode AS CustomerCode, h.CardName AS CustomerName, l.Location AS Warehouse,
  h.DocDueDate AS DueDate, h.ShippingPostCode, MIN(l.ItemCode) AS ItemCode" + OpenFrom + where + "GROUP BY h.DocNum, h.CardCode, h.CardName, l.Location, h.DocDueDate, h.ShippingPostCode ORDER BY h.DocDueDate, h.DocNum", connection, parameters);
-      foreach (var order in orders)
-      {
-        order.DueDate = DateTime.SpecifyKind(order.DueDate, DateTimeKind.Utc);
-      }
-      return orders;
     }
 
     private static IList<SalesOrderLine> Picks(string connection, string status)
@@ -169,12 +164,7 @@ namespace RenriLor.WebApi.Controllers
     /// </summary>
     private static IList<SalesOrderLine> ReadLines(string sql, string connection, params object[] parameters)
     {
-      var lines = StockController.Read<SalesOrderLine>(sql, connection, parameters);
-      foreach (var line in lines)
-      {
-        line.DueDate = DateTime.SpecifyKind(line.DueDate, DateTimeKind.Utc);
-      }
-      return lines;
+      return StockController.Read<SalesOrderLine>(sql, connection, parameters);
     }
   }
 }

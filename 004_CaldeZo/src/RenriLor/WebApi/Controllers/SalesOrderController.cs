@@ -32,7 +32,7 @@ namespace RenriLor.WebApi.Controllers
     public IList<tAPI_Create_New_Sales_Lines> TempReadLines(string companyGuid, string username, string customerCode, string orderNbr)
     {
       return this.Drafts(companyGuid).ReadByKey(Key(username, customerCode, orderNbr)).OrderBy(l => l.LineNumber).Select(l => new tAPI_Create_New_Sales_Lines { OrderLineId = l.Id, ItemCode = l.StockCode, Description = l.Description,
-        OrdQtty = l.Quantity, UnitPrice = l.UnitPrice, TaxRate = l.TaxRate, DiscountPercentage = l.DiscountPercentage, DateTimeInserted = DateTime.SpecifyKind(l.UpdatedTime, DateTimeKind.Utc) }).ToList();
+        OrdQtty = l.Quantity, UnitPrice = l.UnitPrice, TaxRate = l.TaxRate, DiscountPercentage = l.DiscountPercentage, DateTimeInserted = l.UpdatedTime }).ToList();
     }
 
     [HttpDelete]

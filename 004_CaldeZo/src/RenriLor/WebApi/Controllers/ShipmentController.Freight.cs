@@ -183,12 +183,7 @@ namespace RenriLor.WebApi.Controllers
     public IList<ManifestViewData> GetManifestFiles(string companyId)
     {
       var table = new DataAccessAbs().GetDataTable("SELECT Id, ManifestName, Date FROM tAPI_FreightManifest WHERE SentToFTP = 0 ORDER BY Id", this.FreightConnection(companyId));
-      var manifests = DBUtil.ConvertDataTableToModel<ManifestViewData>(table, typeof(ManifestViewData));
-      foreach (var m in manifests)
-      {
-        m.Date = DateTime.SpecifyKind(m.Date, DateTimeKind.Utc);
-      }
-      return manifests;
+      return DBUtil.ConvertDataTableToModel<ManifestViewData>(table, typeof(ManifestViewData));
     }
 
     /// <summary>

@@ -30,7 +30,6 @@ namespace RenriLor.WebApi.Controllers
       foreach (var stockTake in stockTakes)
       {
         stockTake.Id = stockTake.DocEntry.ToString();
-        stockTake.Date = DateTime.SpecifyKind(stockTake.Date, DateTimeKind.Utc);
         stockTake.Sections = access.GetDataTable("SELECT DISTINCT SectionID FROM tSBO4Stocktake WHERE DocEntry = @1", connectionstring, new object[] { stockTake.DocEntry })
           .Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList();
       }
@@ -43,12 +42,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IEnumerable<StockTakeLine> GetStockTakeLines(string connectionstring, string docnum, string section, string date)
     {
-      var lines = DBUtil.ConvertDataTableToModel<StockTakeLine>(new DataAccessAbs().GetDataTable(Lines, connectionstring, new object[] { docnum, section ?? "" }), typeof(StockTakeLine));
-      foreach (var line in lines)
-      {
-        line.CountDate = DateTime.SpecifyKind(line.CountDate, DateTimeKind.Utc);
-      }
-      return lines;
+      return DBUtil.ConvertDataTableToModel<StockTakeLine>(new DataAccessAbs().GetDataTable(Lines, connectionstring, new object[] { docnum, section ?? "" }), typeof(StockTakeLine));
     }
 
     /// <summary>
