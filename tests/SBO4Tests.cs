@@ -24,7 +24,7 @@ INSERT IGNORE INTO tAPI_StockItems (ItemCode, ItemName) VALUES ('{1}A', 'Item A'
 INSERT INTO tAPI_Barcodes VALUES ('{1}A', '{0}1'), ('{1}B', '{0}2'), ('{1}C', '{0}3');
 INSERT IGNORE INTO tAPI_BinLocations VALUES ({0}1, '{1}B1', '{1}'), ({0}2, '{1}B2', '{1}');
 INSERT INTO tAPI_BinContent VALUES ('{1}A', '{1}', {0}1, 10), ('{1}A', '{1}', {0}2, 10), ('{1}B', '{1}', {0}1, 10);
-INSERT INTO tPickHeader (PickHeaderGUID, PickID, OwnerName, PickStatus) VALUES ('{2}', {0}, 'Picking customer', '0');
+INSERT INTO tPickHeader (PickHeaderGUID, PickID, OwnerName, PickStatus, ReqDate) VALUES ('{2}', {0}, 'Picking customer', '0', NOW());
 INSERT INTO tPickDetails (PickID, PickEntry, PickHeaderGUID, LOCATION, STOCKCODE, Description, RelQtty, PickQtty, HDR_SalesID) VALUES
  ({0}, 1, '{2}', '{1}', '{1}A', 'Item A', 3, 0, 'SO{0}'), ({0}, 2, '{2}', '{1}', '{1}B', 'Item B', 2, 0, 'SO{0}')", pick, wh, guid));
             return Open(pick);
