@@ -450,9 +450,9 @@ namespace BRABEVAN.Api
 
                 string retrunValue = client.fVALBERO_PickFunctions("Label4PrintSSCCsByItem", sParam, queryDS, ref dsOut);
 
-                // Success means characters 1 to 5 of the reply are "OK ~~". A reply shorter than
-                // six characters throws here, and the catch returns false.
-                if (retrunValue.Substring(1, 5) == "OK ~~")
+                // Success means the reply starts with "OK ~~". A reply shorter than five
+                // characters throws here, and the catch returns false.
+                if (retrunValue.Substring(0, 5) == "OK ~~")
                 {
                     return true;
                 }
