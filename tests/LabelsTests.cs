@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Specialized;
+using System.IO;
+using System.Linq;
+using System.Net;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// J36-J37: ad hoc labels through the MirrorDB stand-in (whose printer writes label files to run/labels/) and the label settings.
+    /// </summary>
+    public class LabelsTests
+    {
+        private const string Site = "http://127.0.0.1:8080/Labels/";
+        private static readonly string Printed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../run/labels/");
+
+        static LabelsTests()
+        {
+            Db.Scalar(Db.Cache, @"INSERT IGNORE INTO tAPI_StockItems (ItemCode, ItemName, StockGroup, StockGroup2, Sell, QOH) VALUES
+('LT-1', 'Label test one', 'LTG', 'LTS', 9.5, 3), ('LT-2', 'Label test two', 'LTG', 'LTS', 4.25, 2), ('LT-3', 'Label test other', 'LTG', 'LTS', 1, 1);
+DELETE FROM tAPI_StockItems_Categories WHERE StockGroup = 'LTG'; INSERT INTO tAPI_StockItems_Categories (StockGroup, GroupName) VALUES ('LTG', 'Label test group');
+DELETE FROM tAPI_StockItems_Suppliers WHERE SupplierNo LIKE 'LTSUP%';
+INSERT INTO tAPI_StockItems_Suppliers (ItemCode, SupplierNo, SupplierName) VALUES ('LT-1', 'LTSUP1', 'LT supplier one'), ('LT-2', 'LTSUP1', 'LT supplier one'), ('LT-3', 'LTSUP2', 'LT supplier two')");
+        }
+
+        private static Browser LogIn()
+        {
+            var browser = new Browser();
+            browser.Form("http://127.0.0.1:8080/Login", new NameValueCollection { { "UserName", "admin" }, { "Password", "admin" } });
+            return browser;
+        }
+
+        /// <summary>Posts one selected grid row, as the page does for each.</summary>
+        private static string Print(Browser browser, string row, string more = "")
+        {
+            return browser.Post(Site + "AdhocPrinting", "TotalGridRecord=1&Printer=Zebra-Dispatch&LabelFormat=ItemLabel.txt&NumberOfLabels=1&PrintCount=1&GridDataItem=" + WebUtility.UrlEncode(row + "$##$") + more);
+        }
+
+        private static string[] LabelsSince(DateTime start)
+        {
+            return Directory.GetFiles(Printed).Where(f => File.GetLastWriteTimeUtc(f) >= start).Select(File.ReadAllText).ToArray();
+        }
+
+        [Fact]
+        public void AdHocLabelsPrintEachSelectedItemOfTheSupplier()
+        {
+            DateTime start = DateTime.UtcNow.AddSeconds(-1);
+            var browser = LogIn();
+            Assert.Contains("Label test group", browser.Get(Site + "GetAllCategories"));
+            Assert.Contains("LT supplier one", browser.Get(Site + "GetAllSuppliers"));
+            Assert.Contains("Zebra-Dispatch", browser.Get(Site + "GetAllPrinters"));
+            string grid = browser.Post(Site + "GetAllAdhocPrintings", "supplierNo=LTSUP1&category=LTG&subCategory=0&freeText=&page=1&pageSize=20");
+            Assert.Contains("\"LT-1\"", grid);
+            Assert.Contains("\"LT-2\"", grid);
+            Assert.DoesNotContain("\"LT-3\"", grid);
+
+            Assert.Equal("\"ok\"", Print(browser, "LT-1#$$#Label test one#$$#3#$$#9.5"));
+            Assert.Equal("\"ok\"", Print(browser, "LT-2#$$#Label test two#$$#2#$$#4.25"));
+            string[] labels = LabelsSince(start);
+            Assert.Contains(labels, l => l.Contains("Label test one"));
+            Assert.Contains(labels, l => l.Contains("Label test two"));
+            Assert.Equal("\"noGridSelectedItem\"", browser.Post(Site + "AdhocPrinting", "TotalGridRecord=0"));
+        }
+
+        [Fact]
+        public void SsccLabelsPrintWithTheirBatchAndCount()
+        {
+            DateTime start = DateTime.UtcNow.AddSeconds(-1);
+            string batch = "B" + DateTime.Now.Ticks;
+            Assert.Equal("\"ok\"", Print(LogIn(), "LT-3#$$#Label test other#$$#1#$$#1", "&ChkPrintSSCCLabel=true&sSSCCLabelQty=2&sSSCCBatchQty=12&sSSCCBatchSerialNo=" + batch));
+            string label = LabelsSince(start).Single(l => l.Contains(batch));
+            Assert.Equal(2, label.Split(new[] { "12 " + batch }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
+        public void LabelSettingIsSavedOnceAndReadBack()
+        {
+            var browser = LogIn();
+            string printer = "P" + DateTime.Now.Ticks;
+            browser.Post(Site + "Configuration", "PrinterId=first&PrintSSCCForAdhocLabels=true");
+            browser.Post(Site + "Configuration", "PrinterId=" + printer + "&PrintSSCCForAdhocLabels=true");
+            Assert.EndsWith("/Labels", browser.Location);
+            string read = browser.Get("http://127.0.0.1:8081/Labels/GetConfiguration?connectionstring=" + WebUtility.UrlEncode(Db.Cache) + "&paramFunctionName=BarcodePrinter");
+            Assert.Contains("\"Param_Value\":\"" + printer + "\"", read);
+            Assert.Equal(1, read.Split(new[] { "Param_Value" }, StringSplitOptions.None).Length - 1);
+        }
+    }
+}
