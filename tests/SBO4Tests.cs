@@ -18,11 +18,12 @@ namespace Tests
         {
             string wh = "W" + pick, guid = Guid.NewGuid().ToString();
             Db.Scalar(Db.Cache, string.Format(@"DELETE FROM tSAPB1RequestQ WHERE SAPB1_Request_Parameters = '{0}~~'; DELETE FROM tPickDetailsBin WHERE PickID = {0}; DELETE FROM tPickDetails WHERE PickID = {0}; DELETE FROM tPickHeader WHERE PickID = {0};
-DELETE FROM tAPI_BinContent WHERE WHSCode = '{1}'; DELETE FROM tAPI_Barcodes WHERE ItemCode LIKE '{1}%';
+DELETE FROM tAPI_BinContent WHERE WHSCode = '{1}'; DELETE FROM tAPI_BatchSerials WHERE WHSCode = '{1}'; DELETE FROM tAPI_Barcodes WHERE ItemCode LIKE '{1}%';
 INSERT IGNORE INTO tAPI_Warehouses (WHCode, WHName) VALUES ('{1}', 'Picking test');
 INSERT IGNORE INTO tAPI_StockItems (ItemCode, ItemName) VALUES ('{1}A', 'Item A'), ('{1}B', 'Item B'), ('{1}C', 'Item C');
 INSERT INTO tAPI_Barcodes VALUES ('{1}A', '{0}1'), ('{1}B', '{0}2'), ('{1}C', '{0}3');
 INSERT IGNORE INTO tAPI_BinLocations VALUES ({0}1, '{1}B1', '{1}'), ({0}2, '{1}B2', '{1}');
+INSERT INTO tAPI_BatchSerials (ItemCode, SerialTracked, BatchTracked, Batch, WHSCode, BinAbs) VALUES ('{1}A', 'N', 'Y', 'BT{0}', '{1}', {0}1);
 INSERT INTO tAPI_BinContent VALUES ('{1}A', '{1}', {0}1, 10), ('{1}A', '{1}', {0}2, 10), ('{1}B', '{1}', {0}1, 10);
 INSERT INTO tPickHeader (PickHeaderGUID, PickID, OwnerName, PickStatus, ReqDate) VALUES ('{2}', {0}, 'Picking customer', '0', NOW());
 INSERT INTO tPickDetails (PickID, PickEntry, PickHeaderGUID, LOCATION, STOCKCODE, Description, RelQtty, PickQtty, HDR_SalesID) VALUES
@@ -80,6 +81,15 @@ INSERT INTO tPickDetails (PickID, PickEntry, PickHeaderGUID, LOCATION, STOCKCODE
             Scan(browser, pick, "B1", pick + "2");
             Scan(browser, pick, "B1", pick + "2");
             Assert.Equal("\"You have overpicked for W" + pick + "B\"", Scan(browser, pick, "B1", pick + "2"));
+        }
+
+        [Fact]
+        public void ScannedItemShowsItsBatch()
+        {
+            int pick = 9400 + DateTime.Now.Second;
+            var browser = OpenPick(pick);
+            Assert.Equal("\"BT" + pick + "\"", browser.Form(Site + "SBO4/CheckBatchSerial", new NameValueCollection { { "bin", "W" + pick + "B1" }, { "barcode", pick + "1" } }));
+            Assert.Equal("", browser.Form(Site + "SBO4/CheckBatchSerial", new NameValueCollection { { "bin", "W" + pick + "B1" }, { "barcode", pick + "2" } }));
         }
 
         [Fact]

@@ -36,7 +36,7 @@ namespace BRABEVAN.MVC.Service
                 args.Add(Uri.EscapeDataString(value ?? ""));
             }
             var result = CallApi(ConfigurationManager.AppSettings["BaseServiceUrl"] + string.Format(path, args.ToArray()), HTTPAction.GET, null);
-            return new JavaScriptSerializer().Deserialize<T>(result);
+            return result == "null" ? default(T) : new JavaScriptSerializer().Deserialize<T>(result);
         }
     }
 }
