@@ -93,6 +93,20 @@ INSERT INTO tPickDetails (PickID, PickEntry, PickHeaderGUID, LOCATION, STOCKCODE
         }
 
         [Fact]
+        public void UndoRestoresThisPicksLines()
+        {
+            int pick = 9500 + DateTime.Now.Second, other = pick + 60;
+            var browser = OpenPick(pick);
+            Scan(browser, pick, "B1", pick + "1");
+            OpenPick(other);
+            browser.Get(Site + "SBO4/PickLines?pickId=" + other);
+            browser.Get(Site + "SBO4/PickLines?pickId=" + pick);
+            browser.Post(Site + "SBO4/UndoPickedLines", "");
+            browser.Get(Site + "SBO4/PickLines?pickId=" + pick);
+            Assert.Matches("\"STOCKCODE\":\"W" + pick + "A\"[^}]*\"PickQtty\":0[.0]*,", browser.Post(Site + "SBO4/PickLine_Read", ""));
+        }
+
+        [Fact]
         public void ParkedPickReopensWithItsQuantities()
         {
             int pick = 9300 + DateTime.Now.Second;

@@ -83,14 +83,14 @@ namespace BRABEVAN.MVC.Controllers
         {
             get
             {
-                if (Session["PrevPickLinesDictionary"] == null)
+                if (Session["PrevPickLinesDictionary" + SelectedPicked] == null)
                     return new Dictionary<PickLineDetail, List<PelvoVia.PickedLineByBin>>();
                 else
-                    return (IDictionary<PickLineDetail, List<PelvoVia.PickedLineByBin>>)Session["PrevPickLinesDictionary"];
+                    return (IDictionary<PickLineDetail, List<PelvoVia.PickedLineByBin>>)Session["PrevPickLinesDictionary" + SelectedPicked];
             }
             set
             {
-                Session["PrevPickLinesDictionary"] = value;
+                Session["PrevPickLinesDictionary" + SelectedPicked] = value;
             }
         }
 
@@ -347,6 +347,7 @@ namespace BRABEVAN.MVC.Controllers
             // never reach the snapshot's keys or lists.
             PickLinesDictionary = PrevPickLinesDictionary.ToDictionary(entry => (PickLineDetail)entry.Key.Clone(),
                                         entry => entry.Value == null ? null : entry.Value.ToList());
+            SavedPickLines[SelectedPicked] = PickLinesDictionary;
             return Json(true);
         }
 
