@@ -20,17 +20,11 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<PickLine> GetPickedOrder(string connectionString, string warehouseCode)
     {
-      var picks = StockController.Read<PickLine>(@"SELECT h.PickID AS SaleID, h.PickID AS InvoiceNumber, MAX(d.HDR_SalesID) AS SalesID, h.OwnerName AS Name, h.PickStatus,
+      return StockController.Read<PickLine>(@"SELECT h.PickID AS SaleID, h.PickID AS InvoiceNumber, MAX(d.HDR_SalesID) AS SalesID, h.OwnerName AS Name, h.PickStatus,
  h.ReqDate AS DueDate, h.PickDate AS DocDate, h.Comments AS Instructions, COUNT(*) AS NoLines
  FROM tPickHeader h JOIN tPickDetails d ON d.PickHeaderGUID = h.PickHeaderGUID
  WHERE d.LOCATION = @1 AND COALESCE(h.PickStatus, '0') IN ('0', '1', '2')
  GROUP BY h.PickID, h.OwnerName, h.PickStatus, h.ReqDate, h.PickDate, h.Comments ORDER BY h.PickID", connectionString, warehouseCode);
-      foreach (var pick in picks)
-      {
-        pick.DueDate = DateTime.SpecifyKind(pick.DueDate, DateTimeKind.Utc);
-        pick.DocDate = DateTime.SpecifyKind(pick.DocDate, DateTimeKind.Utc);
-      }
-      return picks;
     }
 
     [HttpPost]
