@@ -25,6 +25,14 @@ namespace RenriLor.WebApi.Controllers
     }
 
     /// <summary>
+    /// The rows of a query with parameters @1..@n, as models.
+    /// </summary>
+    protected static IList<T> Read<T>(string sql, string connectionString, params object[] parameters)
+    {
+      return DBUtil.ConvertDataTableToModel<T>(new DataAccessAbs().GetDataTable(sql, connectionString, parameters), typeof(T));
+    }
+
+    /// <summary>
     /// Users whose column equals the value; column is always a name chosen by the caller's code.
     /// </summary>
     protected IList<UserRegistration> ReadUsers(string column, object value)

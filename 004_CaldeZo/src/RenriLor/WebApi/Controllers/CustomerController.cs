@@ -49,10 +49,5 @@ namespace RenriLor.WebApi.Controllers
       var a = request.Address;
       return new DataAccessAbs().ExecuteNonQuery("UPDATE tAPI_ARCustomerAddress SET Location = @1, Street1 = @2, City = @3, State = @4, PostCode = @5, Country = @6 WHERE Id = @7 AND CardCode = @8", this.ReadCompany("CompanyDatabaseGUID", request.CompanyGUID).VALBEROCacheDB_Connection, new object[] { a.Location, a.Street1, a.City, a.State, a.PostCode, a.Country, a.Id, a.CardCode }) > 0;
     }
-
-    internal static IList<T> Read<T>(string sql, string connectionString, params object[] parameters)
-    {
-      return DBUtil.ConvertDataTableToModel<T>(new DataAccessAbs().GetDataTable(sql, connectionString, parameters), typeof(T));
-    }
   }
 }

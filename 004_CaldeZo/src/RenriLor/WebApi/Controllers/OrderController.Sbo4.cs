@@ -20,7 +20,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<PickLine> GetPickedOrder(string connectionString, string warehouseCode)
     {
-      return StockController.Read<PickLine>(@"SELECT h.PickID AS SaleID, h.PickID AS InvoiceNumber, MAX(d.HDR_SalesID) AS SalesID, h.OwnerName AS Name, h.PickStatus,
+      return Read<PickLine>(@"SELECT h.PickID AS SaleID, h.PickID AS InvoiceNumber, MAX(d.HDR_SalesID) AS SalesID, h.OwnerName AS Name, h.PickStatus,
  h.ReqDate AS DueDate, h.PickDate AS DocDate, h.Comments AS Instructions, COUNT(*) AS NoLines
  FROM tPickHeader h JOIN tPickDetails d ON d.PickHeaderGUID = h.PickHeaderGUID
  WHERE d.LOCATION = @1 AND COALESCE(h.PickStatus, '0') IN ('0', '1', '2')
@@ -30,7 +30,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpPost]
     public IList<PickLineDetail> GetPickedLineDetail(GetPickedLineDetailRequest request)
     {
-      return StockController.Read<PickLineDetail>("SELECT *, HDR_SalesID AS SalesID FROM tPickDetails WHERE PickID = @1 ORDER BY PickEntry", request.ConnectionString, request.PickedId);
+      return Read<PickLineDetail>("SELECT *, HDR_SalesID AS SalesID FROM tPickDetails WHERE PickID = @1 ORDER BY PickEntry", request.ConnectionString, request.PickedId);
     }
 
     /// <summary>
@@ -39,7 +39,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<PickedLineByBin> GetPickedLineByBin(string connectionString, string pickId, int pickEntry)
     {
-      return StockController.Read<PickedLineByBin>(@"SELECT l.BinAbs, l.BinCode, c.ItemCode, d.PickEntry, c.QtyAvailable, COALESCE(p.Qty, 0) AS Qty, p.Batch, p.Serial
+      return Read<PickedLineByBin>(@"SELECT l.BinAbs, l.BinCode, c.ItemCode, d.PickEntry, c.QtyAvailable, COALESCE(p.Qty, 0) AS Qty, p.Batch, p.Serial
  FROM tPickDetails d JOIN tAPI_BinContent c ON c.ItemCode = d.STOCKCODE AND c.WHSCode = d.LOCATION
  JOIN tAPI_BinLocations l ON l.BinAbs = c.BinAbs
  LEFT JOIN tPickDetailsBin p ON p.PickID = d.PickID AND p.PickEntry = d.PickEntry AND p.BinAbs = c.BinAbs

@@ -109,7 +109,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public StockItem GetStockPrice_MirrorCache(string connectionstring, string customerCode, string stockCode, decimal quantity)
     {
-      return CustomerController.Read<StockItem>("SELECT ItemCode AS InventoryId, ItemName AS Description, TaxRate, QuantityOnHand, COALESCE((SELECT p.Price FROM tAPI_ItemPrices p WHERE p.ItemCode = s.ItemCode AND p.CardCode IN (@2, '') AND p.MinQty <= @3 ORDER BY p.CardCode DESC, p.MinQty DESC LIMIT 1), DefaultPrice) AS DefaultPrice FROM tAPI_StockItems s WHERE ItemCode = @1", connectionstring, stockCode, customerCode ?? "", quantity).FirstOrDefault();
+      return Read<StockItem>("SELECT ItemCode AS InventoryId, ItemName AS Description, TaxRate, QuantityOnHand, COALESCE((SELECT p.Price FROM tAPI_ItemPrices p WHERE p.ItemCode = s.ItemCode AND p.CardCode IN (@2, '') AND p.MinQty <= @3 ORDER BY p.CardCode DESC, p.MinQty DESC LIMIT 1), DefaultPrice) AS DefaultPrice FROM tAPI_StockItems s WHERE ItemCode = @1", connectionstring, stockCode, customerCode ?? "", quantity).FirstOrDefault();
     }
 
     /// <summary>
@@ -118,7 +118,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<Template> GetTemplates(string connectionstring, string customerCode)
     {
-      return CustomerController.Read<Template>("SELECT h.TemplateGUID AS Id, h.TemplateName, h.OrderTotal, h.CardCode, l.OrderLineId, l.LineNum, l.ItemCode, l.Description, l.UnitPrice, l.DiscountPercentage, l.Discount, l.TaxRate, l.OrdQtty, l.LineTotal, s.QuantityOnHand AS TotalStock FROM tAPI_Sales_HDR_Template h LEFT JOIN tAPI_Sales_Lines_Template l ON l.TemplateGUID = h.TemplateGUID LEFT JOIN tAPI_StockItems s ON s.ItemCode = l.ItemCode WHERE h.CardCode = @1 ORDER BY h.TemplateName, l.LineNum", connectionstring, customerCode);
+      return Read<Template>("SELECT h.TemplateGUID AS Id, h.TemplateName, h.OrderTotal, h.CardCode, l.OrderLineId, l.LineNum, l.ItemCode, l.Description, l.UnitPrice, l.DiscountPercentage, l.Discount, l.TaxRate, l.OrdQtty, l.LineTotal, s.QuantityOnHand AS TotalStock FROM tAPI_Sales_HDR_Template h LEFT JOIN tAPI_Sales_Lines_Template l ON l.TemplateGUID = h.TemplateGUID LEFT JOIN tAPI_StockItems s ON s.ItemCode = l.ItemCode WHERE h.CardCode = @1 ORDER BY h.TemplateName, l.LineNum", connectionstring, customerCode);
     }
 
     /// <summary>

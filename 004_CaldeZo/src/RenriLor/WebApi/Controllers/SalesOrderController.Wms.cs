@@ -147,7 +147,7 @@ namespace RenriLor.WebApi.Controllers
 
     private static IList<SalesOrder> Orders(string connection, string where, params object[] parameters)
     {
-      return StockController.Read<SalesOrder>(@"SELECT h.DocNum AS DocNumber, h.DocNum AS HRDSalesID, h.CardCode AS CustomerCode, h.CardName AS CustomerName, l.Location AS Warehouse,
+      return Read<SalesOrder>(@"SELECT h.DocNum AS DocNumber, h.DocNum AS HRDSalesID, h.CardCode AS CustomerCode, h.CardName AS CustomerName, l.Location AS Warehouse,
  h.DocDueDate AS DueDate, h.ShippingPostCode, MIN(l.ItemCode) AS ItemCode" + OpenFrom + where + "GROUP BY h.DocNum, h.CardCode, h.CardName, l.Location, h.DocDueDate, h.ShippingPostCode ORDER BY h.DocDueDate, h.DocNum", connection, parameters);
     }
 
@@ -164,7 +164,7 @@ namespace RenriLor.WebApi.Controllers
     /// </summary>
     private static IList<SalesOrderLine> ReadLines(string sql, string connection, params object[] parameters)
     {
-      return StockController.Read<SalesOrderLine>(sql, connection, parameters);
+      return Read<SalesOrderLine>(sql, connection, parameters);
     }
   }
 }

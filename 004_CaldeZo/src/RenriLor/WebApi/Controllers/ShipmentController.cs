@@ -62,7 +62,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<ShipmentDetails> GetShipmentDetails(string connectionstring, string sNumber)
     {
-      return StockController.Read<ShipmentDetails>("SELECT * FROM tShipmentDetails WHERE ShipNbr = @1 ORDER BY SOLineID", connectionstring, sNumber);
+      return Read<ShipmentDetails>("SELECT * FROM tShipmentDetails WHERE ShipNbr = @1 ORDER BY SOLineID", connectionstring, sNumber);
     }
   }
 }

@@ -23,7 +23,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<tAPI_ShippingPriority> GetAllPriority(string companyId, string shipVia)
     {
-      return StockController.Read<tAPI_ShippingPriority>("SELECT * FROM tAPI_ShippingPriority WHERE ShipVia = @1 ORDER BY Priority", this.Cache(companyId), shipVia);
+      return Read<tAPI_ShippingPriority>("SELECT * FROM tAPI_ShippingPriority WHERE ShipVia = @1 ORDER BY Priority", this.Cache(companyId), shipVia);
     }
 
     [HttpGet]

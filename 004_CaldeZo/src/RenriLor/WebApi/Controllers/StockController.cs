@@ -40,10 +40,5 @@ namespace RenriLor.WebApi.Controllers
     {
       return Read<tAPI_BatchSerials>("SELECT bs.* FROM tAPI_BatchSerials bs JOIN tAPI_BinLocations l ON l.BinAbs = bs.BinAbs JOIN tAPI_Barcodes b ON b.ItemCode = bs.ItemCode WHERE l.BinCode = @1 AND b.Barcode = @2 AND bs.WHSCode = @3", connectionString, bin, barcode, warehouse).FirstOrDefault();
     }
-
-    internal static IList<T> Read<T>(string sql, string connectionString, params object[] parameters)
-    {
-      return DBUtil.ConvertDataTableToModel<T>(new DataAccessAbs().GetDataTable(sql, connectionString, parameters), typeof(T));
-    }
   }
 }
