@@ -175,7 +175,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J14_LeadIsConvertedOnceAndTheCustomerIdIsThenTaken()
+        public void J14_LeadIsConvertedOnceAndTakenCustomerIdsAreRefused()
         {
             var browser = LoggedIn();
             int lead = NewLead(browser, Unique("Convert Co")), other = NewLead(browser, Unique("Second Co"));
@@ -183,6 +183,8 @@ namespace Tests
             Assert.Equal("parent.CloseWindowConvert()", browser.Form(Crm + "ConvertLead", new NameValueCollection { { "LeadID", lead.ToString() }, { "CustomerId", customer } }));
             Assert.Equal("Y", Db.Scalar(Db.Cache, "SELECT Converted FROM tCRM_Leads WHERE LeadID = " + lead));
             Assert.Contains("Customer already exists.", browser.Form(Crm + "ConvertLead", new NameValueCollection { { "LeadID", other.ToString() }, { "CustomerId", customer } }));
+            Db.Scalar(Db.Cache, "INSERT IGNORE INTO tAPI_Customers (CardCode) VALUES ('CRM-ERP-1')");
+            Assert.Contains("Customer already exists.", browser.Form(Crm + "ConvertLead", new NameValueCollection { { "LeadID", other.ToString() }, { "CustomerId", "CRM-ERP-1" } }));
             Assert.Equal("N", Db.Scalar(Db.Cache, "SELECT Converted FROM tCRM_Leads WHERE LeadID = " + other));
         }
     }

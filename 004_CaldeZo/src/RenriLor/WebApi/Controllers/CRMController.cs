@@ -4,20 +4,15 @@ namespace RenriLor.WebApi.Controllers
   using System.Collections.Generic;
   using System.Data;
   using System.Linq;
-  using System.Net.Http.Formatting;
   using System.Web.Http;
-  using System.Web.Http.Controllers;
-  using Newtonsoft.Json;
   using PelvoVia;
   using RenriLor.Wrapper;
-  using RenriLor.Wrapper.Util;
 
   /// <summary>
   /// The CRM of the company's cache database (tCRM_*): leads, contacts and their links, opportunities,
   /// activities, tasks and attendees. A delete marks the row Deleted = 'Y'; reads leave such rows out.
   /// The lists show every row with viewAll, else only the user's own (owner, or assigned/creator for tasks).
   /// </summary>
-  [UtcDates]
   public class CRMController : AbstractApiController
   {
     private const string LeadSql = "SELECT l.*, s.LeadStatusName AS StatusName, g.LeadStageName AS StageName FROM tCRM_Leads l LEFT JOIN tCRM_LeadStatus s ON s.LeadStatusID = l.LeadStatus LEFT JOIN tCRM_LeadStage g ON g.LeadStageID = l.LeadStage WHERE l.Deleted = 'N' ";
@@ -34,37 +29,37 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<Leads> GetAllLeads(string connectionString, string searchValue, bool viewAll, string user)
     {
-      return Read<Leads>(connectionString, LeadSql + "AND (@1 = 1 OR l.LeadOwner = @2) AND CONCAT_WS(' ', l.Company, l.Email, l.City) LIKE @3 ORDER BY l.Company", viewAll, user, Like(searchValue));
+      return Read<Leads>(LeadSql + "AND (@1 = 1 OR l.LeadOwner = @2) AND CONCAT_WS(' ', l.Company, l.Email, l.City) LIKE @3 ORDER BY l.Company", connectionString, viewAll, user, Like(searchValue));
     }
 
     [HttpGet]
     public IList<Contact> GetAllContacts(string connectionString, string searchValue)
     {
-      return Read<Contact>(connectionString, ContactSql + "AND CONCAT_WS(' ', c.FirstName, c.LastName, c.Email, l.Company) LIKE @1 ORDER BY c.LastName", Like(searchValue));
+      return Read<Contact>(ContactSql + "AND CONCAT_WS(' ', c.FirstName, c.LastName, c.Email, l.Company) LIKE @1 ORDER BY c.LastName", connectionString, Like(searchValue));
     }
 
     [HttpGet]
     public IList<Opportunities> GetAllOppertunities(string connectionString, string searchValue, bool viewAll, string user)
     {
-      return Read<Opportunities>(connectionString, OpportunitySql + "AND (@1 = 1 OR o.OpOwner = @2) AND CONCAT_WS(' ', o.OpSubject, l.Company) LIKE @3 ORDER BY o.ETADate", viewAll, user, Like(searchValue));
+      return Read<Opportunities>(OpportunitySql + "AND (@1 = 1 OR o.OpOwner = @2) AND CONCAT_WS(' ', o.OpSubject, l.Company) LIKE @3 ORDER BY o.ETADate", connectionString, viewAll, user, Like(searchValue));
     }
 
     [HttpGet]
     public IList<Tasks> GetAllTasks(string connectionString, string searchValue, bool viewAll, string userGuid)
     {
-      return Named(Read<Tasks>(connectionString, TaskSql + "AND (@1 = 1 OR t.AssignedTo = @2 OR t.CreatedBy = @2) AND CONCAT_WS(' ', t.Subject, t.Description) LIKE @3 ORDER BY t.DueDate", viewAll, userGuid, Like(searchValue)));
+      return Named(Read<Tasks>(TaskSql + "AND (@1 = 1 OR t.AssignedTo = @2 OR t.CreatedBy = @2) AND CONCAT_WS(' ', t.Subject, t.Description) LIKE @3 ORDER BY t.DueDate", connectionString, viewAll, userGuid, Like(searchValue)));
     }
 
     [HttpGet]
     public IList<LeadStatus> GetAllLeadStatus(string connectionString)
     {
-      return Read<LeadStatus>(connectionString, "SELECT * FROM tCRM_LeadStatus ORDER BY LeadStatusID");
+      return Read<LeadStatus>("SELECT * FROM tCRM_LeadStatus ORDER BY LeadStatusID", connectionString);
     }
 
     [HttpGet]
     public IList<LeadStage> GetAllLeadStages(string connectionString)
     {
-      return Read<LeadStage>(connectionString, "SELECT * FROM tCRM_LeadStage ORDER BY LeadStageID");
+      return Read<LeadStage>("SELECT * FROM tCRM_LeadStage ORDER BY LeadStageID", connectionString);
     }
 
     /// <summary>
@@ -73,25 +68,25 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<LeadStatus> GetAllOpportunityStatus(string connectionString)
     {
-      return Read<LeadStatus>(connectionString, "SELECT OpStatusID AS LeadStatusID, OpStatusName AS LeadStatusName FROM tCRM_OpportunityStatus ORDER BY OpStatusID");
+      return Read<LeadStatus>("SELECT OpStatusID AS LeadStatusID, OpStatusName AS LeadStatusName FROM tCRM_OpportunityStatus ORDER BY OpStatusID", connectionString);
     }
 
     [HttpGet]
     public IList<OpportunityStage> GetAllOpportunityStages(string connectionString)
     {
-      return Read<OpportunityStage>(connectionString, "SELECT * FROM tCRM_OpportunityStage ORDER BY OpStageID");
+      return Read<OpportunityStage>("SELECT * FROM tCRM_OpportunityStage ORDER BY OpStageID", connectionString);
     }
 
     [HttpGet]
     public IList<TaskPriority> GetAllTaskPriorities(string connectionString)
     {
-      return Read<TaskPriority>(connectionString, "SELECT * FROM tCRM_TaskPriority ORDER BY PriorityID");
+      return Read<TaskPriority>("SELECT * FROM tCRM_TaskPriority ORDER BY PriorityID", connectionString);
     }
 
     [HttpGet]
     public IList<TaskCategory> GetAllTaskCategories(string connectionString)
     {
-      return Read<TaskCategory>(connectionString, "SELECT * FROM tCRM_TaskCategory ORDER BY CategoryID");
+      return Read<TaskCategory>("SELECT * FROM tCRM_TaskCategory ORDER BY CategoryID", connectionString);
     }
 
     /// <summary>
@@ -100,79 +95,79 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<CaldeZo.tUser_Registration> GetAllFrom_tUserRegistration(string connectionString, string searchValue, string companyGuid)
     {
-      return Read<CaldeZo.tUser_Registration>(this.AuthConnectionString, "SELECT UserID_GUID, EMail_Address_Key, User_Name FROM tUser_Registration WHERE CompanyDatabaseGUID = @1 AND CONCAT_WS(' ', User_Name, EMail_Address_Key) LIKE @2 ORDER BY User_Name", companyGuid, Like(searchValue));
+      return Read<CaldeZo.tUser_Registration>("SELECT UserID_GUID, EMail_Address_Key, User_Name FROM tUser_Registration WHERE CompanyDatabaseGUID = @1 AND CONCAT_WS(' ', User_Name, EMail_Address_Key) LIKE @2 ORDER BY User_Name", this.AuthConnectionString, companyGuid, Like(searchValue));
     }
 
     [HttpGet]
     public IList<Leads> GetLeadByLeadId(string connectionString, int leadId)
     {
-      return Read<Leads>(connectionString, LeadSql + "AND l.LeadID = @1", leadId);
+      return Read<Leads>(LeadSql + "AND l.LeadID = @1", connectionString, leadId);
     }
 
     [HttpGet]
     public IList<Leads> GetAllCompaniesForContact(string connectionString, string searchValue)
     {
-      return Read<Leads>(connectionString, LeadSql + "AND l.Company LIKE @1 ORDER BY l.Company", Like(searchValue));
+      return Read<Leads>(LeadSql + "AND l.Company LIKE @1 ORDER BY l.Company", connectionString, Like(searchValue));
     }
 
     [HttpGet]
     public IList<Leads> GetAllLeadsByContactId(string connectionString, int contactId)
     {
-      return Read<Leads>(connectionString, LeadSql + "AND l.LeadID IN (SELECT LeadID FROM tCRM_ContactLeadRelation WHERE ContactID = @1)", contactId);
+      return Read<Leads>(LeadSql + "AND l.LeadID IN (SELECT LeadID FROM tCRM_ContactLeadRelation WHERE ContactID = @1)", connectionString, contactId);
     }
 
     [HttpGet]
     public IList<Leads> GetAllExistingLeadsNotAddedInContact(string connectionString, int contactId)
     {
-      return Read<Leads>(connectionString, LeadSql + "AND l.LeadID NOT IN (SELECT LeadID FROM tCRM_ContactLeadRelation WHERE ContactID = @1 AND LeadID IS NOT NULL)", contactId);
+      return Read<Leads>(LeadSql + "AND l.LeadID NOT IN (SELECT LeadID FROM tCRM_ContactLeadRelation WHERE ContactID = @1 AND LeadID IS NOT NULL)", connectionString, contactId);
     }
 
     [HttpGet]
     public IList<Contact> GetContactByContactId(string connectionString, int contactId)
     {
-      return Read<Contact>(connectionString, ContactSql + "AND c.ContactID = @1", contactId);
+      return Read<Contact>(ContactSql + "AND c.ContactID = @1", connectionString, contactId);
     }
 
     [HttpGet]
     public IList<Contact> GetContactsById(string connectionString, int leadId)
     {
-      return Read<Contact>(connectionString, "SELECT c.*, r.LeadID FROM tCRM_Contacts c JOIN tCRM_ContactLeadRelation r ON r.ContactID = c.ContactID WHERE c.Deleted = 'N' AND r.LeadID = @1 ORDER BY c.LastName", leadId);
+      return Read<Contact>("SELECT c.*, r.LeadID FROM tCRM_Contacts c JOIN tCRM_ContactLeadRelation r ON r.ContactID = c.ContactID WHERE c.Deleted = 'N' AND r.LeadID = @1 ORDER BY c.LastName", connectionString, leadId);
     }
 
     [HttpGet]
     public IList<Contact> GetAllExistingContactsNotAddedInLead(string connectionString, int leadId)
     {
-      return Read<Contact>(connectionString, "SELECT * FROM tCRM_Contacts WHERE Deleted = 'N' AND ContactID NOT IN (SELECT ContactID FROM tCRM_ContactLeadRelation WHERE LeadID = @1)", leadId);
+      return Read<Contact>("SELECT * FROM tCRM_Contacts WHERE Deleted = 'N' AND ContactID NOT IN (SELECT ContactID FROM tCRM_ContactLeadRelation WHERE LeadID = @1)", connectionString, leadId);
     }
 
     [HttpGet]
     public IList<Opportunities> GetOpportunitiesById(string connectionString, int leadId)
     {
-      return Read<Opportunities>(connectionString, OpportunitySql + "AND o.OpCompany = @1", leadId);
+      return Read<Opportunities>(OpportunitySql + "AND o.OpCompany = @1", connectionString, leadId);
     }
 
     [HttpGet]
     public IList<Opportunities> GetOpportunityByOpportunityId(string connectionString, int opportunityId)
     {
-      return Read<Opportunities>(connectionString, OpportunitySql + "AND o.OpportunityID = @1", opportunityId);
+      return Read<Opportunities>(OpportunitySql + "AND o.OpportunityID = @1", connectionString, opportunityId);
     }
 
     [HttpGet]
     public IList<Activities> GetActivitiesById(string linkType, string connectionString, int linkId)
     {
-      return Read<Activities>(connectionString, ActivitySql + "AND LinkType = @1 AND LinkID = @2", linkType, linkId);
+      return Read<Activities>(ActivitySql + "AND LinkType = @1 AND LinkID = @2", connectionString, linkType, linkId);
     }
 
     [HttpGet]
     public IList<Activities> GetActivityByActivityId(string connectionString, int activityId)
     {
-      return Read<Activities>(connectionString, ActivitySql + "AND ActivityID = @1", activityId);
+      return Read<Activities>(ActivitySql + "AND ActivityID = @1", connectionString, activityId);
     }
 
     [HttpGet]
     public IList<Tasks> GetTasksById(string linkType, string connectionString, int linkId)
     {
-      return Named(Read<Tasks>(connectionString, TaskSql + "AND t.LinkedEntity = @1 AND t.EntityID = @2", linkType, linkId));
+      return Named(Read<Tasks>(TaskSql + "AND t.LinkedEntity = @1 AND t.EntityID = @2", connectionString, linkType, linkId));
     }
 
     /// <summary>
@@ -181,22 +176,22 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<Tasks> GetTaskByTaskId(string connectionString, int leadId)
     {
-      return Named(Read<Tasks>(connectionString, TaskSql + "AND t.TaskID = @1", leadId));
+      return Named(Read<Tasks>(TaskSql + "AND t.TaskID = @1", connectionString, leadId));
     }
 
     [HttpGet]
     public IList<TaskAttendees> GetAllAttendeesByTaskId(string connectionString, int taskId)
     {
-      return Read<TaskAttendees>(connectionString, "SELECT * FROM tCRM_TaskAttendees WHERE TaskID = @1 ORDER BY AttendeeEmail", taskId);
+      return Read<TaskAttendees>("SELECT * FROM tCRM_TaskAttendees WHERE TaskID = @1 ORDER BY AttendeeEmail", connectionString, taskId);
     }
 
     /// <summary>
-    /// The leads already converted to this customer id; any row means the id is taken.
+    /// The mirrored customer, or the leads already converted, with this id; any row means it is taken.
     /// </summary>
     [HttpGet]
     public DataTable CustomerIdAlreadyExists(string connectionString, string id)
     {
-      return new DataAccessAbs().GetDataTable("SELECT LeadID FROM tCRM_Leads WHERE CustomerID = @1", connectionString, new object[] { id });
+      return new DataAccessAbs().GetDataTable("SELECT CardCode FROM tAPI_Customers WHERE CardCode = @1 UNION ALL SELECT CustomerID FROM tCRM_Leads WHERE CustomerID = @1", connectionString, new object[] { id });
     }
 
     [HttpPost]
@@ -320,10 +315,6 @@ namespace RenriLor.WebApi.Controllers
       return "%" + searchValue + "%";
     }
 
-    private static IList<T> Read<T>(string connectionString, string sql, params object[] values)
-    {
-      return DBUtil.ConvertDataTableToModel<T>(new DataAccessAbs().GetDataTable(sql, connectionString, values), typeof(T));
-    }
 
     /// <summary>
     /// Fills the names of the users a task is assigned to and was created by (auth database).
@@ -367,19 +358,6 @@ namespace RenriLor.WebApi.Controllers
     private static void MarkDeleted(string connectionString, string table, string key, int id, string user)
     {
       new DataAccessAbs().ExecuteNonQuery("UPDATE " + table + " SET Deleted = 'Y', DeletedBy = @2 WHERE " + key + " = @1", connectionString, new object[] { id, user });
-    }
-  }
-
-  /// <summary>
-  /// Dates written as "\/Date(ms)\/" without an offset, the only form Mono's JavaScriptSerializer reads
-  /// (the database's dates carry no kind, which Json.NET would write with the local offset).
-  /// </summary>
-  public sealed class UtcDates : Attribute, IControllerConfiguration
-  {
-    public void Initialize(HttpControllerSettings settings, HttpControllerDescriptor descriptor)
-    {
-      settings.Formatters.Remove(settings.Formatters.JsonFormatter);
-      settings.Formatters.Add(new JsonMediaTypeFormatter { SerializerSettings = { DateFormatHandling = DateFormatHandling.MicrosoftDateFormat, DateTimeZoneHandling = DateTimeZoneHandling.Utc } });
     }
   }
 }
