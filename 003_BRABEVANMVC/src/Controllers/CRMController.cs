@@ -7,6 +7,7 @@ using System.Web.Mvc;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.UI;
 using PelvoVia;
+using RenriLor.Wrapper;
 using System.Xml.Serialization;
 using CaldeZo;
 using System.Web.WebPages;
