@@ -1,4 +1,3 @@
-using VALBERO.ViewModel.PickPack;
 using System.Collections.Generic;
 using System.Web;
 namespace BRABEVAN.MVC.Filter

@@ -9,6 +9,7 @@ using System.Web.Script.Serialization;
 using BRABEVAN.MVC.Models.ViewModel;
 using BRABEVAN.MVC.Controllers;
 using PelvoVia.DataTransfer;
+using ItemStatistics = BRABEVAN.MVC.Models.ViewModel.ItemStatistics;
 namespace BRABEVAN.MVC.Service
 {
      /// <summary>
