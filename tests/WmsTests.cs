@@ -148,6 +148,7 @@ namespace Tests
         public void NewConsignmentNumberAdvances()
         {
             Ship("I");
+            Assert.Equal("\"\"", Post("GetConsignmentNumber"));
             Post("GetNewConsignmentNumber");
             string first = Post("GetConsignmentNumber").Trim('"');
             Post("SaveConsignmentNumber", "consignment", "");

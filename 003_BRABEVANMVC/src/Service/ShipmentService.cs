@@ -31,7 +31,8 @@ namespace BRABEVAN.MVC.Service
         private T Call<T>(HTTPAction action, string path, object body, params string[] values)
         {
             string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + string.Format(path, values.Select(v => (object)Uri.EscapeDataString(v ?? "")).ToArray());
-            return new JavaScriptSerializer().Deserialize<T>(CallApi(url, action, body));
+            string reply = CallApi(url, action, body);
+            return reply == "null" ? default(T) : new JavaScriptSerializer().Deserialize<T>(reply);
         }
     }
 }
