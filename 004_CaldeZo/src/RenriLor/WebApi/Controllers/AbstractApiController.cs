@@ -25,6 +25,14 @@ namespace RenriLor.WebApi.Controllers
     }
 
     /// <summary>
+    /// The connection string of the company's cache (mirror) database.
+    /// </summary>
+    protected string CacheConnection(string companyGuid)
+    {
+      return this.ReadCompany("CompanyDatabaseGUID", companyGuid).VALBEROCacheDB_Connection;
+    }
+
+    /// <summary>
     /// The rows of a query with parameters @1..@n, as models.
     /// </summary>
     protected static IList<T> Read<T>(string sql, string connectionString, params object[] parameters)

@@ -32,7 +32,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpPost]
     public tAPI_CartonDetails AddCartonDetail(CartonDetailUpdateRequest request)
     {
-      string connection = this.ReadCompany("CompanyDatabaseGUID", request.CompanyGuid).VALBEROCacheDB_Connection, pickId = request.PickId.ToString();
+      string connection = this.CacheConnection(request.CompanyGuid), pickId = request.PickId.ToString();
       var cartons = new CartonDetailService(connection);
       var line = new tPickDetailsService(connection).ReadByPickId(pickId).FirstOrDefault();
       var carton = new tAPI_CartonDetails

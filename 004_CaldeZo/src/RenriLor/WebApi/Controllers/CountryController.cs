@@ -14,9 +14,9 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<tAPI_Country> Countries(string companyGuid)
     {
-      var company = this.ReadCompany("CompanyDatabaseGUID", companyGuid);
-      var countries = new IDaoAbs<tAPI_Country>(company.VALBEROCacheDB_Connection).ReadAll();
-      var states = new IDaoAbs<tAPI_State>(company.VALBEROCacheDB_Connection).ReadAll();
+      string connection = this.CacheConnection(companyGuid);
+      var countries = new IDaoAbs<tAPI_Country>(connection).ReadAll();
+      var states = new IDaoAbs<tAPI_State>(connection).ReadAll();
       foreach (var country in countries)
       {
         country.States = states.Where(s => s.CountryID == country.CountryID).ToList();

@@ -40,14 +40,14 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<tAPI_ARCustomerAddress> GetCustomerAddress(string companyId, string customerId)
     {
-      return Read<tAPI_ARCustomerAddress>("SELECT * FROM tAPI_ARCustomerAddress WHERE CardCode = @1", this.ReadCompany("CompanyDatabaseGUID", companyId).VALBEROCacheDB_Connection, customerId);
+      return Read<tAPI_ARCustomerAddress>("SELECT * FROM tAPI_ARCustomerAddress WHERE CardCode = @1", this.CacheConnection(companyId), customerId);
     }
 
     [HttpPost]
     public bool UpdateCustomerAddress(UpdateCustomerAddressRequesst request)
     {
       var a = request.Address;
-      return new DataAccessAbs().ExecuteNonQuery("UPDATE tAPI_ARCustomerAddress SET Location = @1, Street1 = @2, City = @3, State = @4, PostCode = @5, Country = @6 WHERE Id = @7 AND CardCode = @8", this.ReadCompany("CompanyDatabaseGUID", request.CompanyGUID).VALBEROCacheDB_Connection, new object[] { a.Location, a.Street1, a.City, a.State, a.PostCode, a.Country, a.Id, a.CardCode }) > 0;
+      return new DataAccessAbs().ExecuteNonQuery("UPDATE tAPI_ARCustomerAddress SET Location = @1, Street1 = @2, City = @3, State = @4, PostCode = @5, Country = @6 WHERE Id = @7 AND CardCode = @8", this.CacheConnection(request.CompanyGUID), new object[] { a.Location, a.Street1, a.City, a.State, a.PostCode, a.Country, a.Id, a.CardCode }) > 0;
     }
   }
 }

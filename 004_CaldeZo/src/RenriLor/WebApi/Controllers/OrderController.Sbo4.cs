@@ -49,7 +49,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpPut]
     public bool UpdatePickOrderStatus(PickOrderStatusUpdateRequest request)
     {
-      SavePick(this.ReadCompany("CompanyDatabaseGUID", request.CompanyId).VALBEROCacheDB_Connection, request.PickID, request.PickedLines, request.Status, request.User);
+      SavePick(this.CacheConnection(request.CompanyId), request.PickID, request.PickedLines, request.Status, request.User);
       return true;
     }
 
@@ -59,7 +59,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpPut]
     public bool CompletePickedOrder(CompletePickedOrderRequest request)
     {
-      string connection = this.ReadCompany("CompanyDatabaseGUID", request.CompanyID).VALBEROCacheDB_Connection;
+      string connection = this.CacheConnection(request.CompanyID);
       SavePick(connection, request.PickedId, request.BinOrders, request.Status, request.User);
       new DataAccessAbs().ExecuteNonQuery("UPDATE tPickHeader SET Order_Complete = 1 WHERE PickID = @1", connection, new object[] { request.PickedId });
       new RequestHandler(connection).GenerateRequest(RequestType.UpdateSBO4PickList, request.PickedId);

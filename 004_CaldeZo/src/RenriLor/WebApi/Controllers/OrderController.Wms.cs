@@ -35,7 +35,7 @@ namespace RenriLor.WebApi.Controllers
     /// </summary>
     private bool SetPickStatus(string companyGuid, string pickId, string docNum, string status, string from)
     {
-      string connection = this.ReadCompany("CompanyDatabaseGUID", companyGuid).VALBEROCacheDB_Connection;
+      string connection = this.CacheConnection(companyGuid);
       var access = new DataAccessAbs();
       int lines = access.ExecuteNonQuery(@"UPDATE tPickDetails d JOIN tPickStatus s ON s.PickStatus = d.PickStatus JOIN tPickStatus t ON t.StatusName = @3
  SET d.PickStatus = t.PickStatus WHERE d.PickID = @1 AND (@2 IS NULL OR d.HDR_SalesID = @2) AND FIND_IN_SET(s.StatusName, @4)", connection, new object[] { pickId, docNum, status, from });

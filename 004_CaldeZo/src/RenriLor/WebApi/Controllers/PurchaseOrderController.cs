@@ -24,7 +24,7 @@ namespace RenriLor.WebApi.Controllers
     public IList<PurchaseOrderResult> SearchPurchaseOrderByKeyword(string companyId, string keyword)
     {
       string sql = "SELECT h.DocEntry, h.DocNum, h.CardCode, s.CardName FROM tAPI_Purchase_HDR h LEFT JOIN tAPI_Suppliers s ON s.CardCode = h.CardCode WHERE h.DocNum LIKE @1 OR h.CardCode LIKE @1 OR s.CardName LIKE @1";
-      var table = new DataAccessAbs().GetDataTable(sql, this.ReadCompany("CompanyDatabaseGUID", companyId).VALBEROCacheDB_Connection, new object[] { "%" + keyword + "%" });
+      var table = new DataAccessAbs().GetDataTable(sql, this.CacheConnection(companyId), new object[] { "%" + keyword + "%" });
       var suppliers = DBUtil.ConvertDataTableToModel<tAPI_Suppliers>(table, typeof(tAPI_Suppliers));
       return DBUtil.ConvertDataTableToModel<tAPI_Purchase_HDR>(table, typeof(tAPI_Purchase_HDR)).Select((h, i) => new PurchaseOrderResult
       {

@@ -15,7 +15,7 @@ namespace RenriLor.WebApi.Controllers
     public IList<tAPI_Purchase_Lines> GetPurchaseLinesByPurchaseOrder(string companyId, string purchaseorder)
     {
       string sql = "SELECT l.* FROM tAPI_Purchase_Lines l JOIN tAPI_Purchase_HDR h ON h.DocEntry = l.DocEntry WHERE h.DocNum = @1 ORDER BY l.LineNum";
-      var table = new DataAccessAbs().GetDataTable(sql, this.ReadCompany("CompanyDatabaseGUID", companyId).VALBEROCacheDB_Connection, new object[] { purchaseorder });
+      var table = new DataAccessAbs().GetDataTable(sql, this.CacheConnection(companyId), new object[] { purchaseorder });
       return DBUtil.ConvertDataTableToModel<tAPI_Purchase_Lines>(table, typeof(tAPI_Purchase_Lines));
     }
 
@@ -25,7 +25,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpPost]
     public bool UpdatePurchaseLines(UpdatePurchaseLinesRequest request)
     {
-      string connectionString = this.ReadCompany("CompanyDatabaseGUID", request.CompanyId).VALBEROCacheDB_Connection;
+      string connectionString = this.CacheConnection(request.CompanyId);
       foreach (var line in request.PurchaseOrderLines)
       {
         new DataAccessAbs().ExecuteNonQuery("UPDATE tAPI_Purchase_Lines SET RecQtty = @1 WHERE DocEntry = @2 AND LineNum = @3", connectionString, new object[] { line.RecQtty, line.DocEntry, line.LineNum });

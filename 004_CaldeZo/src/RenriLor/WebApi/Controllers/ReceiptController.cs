@@ -19,7 +19,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpPost]
     public tGoodsReceiptHeaderNew CreateNewGoodRecieptByPurchaseOrder(CreateNewGoodRecieptByPurchaseOrderRequest request)
     {
-      string connectionString = this.ReadCompany("CompanyDatabaseGUID", request.CompanyId).VALBEROCacheDB_Connection;
+      string connectionString = this.CacheConnection(request.CompanyId);
       var order = new IDaoAbs<tAPI_Purchase_HDR>(connectionString).ReadByKey(new Dictionary<string, object> { { "DocNum", request.PurchaseOrderNum } }).FirstOrDefault();
       if (order == null)
       {
@@ -36,7 +36,7 @@ namespace RenriLor.WebApi.Controllers
     public IList<ReceiptListResult> GetAllOpenReceipts(string companyId)
     {
       string sql = "SELECT r.*, s.CardCode, s.CardName FROM tGoodsReceiptHeaderNew r LEFT JOIN tAPI_Purchase_HDR h ON h.DocNum = r.PONumber LEFT JOIN tAPI_Suppliers s ON s.CardCode = h.CardCode WHERE r.Status = 0 ORDER BY r.GRDateTime";
-      var table = new DataAccessAbs().GetDataTable(sql, this.ReadCompany("CompanyDatabaseGUID", companyId).VALBEROCacheDB_Connection);
+      var table = new DataAccessAbs().GetDataTable(sql, this.CacheConnection(companyId));
       var suppliers = DBUtil.ConvertDataTableToModel<tAPI_Suppliers>(table, typeof(tAPI_Suppliers));
       return DBUtil.ConvertDataTableToModel<tGoodsReceiptHeaderNew>(table, typeof(tGoodsReceiptHeaderNew)).Select((r, i) =>
       {
@@ -50,7 +50,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpPost]
     public bool SendReceiptToERP(SendReceiptToERPRequest request)
     {
-      string connectionString = this.ReadCompany("CompanyDatabaseGUID", request.CompanyId).VALBEROCacheDB_Connection;
+      string connectionString = this.CacheConnection(request.CompanyId);
       var receipt = new IDaoAbs<tGoodsReceiptHeaderNew>(connectionString).ReadByKey(new Dictionary<string, object> { { "PONumber", request.ReceiptNumber }, { "Status", 0 } }).FirstOrDefault();
       if (receipt == null)
       {
@@ -67,7 +67,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpDelete]
     public bool DeleteReceiptByPurchaseNumber(string companyId, string purchaseNo)
     {
-      string connectionString = this.ReadCompany("CompanyDatabaseGUID", companyId).VALBEROCacheDB_Connection;
+      string connectionString = this.CacheConnection(companyId);
       var access = new DataAccessAbs();
       access.ExecuteNonQuery("DELETE FROM tGoodsReceiptLinesNew WHERE GReceiptID IN (SELECT GReceiptID FROM tGoodsReceiptHeaderNew WHERE PONumber = @1 AND Status = 0)", connectionString, new object[] { purchaseNo });
       return access.ExecuteNonQuery("DELETE FROM tGoodsReceiptHeaderNew WHERE PONumber = @1 AND Status = 0", connectionString, new object[] { purchaseNo }) > 0;

@@ -142,7 +142,7 @@ namespace RenriLor.WebApi.Controllers
 
     private string Cache(string companyId)
     {
-      return this.ReadCompany("CompanyDatabaseGUID", companyId).VALBEROCacheDB_Connection;
+      return this.CacheConnection(companyId);
     }
 
     private static IList<SalesOrder> Orders(string connection, string where, params object[] parameters)

@@ -44,7 +44,7 @@ namespace RenriLor.WebApi.Controllers
 
     private IDaoAbs<tAPI_OrderCache> Drafts(string companyGuid)
     {
-      return new IDaoAbs<tAPI_OrderCache>(this.ReadCompany("CompanyDatabaseGUID", companyGuid).VALBEROCacheDB_Connection);
+      return new IDaoAbs<tAPI_OrderCache>(this.CacheConnection(companyGuid));
     }
 
     private static Dictionary<string, object> Key(string username, string customerCode, string orderNbr)

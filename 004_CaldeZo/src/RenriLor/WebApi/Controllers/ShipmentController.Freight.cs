@@ -20,11 +20,6 @@ namespace RenriLor.WebApi.Controllers
   /// </summary>
   public partial class ShipmentController : AbstractApiController
   {
-    private string FreightConnection(string companyId)
-    {
-      return this.ReadCompany("CompanyDatabaseGUID", companyId).VALBEROCacheDB_Connection;
-    }
-
     [HttpGet]
     public IList<PelvoVia.ShipmentCarrier> GetCarriers(string companyId)
     {
@@ -37,7 +32,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<CarrierService> GetService(string companyId, string serviceCode)
     {
-      return this.FreightServices(this.FreightConnection(companyId), t => t.ShipVia.ToUpper().Contains("STARTRACK") == (serviceCode == "STARTRACK"));
+      return this.FreightServices(this.CacheConnection(companyId), t => t.ShipVia.ToUpper().Contains("STARTRACK") == (serviceCode == "STARTRACK"));
     }
 
     [HttpGet]
@@ -52,7 +47,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<CarrierService> GetServiceByConsignmentNo(string companyId, string carrier, string consignmentNo, string pickId)
     {
-      string conn = this.FreightConnection(companyId);
+      string conn = this.CacheConnection(companyId);
       var shipVias = new CartonDetailService(conn).ReadByConnoteID(consignmentNo).Select(c => c.ShipVia).ToList();
       return this.FreightServices(conn, t => shipVias.Contains(t.AbsEntry));
     }
@@ -68,7 +63,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<string> GetArticles(string companyId, string values)
     {
-      return new CartonDetailService(this.FreightConnection(companyId)).ReadByConnoteID(values).Select(c => c.ArticleNo).Where(a => !string.IsNullOrEmpty(a)).ToList();
+      return new CartonDetailService(this.CacheConnection(companyId)).ReadByConnoteID(values).Select(c => c.ArticleNo).Where(a => !string.IsNullOrEmpty(a)).ToList();
     }
 
     /// <summary>
@@ -77,7 +72,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<CartonManifest> GetNonManifestedCartons(string companyId)
     {
-      string conn = this.FreightConnection(companyId);
+      string conn = this.CacheConnection(companyId);
       var types = new tAPI_ShippingTypesService(conn);
       return new CartonDetailService(conn).ReadAll().Where(c => !c.Processed2File).GroupBy(c => new { c.PickID, c.ConnoteID }).Select(g =>
       {
@@ -94,7 +89,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<string> GetConsignmentNumberByCustomer(string companyId, string pickId)
     {
-      var cartons = new CartonDetailService(this.FreightConnection(companyId));
+      var cartons = new CartonDetailService(this.CacheConnection(companyId));
       string cardCode = cartons.ReadByPickId(pickId).Select(c => c.CardCode).FirstOrDefault();
       return cartons.ReadByCustomerCode(cardCode).Where(c => !c.Processed2File && !string.IsNullOrEmpty(c.ConnoteID)).Select(c => c.ConnoteID).Distinct().ToList();
     }
@@ -106,7 +101,7 @@ namespace RenriLor.WebApi.Controllers
     public bool ReassignConsignment(AssignmentConsignmentRequest request)
     {
       return new DataAccessAbs().ExecuteNonQuery("UPDATE tAPI_CartonDetails SET ConnoteID = @1, ShipVia = @2 WHERE PickID = @3 AND Processed2File = 0",
-        this.FreightConnection(request.CompanyGuid), new object[] { request.NewConsignment, request.NewShipViaCode, request.PickId }) > 0;
+        this.CacheConnection(request.CompanyGuid), new object[] { request.NewConsignment, request.NewShipViaCode, request.PickId }) > 0;
     }
 
     /// <summary>
@@ -115,7 +110,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpDelete]
     public bool DeleteConsignment(string companyId, string pickId, string connoteId, string docNum, string article)
     {
-      var cartons = new CartonDetailService(this.FreightConnection(companyId));
+      var cartons = new CartonDetailService(this.CacheConnection(companyId));
       var doomed = cartons.ReadByPickId(pickId).Where(c => c.ConnoteID == connoteId && (string.IsNullOrEmpty(article) || c.ArticleNo == article)).ToList();
       doomed.ForEach(c => cartons.Delete(c.CTN_GUID));
       return doomed.Count > 0;
@@ -150,7 +145,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpPost]
     public bool GenerateManifest(string companyId)
     {
-      string conn = this.FreightConnection(companyId);
+      string conn = this.CacheConnection(companyId);
       var cartons = new CartonDetailService(conn).ReadAll().Where(c => !c.Processed2File).ToList();
       var manifest = FreightServiceFactory.ObtainFreightManifestData(conn);
       if (manifest.Count == 0)
@@ -182,7 +177,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<ManifestViewData> GetManifestFiles(string companyId)
     {
-      var table = new DataAccessAbs().GetDataTable("SELECT Id, ManifestName, Date FROM tAPI_FreightManifest WHERE SentToFTP = 0 ORDER BY Id", this.FreightConnection(companyId));
+      var table = new DataAccessAbs().GetDataTable("SELECT Id, ManifestName, Date FROM tAPI_FreightManifest WHERE SentToFTP = 0 ORDER BY Id", this.CacheConnection(companyId));
       return DBUtil.ConvertDataTableToModel<ManifestViewData>(table, typeof(ManifestViewData));
     }
 
@@ -192,7 +187,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpPost]
     public bool ReprintManifestLabel(SendAllToFTPByNameRequest request)
     {
-      string conn = this.FreightConnection(request.CompanyGuid);
+      string conn = this.CacheConnection(request.CompanyGuid);
       var param = new SystemParamService(conn);
       PrinterServiceFactory.ObtainPrinterService(conn).PrintLabel(this.ManifestPrinter(param),
         File.ReadAllBytes(Path.Combine(param.Read("API_ManifestPath", "*"), StarTrackFreightService.DespatchReportName(request.ManifestName))));
@@ -202,13 +197,13 @@ namespace RenriLor.WebApi.Controllers
     [HttpPost]
     public bool SendToFTPByName(SendAllToFTPByNameRequest request)
     {
-      return this.SendManifest(this.FreightConnection(request.CompanyGuid), request.ManifestName);
+      return this.SendManifest(this.CacheConnection(request.CompanyGuid), request.ManifestName);
     }
 
     [HttpPost]
     public bool SendAllToFTP(string companyId)
     {
-      string conn = this.FreightConnection(companyId);
+      string conn = this.CacheConnection(companyId);
       return this.GetManifestFiles(companyId).All(m => this.SendManifest(conn, m.ManifestName));
     }
 

@@ -40,7 +40,7 @@ namespace RenriLor.WebApi.Controllers
 
     private string Cache(string companyId)
     {
-      return this.ReadCompany("CompanyDatabaseGUID", companyId).VALBEROCacheDB_Connection;
+      return this.CacheConnection(companyId);
     }
   }
 }

@@ -11,7 +11,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<tAPI_Suppliers> GetSupplierByCardCode(string companyId, string cardCode)
     {
-      return new IDaoAbs<tAPI_Suppliers>(this.ReadCompany("CompanyDatabaseGUID", companyId).VALBEROCacheDB_Connection).ReadByKey(new Dictionary<string, object> { { "CardCode", cardCode } });
+      return new IDaoAbs<tAPI_Suppliers>(this.CacheConnection(companyId)).ReadByKey(new Dictionary<string, object> { { "CardCode", cardCode } });
     }
 
     /// <summary>
@@ -20,7 +20,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<tAPI_Suppliers> GetSuppliersByKeywords(string companyId, string keyword)
     {
-      var table = new DataAccessAbs().GetDataTable("SELECT * FROM tAPI_Suppliers WHERE CardCode LIKE @1 OR CardName LIKE @1", this.ReadCompany("CompanyDatabaseGUID", companyId).VALBEROCacheDB_Connection, new object[] { "%" + keyword + "%" });
+      var table = new DataAccessAbs().GetDataTable("SELECT * FROM tAPI_Suppliers WHERE CardCode LIKE @1 OR CardName LIKE @1", this.CacheConnection(companyId), new object[] { "%" + keyword + "%" });
       return DBUtil.ConvertDataTableToModel<tAPI_Suppliers>(table, typeof(tAPI_Suppliers));
     }
   }
