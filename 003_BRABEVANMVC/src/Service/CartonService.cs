@@ -1,8 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Configuration;
-using System.Linq;
-using System.Web.Script.Serialization;
 using BRABEVAN.MVC.Controllers;
 using BRABEVAN.MVC.Models.ViewModel;
 using PelvoVia.DataTransfer;
@@ -33,15 +29,6 @@ namespace BRABEVAN.MVC.Service
         public bool DeleteCartonDetail(SessionContext sessionContext, string guid)
         {
             return Call<bool>(HTTPAction.DELETE, "Carton/DeleteCartonDetail?connectionstring={0}&guid={1}", null, sessionContext.ConnectionString, guid);
-        }
-
-        /// <summary>
-        /// Calls the API path, its {n} filled with the values escaped, and reads the JSON reply.
-        /// </summary>
-        private T Call<T>(HTTPAction action, string path, object body, params string[] values)
-        {
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + string.Format(path, values.Select(v => (object)Uri.EscapeDataString(v ?? "")).ToArray());
-            return new JavaScriptSerializer().Deserialize<T>(CallApi(url, action, body));
         }
     }
 }

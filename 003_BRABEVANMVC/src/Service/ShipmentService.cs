@@ -1,7 +1,3 @@
-using System;
-using System.Configuration;
-using System.Linq;
-using System.Web.Script.Serialization;
 using BRABEVAN.MVC.Controllers;
 using BRABEVAN.MVC.Models.ViewModel;
 
@@ -23,16 +19,6 @@ namespace BRABEVAN.MVC.Service
         public string GetNewConsignmentNumber(SessionContext sessionContext)
         {
             return Call<string>(HTTPAction.GET, "Shipment/GetNewConsignmentNumber?connectionstring={0}", null, sessionContext.ConnectionString);
-        }
-
-        /// <summary>
-        /// Calls the API path, its {n} filled with the values escaped, and reads the JSON reply.
-        /// </summary>
-        private T Call<T>(HTTPAction action, string path, object body, params string[] values)
-        {
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + string.Format(path, values.Select(v => (object)Uri.EscapeDataString(v ?? "")).ToArray());
-            string reply = CallApi(url, action, body);
-            return reply == "null" ? default(T) : new JavaScriptSerializer().Deserialize<T>(reply);
         }
     }
 }
