@@ -12,13 +12,6 @@ namespace Tests
     {
         private const string Crm = "http://127.0.0.1:8080/CRM/";
 
-        private static Browser LoggedIn()
-        {
-            var browser = new Browser();
-            browser.Form("http://127.0.0.1:8080/Login", new NameValueCollection { { "UserName", "admin" }, { "Password", "admin" } });
-            return browser;
-        }
-
         private static string Unique(string prefix)
         {
             return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -40,7 +33,7 @@ namespace Tests
         [Fact]
         public void J7_SearchFindsANewLead()
         {
-            var browser = LoggedIn();
+            var browser = Browser.LoggedIn();
             string company = Unique("Search Co");
             NewLead(browser, company);
             Assert.Contains("crmSearch", browser.Get(Crm + "Index"));
@@ -51,7 +44,7 @@ namespace Tests
         [Fact]
         public void J8_LeadIsEditedThenDeletedAndLeftOut()
         {
-            var browser = LoggedIn();
+            var browser = Browser.LoggedIn();
             int id = NewLead(browser, Unique("Edit Co"));
             Assert.Contains("Qualified", browser.Get(Crm + "GetAllLeadStages"));
             string renamed = Unique("Renamed Co");
@@ -68,7 +61,7 @@ namespace Tests
         [Fact]
         public void ListsShowOthersLeadsOnlyWithViewAll()
         {
-            var browser = LoggedIn();
+            var browser = Browser.LoggedIn();
             string company = Unique("Other Co");
             NewLead(browser, company, "someone-else");
             string search = "&searchValue=" + Uri.EscapeDataString(company);
@@ -79,7 +72,7 @@ namespace Tests
         [Fact]
         public void J9_ContactsAreAddedToALead()
         {
-            var browser = LoggedIn();
+            var browser = Browser.LoggedIn();
             int lead = NewLead(browser, Unique("Contact Co"));
             string newName = Unique("Newman"), existing = Unique("Oldman");
             Assert.Equal("parent.CloseWindowContact()", browser.Form(Crm + "AddContact", new NameValueCollection { { "LeadID", lead.ToString() }, { "FirstName", "Bob" }, { "LastName", newName } }));
@@ -95,7 +88,7 @@ namespace Tests
         [Fact]
         public void J10_ContactPageAddsNewAndExistingLeads()
         {
-            var browser = LoggedIn();
+            var browser = Browser.LoggedIn();
             string lastName = Unique("Page");
             int contact = NewContact(browser, lastName);
             Assert.Contains(lastName, browser.Get(Crm + "EditContact/" + contact));
@@ -112,7 +105,7 @@ namespace Tests
         [Fact]
         public void J11_OpportunityIsAddedToALead()
         {
-            var browser = LoggedIn();
+            var browser = Browser.LoggedIn();
             int lead = NewLead(browser, Unique("Deal Co"));
             string subject = Unique("Big deal");
             Assert.Equal("parent.CloseWindowOpportunity()", browser.Form(Crm + "AddOpportunity", new NameValueCollection { { "OpCompany", lead.ToString() }, { "OpSubject", subject }, { "OpStatus", "2" }, { "OpStage", "3" }, { "OpAmount", "1500" }, { "ETADate", "2030-06-15" }, { "OpOwner", "admin" } }));
@@ -127,7 +120,7 @@ namespace Tests
         [Fact]
         public void J12_ActivitiesShowInTheLeadTimeline()
         {
-            var browser = LoggedIn();
+            var browser = Browser.LoggedIn();
             int lead = NewLead(browser, Unique("Timeline Co"));
             browser.Form(Crm + "AddOpportunity", new NameValueCollection { { "OpCompany", lead.ToString() }, { "OpSubject", "Opp" }, { "OpStatus", "1" }, { "ETADate", "2030-01-01" } });
             int opportunity = Convert.ToInt32(Db.Scalar(Db.Cache, "SELECT OpportunityID FROM tCRM_Opportunities WHERE OpCompany = " + lead));
@@ -143,7 +136,7 @@ namespace Tests
         [Fact]
         public void J13_TaskIsCreatedWithTwoAttendees()
         {
-            var browser = LoggedIn();
+            var browser = Browser.LoggedIn();
             browser.Get(Crm + "CreateTask");
             browser.Form(Crm + "AddAttendee", new NameValueCollection { { "Attendee", Db.AdminGuid }, { "AttendeeEmail", "admin@demo.example" } });
             browser.Form(Crm + "AddAttendee", new NameValueCollection { { "Attendee", Guid.NewGuid().ToString() }, { "AttendeeEmail", "guest@demo.example" } });
@@ -159,7 +152,7 @@ namespace Tests
         [Fact]
         public void RemovingAnAttendeeAfterAnEarlierRemovalRemovesThatOne()
         {
-            var browser = LoggedIn();
+            var browser = Browser.LoggedIn();
             browser.Get(Crm + "CreateTask");
             foreach (string name in new[] { "a", "b", "c" })
             {
@@ -177,7 +170,7 @@ namespace Tests
         [Fact]
         public void J14_LeadIsConvertedOnceAndTakenCustomerIdsAreRefused()
         {
-            var browser = LoggedIn();
+            var browser = Browser.LoggedIn();
             int lead = NewLead(browser, Unique("Convert Co")), other = NewLead(browser, Unique("Second Co"));
             string customer = Unique("C").Replace(" ", "");
             Assert.Equal("parent.CloseWindowConvert()", browser.Form(Crm + "ConvertLead", new NameValueCollection { { "LeadID", lead.ToString() }, { "CustomerId", customer } }));

@@ -30,6 +30,14 @@ namespace Tests
     {
         private readonly CookieContainer cookies = new CookieContainer();
 
+        /// <summary>A browser logged in to the site as the seeded administrator.</summary>
+        public static Browser LoggedIn()
+        {
+            var browser = new Browser();
+            browser.Form("http://127.0.0.1:8080/Login", new NameValueCollection { { "UserName", "admin" }, { "Password", "admin" } });
+            return browser;
+        }
+
         /// <summary>The reply's body; Location holds where a redirect pointed.</summary>
         public string Location { get; private set; }
 

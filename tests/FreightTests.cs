@@ -13,13 +13,6 @@ namespace Tests
         private const string Site = "http://127.0.0.1:8080/";
         private static readonly string Run = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../run/");
 
-        private static Browser LogIn()
-        {
-            var browser = new Browser();
-            browser.Form(Site + "Login", new NameValueCollection { { "UserName", "admin" }, { "Password", "admin" } });
-            return browser;
-        }
-
         /// <summary>
         /// Two StarTrack cartons of the pick, on one consignment, the only ones not yet manifested; returns the consignment.
         /// </summary>
@@ -42,7 +35,7 @@ VALUES (UUID(), '{0}', 'SO{0}', 'FRT-C1', 1, 10, 10, 10, 2, 1, '91', '{1}', '{1}
 INSERT INTO tPickHeader (PickHeaderGUID, PickID, PickDate, ReqDate) VALUES ('{1}', {0}, NOW(), NOW());
 INSERT INTO tPickDetails (PickID, PickEntry, PickHeaderGUID, HDR_SalesID, STOCKCODE, Description, PickQtty, RelQtty, SOLINEID) VALUES
  ({0}, 1, '{1}', 'DD{0}', 'DDITEM-A', 'Item A', 2, 2, 0), ({0}, 2, '{1}', 'DD{0}', 'DDITEM-B', 'Item B', 1, 1, 1)", pick, Guid.NewGuid()));
-            var browser = LogIn();
+            var browser = Browser.LoggedIn();
             Assert.Equal("2", browser.Get(Site + "Dispatch/GetCountOfRecord?docNum=DD" + pick));
             string pdf = browser.Get(Site + "Dispatch/Report?docNum=DD" + pick);
             Assert.StartsWith("%PDF", pdf);
@@ -55,7 +48,7 @@ INSERT INTO tPickDetails (PickID, PickEntry, PickHeaderGUID, HDR_SalesID, STOCKC
         {
             int pick = 98200 + DateTime.Now.Second;
             string connote = Cartons(pick);
-            var browser = LogIn();
+            var browser = Browser.LoggedIn();
             Assert.Contains("\"ConnoteId\":\"" + connote + "\"", browser.Post(Site + "Freight/CartonGrid_Read", ""));
             Assert.Equal("true", browser.Post(Site + "Freight/GenerateManifest", ""));
             Assert.Equal(2L, Convert.ToInt64(Db.Scalar(Db.Cache, "SELECT SUM(Processed2File) FROM tAPI_CartonDetails WHERE PickID = '" + pick + "'")));
@@ -76,7 +69,7 @@ INSERT INTO tPickDetails (PickID, PickEntry, PickHeaderGUID, HDR_SalesID, STOCKC
             int pick = 98300 + DateTime.Now.Second;
             string connote = Cartons(pick);
             Db.Scalar(Db.Cache, "UPDATE tAPI_CartonDetails SET Processed2File = 1 WHERE PickID = '" + pick + "' AND CartonNo = 2");
-            var browser = LogIn();
+            var browser = Browser.LoggedIn();
             Assert.Contains("\"Value\":\"" + connote + "\"", browser.Post(Site + "Freight/ConsignmentDropDown_Read?pickId=" + pick, ""));
             Assert.Equal("true", browser.Form(Site + "Freight/ReassignmentConsignment",
                 new NameValueCollection { { "pickId", pick.ToString() }, { "newConsignment", "N" + connote }, { "newShipViaId", "92" } }));
@@ -93,7 +86,7 @@ INSERT INTO tPickDetails (PickID, PickEntry, PickHeaderGUID, HDR_SalesID, STOCKC
         [Fact]
         public void LoadListOpens()
         {
-            Assert.Contains("<h1>Load list</h1>", LogIn().Get(Site + "LoadList/Index"));
+            Assert.Contains("<h1>Load list</h1>", Browser.LoggedIn().Get(Site + "LoadList/Index"));
         }
     }
 }

@@ -23,13 +23,6 @@ namespace Tests
             return doc;
         }
 
-        private static Browser LoggedIn()
-        {
-            var browser = new Browser();
-            browser.Form("http://127.0.0.1:8080/Login", new NameValueCollection { { "UserName", "admin" }, { "Password", "admin" } });
-            return browser;
-        }
-
         private static string Orders(Browser browser, string keyword)
         {
             return browser.Form(Site + "PurchaseOrder_Read", new NameValueCollection { { "filter", "DescriptionToFilter~contains~'" + keyword + "'" } });
@@ -53,7 +46,7 @@ namespace Tests
         public void J31_GoodsAreReceivedAgainstAnOrderAndSent()
         {
             int doc = NewOrder(), other = NewOrder();
-            var browser = LoggedIn();
+            var browser = Browser.LoggedIn();
             Assert.Contains("GS" + doc, browser.Form(Site + "Supplier_Read", new NameValueCollection { { "keyword", "GS" + doc } }));
             Assert.Equal("true", browser.Form(Site + "SelectSupplier", new NameValueCollection { { "supplier", "GS" + doc } }));
             Assert.Contains("\"DocNum\":\"GP" + doc + "\"", Orders(browser, "GP" + doc));
@@ -75,7 +68,7 @@ namespace Tests
         public void ChosenSupplierNarrowsTheOrdersUntilCleared()
         {
             int doc = NewOrder(), other = NewOrder();
-            var browser = LoggedIn();
+            var browser = Browser.LoggedIn();
             Assert.Equal("false", browser.Form(Site + "SelectSupplier", new NameValueCollection { { "supplier", "NO SUCH" } }));
             browser.Form(Site + "SelectSupplier", new NameValueCollection { { "supplier", "GS" + doc } });
             Assert.DoesNotContain("GP" + other, Orders(browser, "GP"));
@@ -88,7 +81,7 @@ namespace Tests
         public void SentReceiptIsNeitherSentAgainNorDeleted()
         {
             int doc = NewOrder();
-            var browser = LoggedIn();
+            var browser = Browser.LoggedIn();
             Receive(browser, doc);
             var receipt = new NameValueCollection { { "receiptNum", "GP" + doc } };
             Assert.Equal("true", browser.Form(Site + "SendReceipt", receipt));

@@ -24,13 +24,6 @@ DELETE FROM tAPI_StockItems_Suppliers WHERE SupplierNo LIKE 'LTSUP%';
 INSERT INTO tAPI_StockItems_Suppliers (ItemCode, SupplierNo, SupplierName) VALUES ('LT-1', 'LTSUP1', 'LT supplier one'), ('LT-2', 'LTSUP1', 'LT supplier one'), ('LT-3', 'LTSUP2', 'LT supplier two')");
         }
 
-        private static Browser LogIn()
-        {
-            var browser = new Browser();
-            browser.Form("http://127.0.0.1:8080/Login", new NameValueCollection { { "UserName", "admin" }, { "Password", "admin" } });
-            return browser;
-        }
-
         /// <summary>Posts one selected grid row, as the page does for each.</summary>
         private static string Print(Browser browser, string row, string more = "")
         {
@@ -46,7 +39,7 @@ INSERT INTO tAPI_StockItems_Suppliers (ItemCode, SupplierNo, SupplierName) VALUE
         public void AdHocLabelsPrintEachSelectedItemOfTheSupplier()
         {
             DateTime start = DateTime.UtcNow.AddSeconds(-1);
-            var browser = LogIn();
+            var browser = Browser.LoggedIn();
             Assert.Contains("Label test group", browser.Get(Site + "GetAllCategories"));
             Assert.Contains("LT supplier one", browser.Get(Site + "GetAllSuppliers"));
             Assert.Contains("Zebra-Dispatch", browser.Get(Site + "GetAllPrinters"));
@@ -68,7 +61,7 @@ INSERT INTO tAPI_StockItems_Suppliers (ItemCode, SupplierNo, SupplierName) VALUE
         {
             DateTime start = DateTime.UtcNow.AddSeconds(-1);
             string batch = "B" + DateTime.Now.Ticks;
-            Assert.Equal("\"ok\"", Print(LogIn(), "LT-3#$$#Label test other#$$#1#$$#1", "&ChkPrintSSCCLabel=true&sSSCCLabelQty=2&sSSCCBatchQty=12&sSSCCBatchSerialNo=" + batch));
+            Assert.Equal("\"ok\"", Print(Browser.LoggedIn(), "LT-3#$$#Label test other#$$#1#$$#1", "&ChkPrintSSCCLabel=true&sSSCCLabelQty=2&sSSCCBatchQty=12&sSSCCBatchSerialNo=" + batch));
             string label = LabelsSince(start).Single(l => l.Contains(batch));
             Assert.Equal(2, label.Split(new[] { "12 " + batch }, StringSplitOptions.None).Length - 1);
         }
@@ -76,7 +69,7 @@ INSERT INTO tAPI_StockItems_Suppliers (ItemCode, SupplierNo, SupplierName) VALUE
         [Fact]
         public void LabelSettingIsSavedOnceAndReadBack()
         {
-            var browser = LogIn();
+            var browser = Browser.LoggedIn();
             string printer = "P" + DateTime.Now.Ticks;
             browser.Post(Site + "Configuration", "PrinterId=first&PrintSSCCForAdhocLabels=true");
             browser.Post(Site + "Configuration", "PrinterId=" + printer + "&PrintSSCCForAdhocLabels=true");

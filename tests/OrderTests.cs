@@ -21,8 +21,7 @@ namespace Tests
             if (existing == null) Db.Scalar(Db.Cache, string.Format(@"INSERT INTO tAPI_Customers (CardCode, Name, Address3) VALUES ('{0}', 'Customer {0}', 'Perth');
 INSERT INTO tAPI_StockItems (ItemCode, ItemName, DefaultPrice, TaxRate, QuantityOnHand) VALUES ('{0}A', 'Item A', 10, 10, 50), ('{0}B', 'Item B', 20, 0, 5);
 INSERT INTO tAPI_ItemPrices (ItemCode, CardCode, MinQty, Price) VALUES ('{0}A', '{0}', 5, 8)", code));
-            var browser = new Browser();
-            browser.Form("http://127.0.0.1:8080/Login", new NameValueCollection { { "UserName", "admin" }, { "Password", "admin" } });
+            var browser = Browser.LoggedIn();
             browser.Form(Site + "GetSelectedCustomer", new NameValueCollection { { "customerId", code } });
             return browser;
         }

@@ -33,8 +33,7 @@ INSERT INTO tPickDetails (PickID, PickEntry, PickHeaderGUID, LOCATION, STOCKCODE
 
         private static Browser Open(int pick)
         {
-            var browser = new Browser();
-            browser.Form(Site + "Login", new NameValueCollection { { "UserName", "admin" }, { "Password", "admin" } });
+            var browser = Browser.LoggedIn();
             browser.Form(Site + "SBO4/SaveWarehouseToSession", new NameValueCollection { { "warehouse", "W" + pick } });
             Assert.Contains("\"SaleID\":" + pick, browser.Post(Site + "SBO4/PickLine_MobileRead", ""));
             Assert.Contains("Pick " + pick, browser.Get(Site + "SBO4/PickLines?pickId=" + pick));

@@ -14,8 +14,7 @@ namespace Tests
 
         private static Browser LoggedIn()
         {
-            var browser = new Browser();
-            browser.Form(Site + "Login", new NameValueCollection { { "UserName", "admin" }, { "Password", "admin" } });
+            var browser = Browser.LoggedIn();
             Assert.Equal("/", new Uri(new Uri(Site), browser.Location).AbsolutePath);
             return browser;
         }

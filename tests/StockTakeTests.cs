@@ -26,8 +26,7 @@ namespace Tests
         /// <summary>Logs in, lists the warehouse's stock takes and opens the manual entry of one section.</summary>
         private static Browser Open(int doc, string warehouse, string section)
         {
-            var browser = new Browser();
-            browser.Form("http://127.0.0.1:8080/Login", new NameValueCollection { { "UserName", "admin" }, { "Password", "admin" } });
+            var browser = Browser.LoggedIn();
             browser.Get(Site + "Index");
             Assert.Contains("\"DocEntry\":" + doc, browser.Form(Site + "GetAllStockTake", new NameValueCollection { { "warehouse", warehouse } }));
             browser.Get(Site + "ManualEntry?docNum=" + doc + "&section=" + section + "&date=" + Uri.EscapeDataString(DateTime.Now.ToString("dd MMM yyyy")) + "&warehouse=" + warehouse);

@@ -11,12 +11,7 @@ namespace Tests
     {
         private const string Site = "http://127.0.0.1:8080/WMS/";
         private readonly string wh = "M" + new Random().Next(100000, 999999);
-        private readonly Browser browser = new Browser();
-
-        public WmsTests()
-        {
-            browser.Form("http://127.0.0.1:8080/Login", new NameValueCollection { { "UserName", "admin" }, { "Password", "admin" } });
-        }
+        private readonly Browser browser = Browser.LoggedIn();
 
         /// <summary>
         /// An open order of the test's warehouse with one line per item; the bins hold 5 of each.
