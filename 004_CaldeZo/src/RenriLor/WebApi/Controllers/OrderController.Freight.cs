@@ -10,8 +10,7 @@ namespace RenriLor.WebApi.Controllers
   public partial class OrderController
   {
     /// <summary>
-    /// The despatch docket rows of an order: its pick lines with the pick's dates and the customer's address
-    /// (dates sent as UTC, the form the site's serializer reads).
+    /// The despatch docket rows of an order: its pick lines with the pick's dates and the customer's address.
     /// </summary>
     [HttpGet]
     public IList<Dictionary<string, object>> GetOrderReport(string connectionstring, string docNum)

@@ -44,13 +44,13 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<SalesOrderLine> GetOrderLines(string connectionstring, string warehouse, string dateFrom, string dateTo, string docNumber)
     {
-      return ReadLines(Lines + OpenFrom + "AND h.DocNum = @4 ORDER BY l.LineNum", connectionstring, warehouse, dateFrom, dateTo, docNumber);
+      return Read<SalesOrderLine>(Lines + OpenFrom + "AND h.DocNum = @4 ORDER BY l.LineNum", connectionstring, warehouse, dateFrom, dateTo, docNumber);
     }
 
     [HttpGet]
     public IList<SalesOrderLine> GetBackOrderLines(string connectionstring, string warehouse, string dateFrom, string dateTo, string docNumber)
     {
-      return ReadLines(Lines + OpenFrom + Short + "AND h.DocNum = @4 ORDER BY l.LineNum", connectionstring, warehouse, dateFrom, dateTo, docNumber);
+      return Read<SalesOrderLine>(Lines + OpenFrom + Short + "AND h.DocNum = @4 ORDER BY l.LineNum", connectionstring, warehouse, dateFrom, dateTo, docNumber);
     }
 
     [HttpGet]
@@ -153,18 +153,10 @@ namespace RenriLor.WebApi.Controllers
 
     private static IList<SalesOrderLine> Picks(string connection, string status)
     {
-      return ReadLines(@"SELECT d.PickID AS PickId, d.PickEntry, d.ORD_QUANT AS QuantityOrdered, d.PickQtty AS PickedQty, d.PackQtty AS PackedQty, d.LOCATION AS Warehouse,
+      return Read<SalesOrderLine>(@"SELECT d.PickID AS PickId, d.PickEntry, d.ORD_QUANT AS QuantityOrdered, d.PickQtty AS PickedQty, d.PackQtty AS PackedQty, d.LOCATION AS Warehouse,
  d.STOCKCODE AS ItemCode, d.Description, d.BinCode, d.PickStatus, d.HDR_SalesID AS DocNumber, d.HDR_SalesID AS HRDSalesID, h.ReqDate AS DueDate, d.ERP_DeliveryNote, d.ShipVia
  FROM tPickDetails d JOIN tPickHeader h ON h.PickHeaderGUID = d.PickHeaderGUID JOIN tPickStatus s ON s.PickStatus = d.PickStatus
  WHERE s.StatusName = @1 ORDER BY d.PickID DESC, d.PickEntry", connection, status);
-    }
-
-    /// <summary>
-    /// Lines with their due dates as UTC, which the site's JavaScriptSerializer reads.
-    /// </summary>
-    private static IList<SalesOrderLine> ReadLines(string sql, string connection, params object[] parameters)
-    {
-      return Read<SalesOrderLine>(sql, connection, parameters);
     }
   }
 }

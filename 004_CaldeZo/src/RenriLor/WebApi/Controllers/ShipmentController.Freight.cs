@@ -172,7 +172,7 @@ namespace RenriLor.WebApi.Controllers
     }
 
     /// <summary>
-    /// The manifests not yet sent to the carrier (dates sent as UTC, the form the site's serializer reads).
+    /// The manifests not yet sent to the carrier.
     /// </summary>
     [HttpGet]
     public IList<ManifestViewData> GetManifestFiles(string companyId)
