@@ -3,6 +3,7 @@ using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Tests
@@ -18,16 +19,16 @@ namespace Tests
         static LabelsTests()
         {
             Db.Scalar(Db.Cache, @"INSERT IGNORE INTO tAPI_StockItems (ItemCode, ItemName, StockGroup, StockGroup2, Sell, QOH) VALUES
-('LT-1', 'Label test one', 'LTG', 'LTS', 9.5, 3), ('LT-2', 'Label test two', 'LTG', 'LTS', 4.25, 2), ('LT-3', 'Label test other', 'LTG', 'LTS', 1, 1);
+('LT-1', 'Label test one', 'LTG', 'LTS', 9.5, 3), ('LT-2', 'Label test two', 'LTG', 'LTS', 4.25, 2), ('LT-3', 'Label test other', 'LTG', 'LTS', 1, 1), ('LT-4', 'Label test count', 'LTG', 'LTS', 2, 2);
 DELETE FROM tAPI_StockItems_Categories WHERE StockGroup = 'LTG'; INSERT INTO tAPI_StockItems_Categories (StockGroup, GroupName) VALUES ('LTG', 'Label test group');
 DELETE FROM tAPI_StockItems_Suppliers WHERE SupplierNo LIKE 'LTSUP%';
 INSERT INTO tAPI_StockItems_Suppliers (ItemCode, SupplierNo, SupplierName) VALUES ('LT-1', 'LTSUP1', 'LT supplier one'), ('LT-2', 'LTSUP1', 'LT supplier one'), ('LT-3', 'LTSUP2', 'LT supplier two')");
         }
 
         /// <summary>Posts one selected grid row, as the page does for each.</summary>
-        private static string Print(Browser browser, string row, string more = "")
+        private static string Print(Browser browser, string row, string more = "", int printCount = 1)
         {
-            return browser.Post(Site + "AdhocPrinting", "TotalGridRecord=1&Printer=Zebra-Dispatch&LabelFormat=ItemLabel.txt&NumberOfLabels=1&PrintCount=1&GridDataItem=" + WebUtility.UrlEncode(row + "$##$") + more);
+            return browser.Post(Site + "AdhocPrinting", "TotalGridRecord=1&Printer=Zebra-Dispatch&LabelFormat=ItemLabel.txt&NumberOfLabels=1&PrintCount=" + printCount + "&GridDataItem=" + WebUtility.UrlEncode(row + "$##$") + more);
         }
 
         private static string[] LabelsSince(DateTime start)
@@ -64,6 +65,28 @@ INSERT INTO tAPI_StockItems_Suppliers (ItemCode, SupplierNo, SupplierName) VALUE
             Assert.Equal("\"ok\"", Print(Browser.LoggedIn(), "LT-3#$$#Label test other#$$#1#$$#1", "&ChkPrintSSCCLabel=true&sSSCCLabelQty=2&sSSCCBatchQty=12&sSSCCBatchSerialNo=" + batch));
             string label = LabelsSince(start).Single(l => l.Contains(batch));
             Assert.Equal(2, label.Split(new[] { "12 " + batch }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
+        public void LabelsPerItemPrintThatManyLabels()
+        {
+            DateTime start = DateTime.UtcNow.AddSeconds(-1);
+            Assert.Equal("\"ok\"", Print(Browser.LoggedIn(), "LT-4#$$#Label test count#$$#2#$$#2", "", 3));
+            string label = LabelsSince(start).Single(l => l.Contains("Label test count"));
+            Assert.Equal(3, label.Split(new[] { "ITEM  LT-4" }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
+        public void EachSsccLabelHasItsOwnSsccFromTheCounter()
+        {
+            DateTime start = DateTime.UtcNow.AddSeconds(-1);
+            string batch = "S" + DateTime.Now.Ticks;
+            Assert.Equal("\"ok\"", Print(Browser.LoggedIn(), "LT-3#$$#Label test other#$$#1#$$#1", "&ChkPrintSSCCLabel=true&sSSCCLabelQty=2&sSSCCBatchQty=12&sSSCCBatchSerialNo=" + batch));
+            string[] ssccs = Regex.Matches(LabelsSince(start).Single(l => l.Contains(batch)), @"^\d{18}$", RegexOptions.Multiline).Cast<Match>().Select(m => m.Value).ToArray();
+            Assert.Equal(2, ssccs.Distinct().Count());
+            Assert.All(ssccs, s => Assert.Equal(0, s.Select((c, i) => (c - '0') * (i % 2 == 0 ? 3 : 1)).Sum() % 10));
+            decimal latest = (decimal)Db.Scalar(Db.Cache, "SELECT LatestNumber FROM tLatestNumbers WHERE LatestNumberType = 'SSCC'");
+            Assert.EndsWith((latest - 1).ToString(), ssccs[1].Substring(0, 17));
         }
 
         [Fact]

@@ -524,7 +524,7 @@ namespace BRABEVAN.Api
 
         /// <summary>
         /// First fetches the connection settings to find the template folder, then sends ds to be
-        /// printed on the printer with that template.
+        /// printed numberOfLabels times on the printer with that template.
         /// </summary>
         public void PrintAllLabels(DataSet ds, string printer, string labelFormat, string numberOfLabels)
         {
@@ -563,7 +563,7 @@ namespace BRABEVAN.Api
 
                // The path and format are joined with nothing between them, so the path must end
                // with its own separator, e.g. "T\" + "F1" gives "T\F1".
-               strResult = client.fUtilities("Print_Label_Functions", printer + "~~" + VALBEROTemplatePath + labelFormat + "", ds);
+               strResult = client.fUtilities("Print_Label_Functions", printer + "~~" + VALBEROTemplatePath + labelFormat + "~~" + numberOfLabels, ds);
                 
 
                 // Writes the full DataSet XML at debug level.

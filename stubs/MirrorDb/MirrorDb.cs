@@ -2,7 +2,8 @@
 // (BasicHttpBinding on 127.0.0.1:8733) with the three operations and the function types that 001's
 // AbstractApi sends, answered from the company's cache (mirror) database. Printers are devices: the
 // printer list comes from a setting, and a print writes the label (the format file filled with the
-// item's fields) as a text file to a folder. Settings in App.config.
+// item's fields) as a text file to a folder. Each SSCC label gets its own SSCC, its serial counted in
+// tLatestNumbers. Settings in App.config.
 using System;
 using System.Configuration;
 using System.Data;
@@ -33,6 +34,7 @@ namespace MirrorDb
     {
         const string OK = "OK ~~";
         const string Item = "SELECT ItemCode, ItemName, Sell, QOH FROM tAPI_StockItems WHERE ItemCode = @1";
+        static readonly object Numbers = new object();
 
         static string Setting(string key) { return ConfigurationManager.AppSettings[key]; }
 
@@ -74,11 +76,15 @@ namespace MirrorDb
                     case "Get_Printer_List_on_Server":
                         return new fVALBERO_PickFunctionsResponse("Printers~~" + Setting("Printers"), null);
                     case "Label4PrintSSCCsByItem":
-                        // item ~~ printer ~~ format ~~ number of labels ~~ quantity ~~ batch/serial ~~ expiry
+                        // item ~~ printer ~~ format ~~ number of labels ~~ quantity ~~ batch/serial ~~ expiry;
+                        // a row per label, each with its own SSCC
                         var t = Query(Item, "T", p[0]).Tables[0];
-                        foreach (var col in new[] { "Qty", "BatchOrSerial", "ExpiryDate" }) t.Columns.Add(col);
-                        foreach (DataRow row in t.Rows) { row["Qty"] = p[4]; row["BatchOrSerial"] = p[5]; row["ExpiryDate"] = p[6]; }
-                        Print(p[1], Path.Combine(Setting("TemplatePath"), p[2]), t, int.Parse(p[3]));
+                        foreach (var col in new[] { "Qty", "BatchOrSerial", "ExpiryDate", "SSCC" }) t.Columns.Add(col);
+                        var item = t.Rows.Cast<DataRow>().ToArray();
+                        for (int i = 1; i < int.Parse(p[3]); i++) foreach (var row in item) t.ImportRow(row);
+                        long serial = Serials(t.Rows.Count);
+                        foreach (DataRow row in t.Rows) { row["Qty"] = p[4]; row["BatchOrSerial"] = p[5]; row["ExpiryDate"] = p[6]; row["SSCC"] = Sscc(serial++); }
+                        Print(p[1], Path.Combine(Setting("TemplatePath"), p[2]), t, 1);
                         return new fVALBERO_PickFunctionsResponse(OK, null);
                 }
                 return new fVALBERO_PickFunctionsResponse("ERR~~Unknown function " + r.sFunctionType, null);
@@ -120,9 +126,9 @@ namespace MirrorDb
                     case "GetConnectionServiceSettings":
                         return "VALBERO_TemplatePath=~=~=" + Path.GetFullPath(Setting("TemplatePath"));
                     case "Print_Label_Functions":
-                        // printer ~~ template path and format, the item rows in ds
+                        // printer ~~ template path and format ~~ number of labels, the item rows in ds
                         var p = sParam.Split(new[] { "~~" }, StringSplitOptions.None);
-                        Print(p[0], p[1], ds.Tables[0], 1);
+                        Print(p[0], p[1], ds.Tables[0], int.Parse(p[2]));
                         return OK;
                 }
                 return "ERR~~Unknown function " + sFunctionType;
@@ -131,6 +137,32 @@ namespace MirrorDb
             {
                 return "ERR~~" + e.Message;
             }
+        }
+
+        /// <summary>
+        /// Takes count serials from the company prefix's counter in tLatestNumbers (created at 0, as the
+        /// backend keeps consignment numbers) and returns the first.
+        /// </summary>
+        static long Serials(int count)
+        {
+            lock (Numbers)
+            {
+                string prefix = Setting("SSCCCompanyPrefix");
+                var t = Query("SELECT LatestNumber FROM tLatestNumbers WHERE LatestNumberType = @1 AND LatestNumberSubType = @2", "T", "SSCC", prefix).Tables[0];
+                if (t.Rows.Count == 0) Query("INSERT INTO tLatestNumbers VALUES ('VALBERO', @1, @2, 0)", "T", "SSCC", prefix);
+                long serial = t.Rows.Count == 0 ? 0 : Convert.ToInt64(t.Rows[0][0]);
+                Query("UPDATE tLatestNumbers SET LatestNumber = @3 WHERE LatestNumberType = @1 AND LatestNumberSubType = @2", "T", "SSCC", prefix, serial + count);
+                return serial;
+            }
+        }
+
+        /// <summary>The 18-digit SSCC: extension digit 0, company prefix, serial, GS1 mod-10 check digit.</summary>
+        static string Sscc(long serial)
+        {
+            string prefix = Setting("SSCCCompanyPrefix");
+            string digits = "0" + prefix + serial.ToString().PadLeft(16 - prefix.Length, '0');
+            int sum = digits.Select((c, i) => (c - '0') * (i % 2 == 0 ? 3 : 1)).Sum();
+            return digits + (10 - sum % 10) % 10;
         }
 
         /// <summary>The printer: one file per label run, the format filled from each row, {Column} by column.</summary>
