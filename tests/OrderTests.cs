@@ -67,6 +67,7 @@ INSERT INTO tAPI_ItemPrices (ItemCode, CardCode, MinQty, Price) VALUES ('{0}A', 
             var browser = Customer(out code);
             Db.Scalar(Db.Cache, "INSERT INTO tAPI_Create_New_Sales_HDR (OrderHdrGUID, CardCode, Reference, DocType, DocDate, DueDate, Status, OrderTotal) VALUES (UUID(), '" + code + "', 'N" + code + "', 'SO', NOW(), NOW(), 'Open', 12)");
             Assert.Contains("\"CustomerName\":\"Customer " + code + "\"", browser.Form(Site + "GetCustomers", new NameValueCollection { { "searchvalue", code } }));
+            Assert.Contains("\"CustomerName\":\"Customer " + code + "\"", browser.Form(Site + "CustomerListMobile_Read", new NameValueCollection { { "filter", "CustomerName~contains~'Customer " + code + "'" } }));
             Assert.Contains("display:block", browser.Get(Site + "Index"));
             Assert.Contains("\"OrderNbr\":\"N" + code + "\"", browser.Form(Site + "GetAllOrders", new NameValueCollection { { "customerId", code } }));
             Assert.Contains("\\\"open\\\":1", browser.Form(Site + "UpdateBadge", new NameValueCollection { { "customerId", code } }));

@@ -142,7 +142,7 @@ namespace BRABEVAN.MVC.Controllers
 
             //Create URL
             string urlAddress = ConfigurationManager.AppSettings["BaseServiceUrl"] +
-                                "Order/GetOrderReport?connectionstring=" + connString + "&docNum=" + HttpUtility.UrlEncode(docNum);
+                                "Order/GetOrderReport?connectionstring=" + connString + "&docNum=" + Uri.EscapeDataString(docNum ?? "");
 
             
            
@@ -163,7 +163,7 @@ namespace BRABEVAN.MVC.Controllers
 
             //Create URL
             string urlAddress = ConfigurationManager.AppSettings["BaseServiceUrl"] +
-                                "Order/GetOrderReport?connectionstring=" + connString + "&docNum=" + HttpUtility.UrlEncode(docNum);
+                                "Order/GetOrderReport?connectionstring=" + connString + "&docNum=" + Uri.EscapeDataString(docNum ?? "");
 
 
 

@@ -33,7 +33,7 @@ namespace BRABEVAN.MVC.Service
                 var companyId = sessionContext.CompanyDatabaseGUID;
 
                 // A null keyword is encoded to an empty string, so the parameter is still sent.
-                var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "PurchaseOrder/SearchPurchaseOrderByKeyword?companyId={0}&keyword={1}", companyId, HttpUtility.UrlEncode(keyword));
+                var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "PurchaseOrder/SearchPurchaseOrderByKeyword?companyId={0}&keyword={1}", companyId, System.Uri.EscapeDataString(keyword ?? ""));
                 var returnval = CallApi(uri, HTTPAction.GET);
                 
                 var pos = new JavaScriptSerializer().Deserialize<IList<PurchaseOrderResult>>(returnval);

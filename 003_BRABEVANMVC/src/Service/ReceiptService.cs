@@ -67,7 +67,7 @@ namespace BRABEVAN.MVC.Service
         {
             // The URL is joined by concatenation rather than string.Format; only the purchase
             // number is encoded.
-            var uri = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Receipt/DeleteReceiptByPurchaseNumber?companyId="+ sessionContext.CompanyDatabaseGUID+"&purchaseNo="+HttpUtility.UrlEncode(purhaseNo);
+            var uri = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Receipt/DeleteReceiptByPurchaseNumber?companyId="+ sessionContext.CompanyDatabaseGUID+"&purchaseNo="+System.Uri.EscapeDataString(purhaseNo ?? "");
             
             var returnval = CallApi(uri, HTTPAction.DELETE);
 

@@ -162,7 +162,7 @@ namespace BRABEVAN.MVC.Service
             // The dates are passed on as the caller's strings; their format is whatever the
             // backend accepts.
             var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "SalesOrder/GetBackOrderSalesOrder?companyId={0}&warehouse={1}&dateFrom={2}&dateTo={3}",
-                                    companyId, HttpUtility.UrlEncode(warehouse), HttpUtility.UrlEncode(dateFrom), HttpUtility.UrlEncode(dateTo));
+                                    companyId, Uri.EscapeDataString(warehouse ?? ""), Uri.EscapeDataString(dateFrom ?? ""), Uri.EscapeDataString(dateTo ?? ""));
             var returnval = CallApi(uri, HTTPAction.GET);
 
             var backorders = new JavaScriptSerializer().Deserialize<IList<SalesOrder>>(returnval);
@@ -180,7 +180,7 @@ namespace BRABEVAN.MVC.Service
             // than company GUID.
             var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] 
                 + "SalesOrder/GetOrderLines?connectionstring={0}&warehouse={1}&dateFrom={2}&dateTo={3}&docNumber={4}",
-               connectionstring, HttpUtility.UrlEncode(warehouse), HttpUtility.UrlEncode(dateFrom), HttpUtility.UrlEncode(dateTo), HttpUtility.UrlEncode(docNumber)); 
+               connectionstring, Uri.EscapeDataString(warehouse ?? ""), Uri.EscapeDataString(dateFrom ?? ""), Uri.EscapeDataString(dateTo ?? ""), Uri.EscapeDataString(docNumber ?? "")); 
          
             var returnval = CallApi(uri, HTTPAction.GET);
 
@@ -196,7 +196,7 @@ namespace BRABEVAN.MVC.Service
             var companyId = sessionContext.CompanyDatabaseGUID;
 
             var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "SalesOrder/GetOrderByItemCodeKeyword?companyId={0}&warehouse={1}&dateFrom={2}&dateTo={3}&filter={4}",
-                                    companyId, HttpUtility.UrlEncode(warehouse), HttpUtility.UrlEncode(dateFrom), HttpUtility.UrlEncode(dateTo), HttpUtility.UrlEncode(itemcode));
+                                    companyId, Uri.EscapeDataString(warehouse ?? ""), Uri.EscapeDataString(dateFrom ?? ""), Uri.EscapeDataString(dateTo ?? ""), Uri.EscapeDataString(itemcode ?? ""));
             var returnval = CallApi(uri, HTTPAction.GET);
 
             var orders = new JavaScriptSerializer().Deserialize<IList<SalesOrder>>(returnval);

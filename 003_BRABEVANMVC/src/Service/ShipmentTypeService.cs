@@ -37,7 +37,7 @@ namespace BRABEVAN.MVC.Service
 
         public IList<tAPI_ShippingPriority> GetAllShippingPriority(SessionContext sessionContext, string shipVia)
         {
-            var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "ShipmentType/GetAllPriority?companyId={0}&ShipVia={1}", sessionContext.CompanyDatabaseGUID, HttpUtility.UrlEncode(shipVia));
+            var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "ShipmentType/GetAllPriority?companyId={0}&ShipVia={1}", sessionContext.CompanyDatabaseGUID, System.Uri.EscapeDataString(shipVia ?? ""));
             var returnval = CallApi(uri, HTTPAction.GET);
 
             var priorities = new JavaScriptSerializer().Deserialize<IList<tAPI_ShippingPriority>>(returnval);
@@ -55,7 +55,7 @@ namespace BRABEVAN.MVC.Service
         /// </summary>
         public IList<tAPI_CartonUnitTypes> GetAllUnitType(SessionContext sessionContext, string shipVia, string shipPriority)
         {
-            var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "ShipmentType/GetAllUnitType?companyId={0}&ShipVia={1}&ShipPriority={2}", sessionContext.CompanyDatabaseGUID, HttpUtility.UrlEncode(shipVia), HttpUtility.UrlEncode(shipPriority));
+            var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "ShipmentType/GetAllUnitType?companyId={0}&ShipVia={1}&ShipPriority={2}", sessionContext.CompanyDatabaseGUID, System.Uri.EscapeDataString(shipVia ?? ""), System.Uri.EscapeDataString(shipPriority ?? ""));
             var returnval = CallApi(uri, HTTPAction.GET);
 
             var priorities = new JavaScriptSerializer().Deserialize<IList<tAPI_CartonUnitTypes>>(returnval);
@@ -71,7 +71,7 @@ namespace BRABEVAN.MVC.Service
 
         public bool CheckSupportCartonManagement(SessionContext currentSession, string shipvia)
         {
-            var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "ShipmentType/CheckCartonManagement?companyId={0}&ShipVia={1}", currentSession.CompanyDatabaseGUID, HttpUtility.UrlEncode(shipvia));
+            var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "ShipmentType/CheckCartonManagement?companyId={0}&ShipVia={1}", currentSession.CompanyDatabaseGUID, System.Uri.EscapeDataString(shipvia ?? ""));
             var returnval = CallApi(uri, HTTPAction.GET);
 
             var type = new JavaScriptSerializer().Deserialize<bool>(returnval);
