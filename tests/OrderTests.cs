@@ -101,6 +101,28 @@ INSERT INTO tAPI_ItemPrices (ItemCode, CardCode, MinQty, Price) VALUES ('{0}A', 
         }
 
         [Fact]
+        public void AnEditKeepsTheOrdersAddressAndPhotos()
+        {
+            string code;
+            var browser = Customer(out code);
+            Db.Scalar(Db.Cache, "INSERT INTO tAPI_ARCustomerAddress (CardCode, Street1, City, State, PostCode, Country) VALUES ('" + code + "', '9 Quay St', 'Fremantle', 'WA', '6160', 'AU')");
+            browser.Get(Site + "Index");
+            browser.Get(Site + "Create?cache=false");
+            browser.Form(Site + "CustomerAddress_Read", new NameValueCollection { { "customerId", code } });
+            browser.Post(Site + "UploadOrderPhoto", "--b\r\nContent-Disposition: form-data; name=\"photo\"; filename=\"p.png\"\r\n\r\nPNG\r\n--b--\r\n", "multipart/form-data; boundary=b");
+            AddLine(browser, code + "B", 1);
+            var header = Header("photo");
+            header["AddressId"] = Convert.ToString(Db.Scalar(Db.Cache, "SELECT Id FROM tAPI_ARCustomerAddress WHERE CardCode = '" + code + "'"));
+            browser.Form(Site + "Create", header);
+            string number = Hdr(code, "Reference");
+            browser.Get(Site + "Index");
+            browser.Get(Site + "Edit/" + number + "?cache=false");
+            AddLine(browser, code + "A", 1);
+            browser.Form(Site + "Edit/" + number, Header("edited"));
+            Assert.Equal("9 Quay St Fremantle WA 6160 AU UE5H edited", Hdr(code, "CONCAT_WS(' ', Street, City, State, PostCode, Country, Photo1, CustomerOrderReference)"));
+        }
+
+        [Fact]
         public void CompletesAnOrder()
         {
             string code;

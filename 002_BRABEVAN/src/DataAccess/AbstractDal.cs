@@ -10,12 +10,16 @@ namespace BRABEVAN.DataAccess
 {
     public abstract class AbstractDal
     {
-        protected DataTable GetDataTable(string query, string connectionString)
+        protected DataTable GetDataTable(string query, string connectionString, object[] parameters = null)
         {
             try
             {
                 Database database = new SqlDatabase(connectionString);
                 DbCommand dbCommand = database.GetSqlStringCommand(query);
+                for (int i = 1; parameters != null && i <= parameters.Length; i++)
+                {
+                    dbCommand.Parameters.Add(new SqlParameter("@" + i, parameters[i - 1] ?? ""));
+                }
 
                 DataSet dataset = database.ExecuteDataSet(dbCommand);
                 return dataset.Tables[0];

@@ -49,9 +49,9 @@ namespace BRABEVAN.DataAccess
         /// Returns null instead of throwing when the query fails, as do all the DataTable readers
         /// here.
         /// </summary>
-        public DataTable GetOrderDetails(string query, string connectionString)
+        public DataTable GetOrderDetails(string query, string connectionString, object[] parameters = null)
         {
-            return GetDataTable(query, connectionString);
+            return GetDataTable(query, connectionString, parameters);
         }
         public void DeleteOrderLines(string query, string connectionString)
         {

@@ -52,14 +52,16 @@ namespace BRABEVAN.MVC.Controllers
 
         /// <summary>
         /// Writes the order's header (totals from the session's lines, the chosen delivery address, the
-        /// signature and photos). An edit keeps the order's number and replaces its earlier header and lines.
+        /// signature and photos). An edit keeps the order's number, and its address and photos unless new
+        /// ones are chosen, and replaces its earlier header and lines.
         /// </summary>
         private Order InsertOrder(OrderView view)
         {
             var s = CurrentSession;
             var totals = calculateUpdatedSummary();
-            var address = CustomerAddresses.FirstOrDefault(a => a.Id == view.AddressId) ?? new tAPI_ARCustomerAddress();
-            var pics = (List<Images>)Session["Pics"] ?? new List<Images>();
+            var kept = view.Mode == "edit" ? _orderDal.GetOrderDetails("SELECT Street, City, State, PostCode, Country, Photo1, Photo2, Photo3, Photo4, Photo5 FROM tAPI_Create_New_Sales_HDR WHERE Reference = @1 AND CardCode = @2", s.ConnectionString, new object[] { s.OverrideOrder, s.CurrentCustomerId }).Select().FirstOrDefault() : null;
+            var address = CustomerAddresses.FirstOrDefault(a => a.Id == view.AddressId) ?? new tAPI_ARCustomerAddress { Street1 = kept?["Street"] as string, City = kept?["City"] as string, State = kept?["State"] as string, PostCode = kept?["PostCode"] as string, Country = kept?["Country"] as string };
+            var pics = (List<Images>)Session["Pics"] ?? Enumerable.Range(1, 5).Select(i => new Images { FileName = kept?["Photo" + i] as string }).ToList();
             var order = new Order { OrderHdrGUID = Guid.NewGuid(), CardCode = s.CurrentCustomerId, Location = view.Location, OverrideOrder = s.OverrideOrder, Reference = view.Mode == "edit" ? s.OverrideOrder : (string)Session["InvoiceNumber"] };
             if (view.Mode == "edit")
             {
