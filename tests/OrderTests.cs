@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using Xunit;
 
@@ -120,6 +121,26 @@ INSERT INTO tAPI_ItemPrices (ItemCode, CardCode, MinQty, Price) VALUES ('{0}A', 
             AddLine(browser, code + "A", 1);
             browser.Form(Site + "Edit/" + number, Header("edited"));
             Assert.Equal("9 Quay St Fremantle WA 6160 AU UE5H edited", Hdr(code, "CONCAT_WS(' ', Street, City, State, PostCode, Country, Photo1, CustomerOrderReference)"));
+        }
+
+        [Fact]
+        public void AnOrdersErpRequestsGoWithItsHeader()
+        {
+            string code;
+            var browser = Customer(out code);
+            var guids = new List<string> { SaveOrder(browser, code) };
+            string number = Hdr(code, "Reference");
+            Func<string> requests = () => Convert.ToString(Db.Scalar(Db.Cache, "SELECT GROUP_CONCAT(SAPB1_Request) FROM tSAPB1RequestQ WHERE LEFT(SAPB1_Request_Parameters, 36) IN ('" + string.Join("', '", guids) + "')"));
+            Action edit = () => { browser.Get(Site + "Edit/" + number + "?cache=false"); browser.Form(Site + "Edit/" + number, Header("edited")); guids.Add(Hdr(code, "OrderHdrGUID")); };
+            edit();
+            Assert.Equal("API_Update_Sales_Order", requests());
+            browser.Get(Site + "Create?cache=false&orderId=" + guids[1]);
+            browser.Get(Site + "CompleteOrder?paymentType=Card&paymentTotal=69.7");
+            Assert.Equal("API_Insert_New_Sales_Order", requests());
+            edit();
+            browser.Get(Site + "Create?cache=false&orderId=" + guids[2]);
+            Assert.Equal("\"ok\"", browser.Get(Site + "DeleteOrder"));
+            Assert.Equal("", requests());
         }
 
         [Fact]

@@ -53,7 +53,7 @@ namespace BRABEVAN.MVC.Controllers
         /// <summary>
         /// Writes the order's header (totals from the session's lines, the chosen delivery address, the
         /// signature and photos). An edit keeps the order's number, and its address and photos unless new
-        /// ones are chosen, and replaces its earlier header and lines.
+        /// ones are chosen, and replaces its earlier header, lines and ERP requests.
         /// </summary>
         private Order InsertOrder(OrderView view)
         {
@@ -67,6 +67,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 object[] key = { order.Reference, order.CardCode };
                 _orderDal.ExecuteNonQuery("DELETE FROM tAPI_Create_New_Sales_Lines WHERE OrderHdrGUID IN (SELECT OrderHdrGUID FROM tAPI_Create_New_Sales_HDR WHERE Reference = @1 AND CardCode = @2)", s.ConnectionString, key);
+                _orderDal.ExecuteNonQuery("DELETE FROM tSAPB1RequestQ WHERE LEFT(SAPB1_Request_Parameters, 38) IN (SELECT CONCAT(OrderHdrGUID, '~~') FROM tAPI_Create_New_Sales_HDR WHERE Reference = @1 AND CardCode = @2)", s.ConnectionString, key);
                 _orderDal.ExecuteNonQuery("DELETE FROM tAPI_Create_New_Sales_HDR WHERE Reference = @1 AND CardCode = @2", s.ConnectionString, key);
             }
             object[] values = { order.OrderHdrGUID.ToString(), s.CompanyDatabaseGUID, view.Location, view.OrderType, view.Date, view.RequestedOn, order.CardCode, totals.OrderedQty, totals.OrderTotal, order.Reference, view.CustomerOrderReference, view.ExternalReference,

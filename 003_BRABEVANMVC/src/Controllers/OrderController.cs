@@ -586,7 +586,7 @@ namespace BRABEVAN.MVC.Controllers
 				String Query = "insert into tAPI_Create_New_Sales_Payment values ('" + s.CompanyDatabaseGUID + "', '" + Session["OrderId"].ToString() + "', '" + EscapeSql(paymentType) + "', " + paymentTotal + ", GETDATE())";
 				_orderDal.InsertOrder(Query, s.ConnectionString);
 
-				Query = "DELETE [dbo].[tSAPB1RequestQ] where [SAPB1_Request_Parameters] = '" + Session["OrderId"].ToString() + "~~' ; ";
+				Query = "DELETE [dbo].[tSAPB1RequestQ] where [SAPB1_Request_Parameters] like '" + Session["OrderId"].ToString() + "~~%' ; ";
 				Query = Query + "INSERT INTO [dbo].[tSAPB1RequestQ] ([SAPB1_Request], [SAPB1_Request_Parameters], [RequestStatus],[Dateinserted],[DateModified]) VALUES ('API_Insert_New_Sales_Order', '" + Session["OrderId"].ToString() + "~~', NULL, GETDATE(), GETDATE())";
 				_orderDal.InsertOrder(Query, s.ConnectionString);
 

@@ -92,7 +92,7 @@ namespace RenriLor.WebApi.Controllers
     {
       var access = new DataAccessAbs();
       access.ExecuteNonQuery("DELETE FROM tAPI_Create_New_Sales_Lines WHERE OrderHdrGUID = @1", paramConnectionString, new object[] { orderId });
-      access.ExecuteNonQuery("DELETE FROM tSAPB1RequestQ WHERE SAPB1_Request_Parameters = @1", paramConnectionString, new object[] { orderId + "~~" });
+      access.ExecuteNonQuery("DELETE FROM tSAPB1RequestQ WHERE SAPB1_Request_Parameters LIKE @1", paramConnectionString, new object[] { orderId + "~~%" });
       return access.ExecuteNonQuery("DELETE FROM tAPI_Create_New_Sales_HDR WHERE OrderHdrGUID = @1", paramConnectionString, new object[] { orderId }) > 0;
     }
 
