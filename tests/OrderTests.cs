@@ -144,6 +144,24 @@ INSERT INTO tAPI_ItemPrices (ItemCode, CardCode, MinQty, Price) VALUES ('{0}A', 
         }
 
         [Fact]
+        public void ACompletedOrderIsNoLongerTheSessionsOrder()
+        {
+            string code;
+            var browser = Customer(out code);
+            string first = SaveOrder(browser, code);
+            browser.Get(Site + "Create?cache=false&orderId=" + first);
+            browser.Get(Site + "CompleteOrder?paymentType=Card&paymentTotal=69.7");
+            Assert.Equal("\"no\"", browser.Get(Site + "DeleteOrder"));
+            SaveOrder(browser, code);
+            string second = Convert.ToString(Db.Scalar(Db.Cache, "SELECT Reference FROM tAPI_Create_New_Sales_HDR WHERE CardCode = '" + code + "' AND OrderHdrGUID <> '" + first + "'"));
+            Assert.Equal(2L, Convert.ToInt64(Db.Scalar(Db.Cache, "SELECT COUNT(DISTINCT Reference) FROM tAPI_Create_New_Sales_HDR WHERE CardCode = '" + code + "'")));
+            browser.Get(Site + "Create?cache=false&orderId=" + first);
+            browser.Get(Site + "Edit/" + second + "?cache=false");
+            browser.Form(Site + "SaveOrdersMobile", new NameValueCollection { { "data", "{\"Location\":\"01\",\"OrderType\":\"SO\"}" }, { "mode", "edit" }, { "isEdit", "true" } });
+            Assert.Equal(2L, Convert.ToInt64(Db.Scalar(Db.Cache, "SELECT COUNT(*) FROM tAPI_Create_New_Sales_HDR WHERE CardCode = '" + code + "'")));
+        }
+
+        [Fact]
         public void CompletesAnOrder()
         {
             string code;

@@ -427,10 +427,6 @@ namespace BRABEVAN.MVC.Controllers
 
         private void saveNewOrder(OrderView view, string mode)
         {
-            if (view.Mode == "edit")
-            {
-                DeleteOrder();
-            }
             Order _order = InsertOrder(view);
             InsertOrderLines(_order);
             InsertOrderToRequestQ(_order, mode);

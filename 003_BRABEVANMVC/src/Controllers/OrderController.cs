@@ -592,7 +592,9 @@ namespace BRABEVAN.MVC.Controllers
 
 				if (success == true)
 				{
-					return Json("ok#" + Session["OrderId"].ToString(), JsonRequestBehavior.AllowGet);
+					var orderId = Session["OrderId"].ToString();
+					Session["OrderId"] = null;
+					return Json("ok#" + orderId, JsonRequestBehavior.AllowGet);
 				}
 				else
 				{
