@@ -216,6 +216,7 @@ INSERT INTO tAPI_ItemPrices (ItemCode, CardCode, MinQty, Price) VALUES ('{0}A', 
             string code;
             var browser = Customer(out code);
             browser.Get(Site + "Create?cache=false");
+            AddLine(browser, code + "A", 3, 10);
             AddLine(browser, code + "B", 2);
             var template = Header("");
             template["btnSave"] = "0";
@@ -225,7 +226,7 @@ INSERT INTO tAPI_ItemPrices (ItemCode, CardCode, MinQty, Price) VALUES ('{0}A', 
             string id = System.Text.RegularExpressions.Regex.Match(browser.Post(Site + "ListTemplate_Read", ""), "\"TemplateName\":\"Weekly\",\"Id\":\"([^\"]+)\"").Groups[1].Value;
             browser.Form(Site + "UpdateOrdersByTemplate", new NameValueCollection { { "templateId", id } });
             browser.Form(Site + "Create", Header("from template"));
-            Assert.Equal("40.0000", Hdr(code, "OrderTotal"));
+            Assert.Equal("67.0000 2.7000", Hdr(code, "CONCAT_WS(' ', OrderTotal, TaxTotal)"));
         }
 
         [Fact]

@@ -450,7 +450,7 @@ namespace BRABEVAN.MVC.Controllers
                     Quantity = s.OrdQtty,
                     QuantityOnHand = s.TotalStock,
                     TotalPrice = s.LineTotal,
-                    TaxAmount = s.OrdQtty * s.UnitPrice * s.TaxRate / 100m
+                    TaxAmount = (s.OrdQtty * s.UnitPrice - s.Discount) * s.TaxRate / 100m
                 });
 
             SessionOrderLine = test.ToList();
