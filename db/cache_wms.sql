@@ -1,4 +1,4 @@
--- Pick/pack board: the ERP's open sales orders mirrored (headers and lines), the packing-module switch;
+-- Pick/pack board: the ERP's open sales orders mirrored (headers with their ship-to, and lines), the packing-module switch;
 -- shipping a pick: ship methods (ShipVia is a method's AbsEntry), priorities, carton unit types, preset
 -- carton sizes, the pick's cartons and the shipments made.
 CREATE DATABASE IF NOT EXISTS valbero_cache;
@@ -11,10 +11,17 @@ CREATE TABLE IF NOT EXISTS tAPI_Sales_HDR (
   CardName VARCHAR(100),
   DocDueDate DATETIME,
   ShipVia VARCHAR(50),
-  ShippingPostCode VARCHAR(20)
+  ShippingPostCode VARCHAR(20),
+  ShippingAddress1 VARCHAR(100),
+  ShippingAddress2 VARCHAR(100),
+  ShippingCity VARCHAR(50),
+  ShippingState VARCHAR(50),
+  ShippingCountry VARCHAR(50)
 );
 ALTER TABLE tAPI_Sales_HDR ADD COLUMN IF NOT EXISTS CardName VARCHAR(100), ADD COLUMN IF NOT EXISTS DocDueDate DATETIME,
-  ADD COLUMN IF NOT EXISTS ShipVia VARCHAR(50), ADD COLUMN IF NOT EXISTS ShippingPostCode VARCHAR(20);
+  ADD COLUMN IF NOT EXISTS ShipVia VARCHAR(50), ADD COLUMN IF NOT EXISTS ShippingPostCode VARCHAR(20),
+  ADD COLUMN IF NOT EXISTS ShippingAddress1 VARCHAR(100), ADD COLUMN IF NOT EXISTS ShippingAddress2 VARCHAR(100),
+  ADD COLUMN IF NOT EXISTS ShippingCity VARCHAR(50), ADD COLUMN IF NOT EXISTS ShippingState VARCHAR(50), ADD COLUMN IF NOT EXISTS ShippingCountry VARCHAR(50);
 
 CREATE TABLE IF NOT EXISTS tAPI_Sales_Lines (
   DocEntry INT NOT NULL,

@@ -14,12 +14,12 @@ namespace Tests
         private readonly Browser browser = Browser.LoggedIn();
 
         /// <summary>
-        /// An open order of the test's warehouse with one line per item; the bins hold 5 of each.
+        /// An open order of the test's warehouse with one line per item, shipped to Perth by ship method 1; the bins hold 5 of each.
         /// </summary>
         private string Order(string name, params string[] items)
         {
             string doc = wh + name;
-            Db.Scalar(Db.Cache, string.Format("INSERT INTO tAPI_Sales_HDR SELECT COALESCE(MAX(DocEntry), 0) + 1, '{0}', 'C{0}', 'Customer {0}', '2030-06-01', '1', '2000' FROM tAPI_Sales_HDR", doc));
+            Db.Scalar(Db.Cache, string.Format("INSERT INTO tAPI_Sales_HDR SELECT COALESCE(MAX(DocEntry), 0) + 1, '{0}', 'C{0}', 'Customer {0}', '2030-06-01', '1', '2000', '1 {0} St', 'Dock 2', 'Perth', 'WA', 'AU' FROM tAPI_Sales_HDR", doc));
             for (int i = 0; i < items.Length; i++)
             {
                 Db.Scalar(Db.Cache, string.Format("INSERT INTO tAPI_Sales_Lines SELECT DocEntry, {1}, '{2}', 'Item', '{3}', {4} FROM tAPI_Sales_HDR WHERE DocNum = '{0}'; INSERT INTO tAPI_BinContent VALUES ('{2}', '{3}', 1, 5)",
@@ -137,6 +137,41 @@ namespace Tests
             Assert.Equal("true", Post("AddNewCarton", "pickID", Pick(doc), "docNum", doc, "warehouse", wh, "noOfItems", "1", "shipVia", "1", "priority", "EXP",
                 "CtnNo", "2", "iLength", "1", "iWidth", "1", "iHeight", "1", "iWeight", "1", "unitType", "CTN", "requireATL", "false"));
             Assert.Contains("\"Total\":2", Post("CartonDetail_Read"));
+        }
+
+        [Fact]
+        public void ShipViaPreselectedIsThePicksOwn()
+        {
+            string a = Order("K", "IA:1"), e = Order("L", "IA:1");
+            Db.Scalar(Db.Cache, "UPDATE tAPI_Sales_HDR SET ShipVia = '2' WHERE DocNum = '" + e + "'");
+            Release(a);
+            Release(e);
+            Db.Scalar(Db.Cache, "UPDATE tPickDetails SET PickStatus = '3' WHERE HDR_SalesID IN ('" + a + "', '" + e + "')");
+            Post("Picked_Read");
+            Assert.Contains("'Description', '1')", browser.Get(Site + "AdvancedOption?pickId=" + Pick(a) + "&orderNumber=" + a + "&sessionID=PICK&iserror=false"));
+        }
+
+        [Fact]
+        public void CustomersConsignmentIsAnOpenOneOfTheShipVia()
+        {
+            string doc = Ship("M");
+            Post("CartonDetail_Create", "CartonLength", "30", "CartonWidth", "20", "CartonHeight", "20", "CartonWeight", "1.5");
+            string carton = "INSERT INTO tAPI_CartonDetails (CTN_GUID, CardCode, ShipVia, ConnoteID, Processed2File) VALUES (UUID(), 'C" + doc + "', '{0}', '{1}" + doc + "', {2})";
+            Db.Scalar(Db.Cache, string.Format(carton, "1", "SENT", 1) + "; " + string.Format(carton, "2", "VIA2", 0));
+            Assert.Equal("\"\"", Post("GetConsignmentNumber"));
+            Db.Scalar(Db.Cache, string.Format(carton, "1", "OPEN", 0));
+            Assert.Equal("\"OPEN" + doc + "\"", Post("GetConsignmentNumber"));
+        }
+
+        [Fact]
+        public void CartonTakesItsOrdersCustomerAndShipTo()
+        {
+            string f = Order("N", "IA:1"), g = Order("O", "IB:1");
+            Release(f, g);
+            Assert.Equal("true", Post("AddNewCarton", "pickID", Pick(g), "docNum", g, "warehouse", wh, "noOfItems", "1", "shipVia", "1", "priority", "EXP",
+                "CtnNo", "1", "iLength", "1", "iWidth", "1", "iHeight", "1", "iWeight", "1", "unitType", "CTN", "requireATL", "false"));
+            Assert.Equal("C" + g + "/1 " + g + " St/Dock 2/Perth/WA/2000/AU", Db.Scalar(Db.Cache,
+                "SELECT CONCAT_WS('/', CardCode, DestAddr1, DestAddr2, DestCity, DestState, DestPostCode, DestCountry) FROM tAPI_CartonDetails WHERE DocNum = '" + g + "'"));
         }
 
         [Fact]

@@ -759,7 +759,7 @@ namespace BRABEVAN.MVC.Controllers
                     PickId = pickId,
                     OrderNumber = orderNumber,
                     IsError = (iserror == "True"),
-                    ShipmentType = ((List<SalesOrderLine>)Session[currentSession])[0].ShipVia
+                    ShipmentType = ((List<SalesOrderLine>)Session[currentSession]).First(s => (s.PickId + "").Equals(pickId) && s.DocNumber == orderNumber).ShipVia
 
                 };
 

@@ -27,7 +27,7 @@ namespace RenriLor.WebApi.Controllers
     }
 
     /// <summary>
-    /// A new carton, the pick's next, of the consignment and ship method, for the pick's order and customer.
+    /// A new carton, the pick's next, of the consignment and ship method, for the pick's order and customer, to the order's ship-to.
     /// </summary>
     [HttpPost]
     public tAPI_CartonDetails AddCartonDetail(CartonDetailUpdateRequest request)
@@ -35,11 +35,13 @@ namespace RenriLor.WebApi.Controllers
       string connection = this.CacheConnection(request.CompanyGuid), pickId = request.PickId.ToString();
       var cartons = new CartonDetailService(connection);
       var line = new tPickDetailsService(connection).ReadByPickId(pickId).FirstOrDefault();
+      var order = Read<CartonRequest>(ShipmentController.OrderShipTo, connection, line?.HDR_SalesID).FirstOrDefault() ?? new CartonRequest();
       var carton = new tAPI_CartonDetails
       {
         CTN_GUID = Guid.NewGuid(), PickID = pickId, DocNum = line?.HDR_SalesID, CardCode = line?.CardCode, CartonNo = cartons.ReadByPickId(pickId).Count + 1,
         CartonLength = request.Length, CartonWidth = request.Width, CartonHeight = request.Height, CartonWeight = request.Weight,
-        NoOfItems = 1, ShipVia = request.ShipViaCode, ConnoteID = request.ConsignmentNo
+        NoOfItems = 1, ShipVia = request.ShipViaCode, ConnoteID = request.ConsignmentNo, DestAddr1 = order.DestAddr1, DestAddr2 = order.DestAddr2,
+        DestCity = order.DestCity, DestState = order.DestState, DestPostCode = order.DestPostCode, DestCountry = order.DestCountry
       };
       cartons.AddOrUpdate(carton);
       return carton;

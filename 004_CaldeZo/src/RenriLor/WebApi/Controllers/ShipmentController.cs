@@ -17,18 +17,23 @@ namespace RenriLor.WebApi.Controllers
   public partial class ShipmentController : AbstractApiController
   {
     /// <summary>
-    /// Adds the carton to the pick; the reply "OK ~~" tells the site it is done.
+    /// The order's customer and ship-to (tAPI_Sales_HDR) as a carton's CardCode and Dest* columns.
+    /// </summary>
+    internal const string OrderShipTo = "SELECT CardCode, ShippingAddress1 AS DestAddr1, ShippingAddress2 AS DestAddr2, ShippingCity AS DestCity, ShippingState AS DestState, ShippingPostCode AS DestPostCode, ShippingCountry AS DestCountry FROM tAPI_Sales_HDR WHERE DocNum = @1";
+
+    /// <summary>
+    /// Adds the carton to the pick, with the request's order's customer and ship-to where the request carries none; the reply "OK ~~" tells the site it is done.
     /// </summary>
     [HttpPost]
     public string AddNewCarton(CartonRequest request)
     {
-      var line = new tPickDetailsService(request.Connectionstring).ReadByPickId(request.PickID).FirstOrDefault();
+      var order = Read<CartonRequest>(OrderShipTo, request.Connectionstring, request.DocNum).FirstOrDefault() ?? new CartonRequest();
       new CartonDetailService(request.Connectionstring).AddOrUpdate(new tAPI_CartonDetails
       {
-        CTN_GUID = Guid.NewGuid(), PickID = request.PickID, DocNum = request.DocNum, CardCode = request.CardCode ?? line?.CardCode, CartonNo = request.CartonNo,
+        CTN_GUID = Guid.NewGuid(), PickID = request.PickID, DocNum = request.DocNum, CardCode = request.CardCode ?? order.CardCode, CartonNo = request.CartonNo,
         CartonLength = request.Length, CartonWidth = request.Width, CartonHeight = request.Height, CartonWeight = request.Weight, UnitOfMeasure = request.UnitType,
-        NoOfItems = request.NoOfItems, ShipVia = request.ShipmentType, ShipPriority = request.Priority, DestAddr1 = request.DestAddr1, DestAddr2 = request.DestAddr2,
-        DestCity = request.DestCity, DestState = request.DestState, DestPostCode = request.DestPostCode, DestCountry = request.DestCountry
+        NoOfItems = request.NoOfItems, ShipVia = request.ShipmentType, ShipPriority = request.Priority, DestAddr1 = request.DestAddr1 ?? order.DestAddr1, DestAddr2 = request.DestAddr2 ?? order.DestAddr2,
+        DestCity = request.DestCity ?? order.DestCity, DestState = request.DestState ?? order.DestState, DestPostCode = request.DestPostCode ?? order.DestPostCode, DestCountry = request.DestCountry ?? order.DestCountry
       });
       return "OK ~~";
     }

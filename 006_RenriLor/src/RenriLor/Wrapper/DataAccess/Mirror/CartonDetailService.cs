@@ -73,14 +73,14 @@ namespace RenriLor.Wrapper.DataAccess.Mirror
         
         /// <summary>
         /// Takes the customer code of the first unprocessed carton on the pick. It then returns the
-        /// first non-empty ConnoteID across all of that customer's cartons, from any pick, or null
-        /// when none has one.
+        /// first non-empty ConnoteID of that customer's cartons not yet manifested and of the ship
+        /// via, from any pick, or null when none has one.
         /// </summary>
         public string GetConsignmentNumberByPickAndShipVia(string pickId,string shipViaCode)
         {
             var customerCodes = ReadByPickId(pickId).Where(s=>!s.Processed2File).Select(x => x.CardCode).Distinct().FirstOrDefault();
             var allCtns =  ReadByCustomerCode(customerCodes);
-            return allCtns.Where(s => !string.IsNullOrEmpty(s.ConnoteID)).Select(s => s.ConnoteID).Distinct().FirstOrDefault();
+            return allCtns.Where(s => !s.Processed2File && s.ShipVia == shipViaCode && !string.IsNullOrEmpty(s.ConnoteID)).Select(s => s.ConnoteID).Distinct().FirstOrDefault();
         }
 
         public IList<tAPI_CartonDetails> ReadNonManifestByPickId(string pickId)
