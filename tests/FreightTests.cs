@@ -8,6 +8,7 @@ namespace Tests
     /// <summary>
     /// J32-J35: despatch docket, freight manifest, consignments and the load list, over HTTP.
     /// </summary>
+    [Collection("Cartons")]
     public class FreightTests
     {
         private const string Site = "http://127.0.0.1:8080/";

@@ -7,6 +7,8 @@ namespace Tests
     /// <summary>
     /// J23 to J28, the pick/pack board (WMS), over HTTP.
     /// </summary>
+    // One collection with FreightTests, never beside it: both write cartons, and a manifest takes every pending one.
+    [Collection("Cartons")]
     public class WmsTests
     {
         private const string Site = "http://127.0.0.1:8080/WMS/";
