@@ -1,6 +1,12 @@
 using System;
 using System.Collections.Specialized;
+using System.Diagnostics;
+using System.IO;
 using System.Net;
+using System.Net.WebSockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
 using Xunit;
 
 namespace Tests
@@ -70,6 +76,94 @@ namespace Tests
             browser.Get(Site + "Utility/SynchroniseErpToMirrorDb");
             Assert.Equal("/", new Uri(new Uri(Site), browser.Location).AbsolutePath);
             Assert.Equal(before + 1, Convert.ToInt64(Db.Scalar(Db.Auth, count)));
+        }
+
+        /// <summary>
+        /// In a browser, site.js keeps a form whose [Required] field (data-val-required) is empty from being
+        /// posted and shows the field's message beside it: a new lead without a company is not written; with
+        /// one it saves.
+        /// </summary>
+        [Fact]
+        public void EmptyRequiredFieldIsNotPosted()
+        {
+            const string noCompany = "SELECT COUNT(*) FROM tCRM_Leads WHERE Company IS NULL";
+            long before = Convert.ToInt64(Db.Scalar(Db.Cache, noCompany));
+            string company = "Required Co " + Guid.NewGuid().ToString("N").Substring(0, 8), saved = "SELECT COUNT(*) FROM tCRM_Leads WHERE Company = '" + company + "'";
+            using (var chrome = new Chrome())
+            {
+                chrome.Go(Site + "Login");
+                chrome.Run("fetch('/Login', { method: 'POST', body: new URLSearchParams('UserName=admin&Password=admin') }).then(function () { return ''; })");
+                chrome.Go(Site + "CRM/CreateLead");
+                chrome.Run("document.forms[0].requestSubmit(); ''");
+                Thread.Sleep(2000);
+                Assert.Equal(before, Convert.ToInt64(Db.Scalar(Db.Cache, noCompany)));
+                Assert.Equal("required", chrome.Run("document.querySelector('[data-valmsg-for=Company]').textContent"));
+                chrome.Run("document.forms[0].Company.value = '" + company + "'; document.forms[0].requestSubmit(); ''");
+                for (int i = 0; i < 50 && Convert.ToInt64(Db.Scalar(Db.Cache, saved)) == 0; i++) Thread.Sleep(200);
+                Assert.Equal(1L, Convert.ToInt64(Db.Scalar(Db.Cache, saved)));
+            }
+        }
+
+        /// <summary>Headless Chromium (/usr/bin/chromium) over the DevTools protocol: Go loads a page, Run evaluates JavaScript in it.</summary>
+        private sealed class Chrome : IDisposable
+        {
+            private readonly Process process;
+            private readonly string profile = Path.Combine(Path.GetTempPath(), "chrome" + Guid.NewGuid().ToString("N"));
+            private readonly ClientWebSocket socket = new ClientWebSocket();
+            private int id;
+
+            public Chrome()
+            {
+                int port = new Random().Next(20000, 30000);
+                process = Process.Start(new ProcessStartInfo("chromium", "--headless --no-sandbox --disable-gpu --no-first-run --disable-background-networking --disable-component-update --disable-sync" +
+                    " --user-data-dir=" + profile + " --remote-debugging-port=" + port + " about:blank") { UseShellExecute = false, RedirectStandardError = true });
+                process.BeginErrorReadLine();
+                for (int i = 0; socket.State != WebSocketState.Open; i++)
+                {
+                    try
+                    {
+                        string page = Regex.Match(new WebClient().DownloadString("http://127.0.0.1:" + port + "/json/list"), "\"(ws://[^\"]+/page/[^\"]+)\"").Groups[1].Value;
+                        socket.ConnectAsync(new Uri(page), CancellationToken.None).Wait();
+                    }
+                    catch (Exception) when (i < 100) { Thread.Sleep(100); }
+                }
+            }
+
+            public void Go(string url)
+            {
+                Send("Page.navigate", "\"url\":\"" + url + "\"");
+                for (int i = 0; i < 100 && Run("document.readyState") != "complete"; i++) Thread.Sleep(100);
+            }
+
+            /// <summary>The script's value (a string, or a promise of one).</summary>
+            public string Run(string script)
+            {
+                string reply = Send("Runtime.evaluate", "\"expression\":\"" + script.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\",\"awaitPromise\":true");
+                Assert.DoesNotContain("exceptionDetails", reply);
+                return Regex.Unescape(Regex.Match(reply, "\"value\":\"((?:[^\"\\\\]|\\\\.)*)\"").Groups[1].Value);
+            }
+
+            private string Send(string method, string parameters)
+            {
+                byte[] message = Encoding.UTF8.GetBytes("{\"id\":" + ++id + ",\"method\":\"" + method + "\",\"params\":{" + parameters + "}}"), buffer = new byte[65536];
+                socket.SendAsync(new ArraySegment<byte>(message), WebSocketMessageType.Text, true, CancellationToken.None).Wait();
+                var reply = new MemoryStream();
+                WebSocketReceiveResult part;
+                do
+                {
+                    part = socket.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None).Result;
+                    reply.Write(buffer, 0, part.Count);
+                }
+                while (!part.EndOfMessage);
+                return Encoding.UTF8.GetString(reply.ToArray());
+            }
+
+            public void Dispose()
+            {
+                process.Kill();
+                process.WaitForExit();
+                Directory.Delete(profile, true);
+            }
         }
     }
 }

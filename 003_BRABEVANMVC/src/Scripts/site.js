@@ -13,6 +13,9 @@
 //   the popup, any other reply replaces the popup's page. A parent page's CloseWindow* function
 //   that is not defined closes the popup and reloads the grids.
 // Button that posts: <button data-post="/X/Delete/5" [data-params="..."] [data-confirm="Sure?"] [data-reload-page]>.
+// Required fields: a form with an empty field marked data-val-required ([Required]) is not posted, by the
+//   browser or by script; the attribute's message shows beside the field, in its data-valmsg-for span (one
+//   is added after the field if the page has none). Fields not shown (hidden inputs) are left out.
 var site = (function () {
     function esc(v) {
         return String(v).replace(/[&<>"']/g, function (c) { return '&#' + c.charCodeAt(0) + ';'; });
@@ -140,6 +143,18 @@ var site = (function () {
             reload(table);
         }
     });
+
+    document.addEventListener('submit', function (e) {
+        var empty = false;
+        e.target.querySelectorAll('[data-val-required]').forEach(function (f) {
+            if (!f.getClientRects().length) return;
+            var span = e.target.querySelector('[data-valmsg-for="' + f.name + '"]');
+            if (!span) { span = document.createElement('span'); span.setAttribute('data-valmsg-for', f.name); f.after(span); }
+            span.textContent = f.value.trim() ? '' : f.getAttribute('data-val-required');
+            empty = empty || !!span.textContent;
+        });
+        if (empty) { e.preventDefault(); e.stopPropagation(); }
+    }, true);
 
     document.addEventListener('submit', function (e) {
         var form = e.target;
