@@ -9,18 +9,27 @@ namespace Tests
     /// J32-J35: despatch docket, freight manifest, consignments and the load list, over HTTP.
     /// </summary>
     [Collection("Cartons")]
-    public class FreightTests
+    public class FreightTests : IDisposable
     {
         private const string Site = "http://127.0.0.1:8080/";
         private static readonly string Run = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../run/");
+        private string held = "NULL";
 
         /// <summary>
-        /// Two StarTrack cartons of the pick, on one consignment, the only ones not yet manifested; returns the consignment.
+        /// Leaves none of this class's cartons pending, and gives back the pending cartons held out of a manifest.
+        /// </summary>
+        public void Dispose()
+        {
+            Db.Scalar(Db.Cache, "DELETE FROM tAPI_CartonDetails WHERE CardCode = 'FRT-C1' AND Processed2File = 0; UPDATE tAPI_CartonDetails SET Processed2File = 0 WHERE CTN_GUID IN (" + held + ")");
+        }
+
+        /// <summary>
+        /// Two StarTrack cartons of the pick, on one consignment; returns the consignment.
         /// </summary>
         private static string Cartons(int pick)
         {
             string connote = "FT" + pick;
-            Db.Scalar(Db.Cache, string.Format(@"DELETE FROM tAPI_CartonDetails WHERE PickID = '{0}'; UPDATE tAPI_CartonDetails SET Processed2File = 1;
+            Db.Scalar(Db.Cache, string.Format(@"DELETE FROM tAPI_CartonDetails WHERE CardCode = 'FRT-C1';
 INSERT IGNORE INTO tAPI_Customers (CardCode, Name, Address1, Address3, Phone1) VALUES ('FRT-C1', 'Freight customer', '1 Dock St', 'Melbourne', '0300000000');
 INSERT IGNORE INTO tAPI_ShippingTypes (AbsEntry, ShipVia, Description) VALUES ('91', 'StarTrack Express', 'Express'), ('92', 'StarTrack Premium', 'Premium');
 INSERT INTO tAPI_CartonDetails (CTN_GUID, PickID, DocNum, CardCode, CartonNo, CartonLength, CartonWidth, CartonHeight, CartonWeight, NoOfItems, ShipVia, ConnoteID, ArticleNo, Processed2File)
@@ -48,6 +57,9 @@ INSERT INTO tPickDetails (PickID, PickEntry, PickHeaderGUID, HDR_SalesID, STOCKC
         public void ManifestIsGeneratedAndSentToFtp()
         {
             int pick = 98200 + DateTime.Now.Second;
+            // The manifest takes every pending carton: the others are held out of it until the test ends.
+            held = Db.Scalar(Db.Cache, "SELECT COALESCE(GROUP_CONCAT(QUOTE(CTN_GUID)), 'NULL') FROM tAPI_CartonDetails WHERE Processed2File = 0").ToString();
+            Db.Scalar(Db.Cache, "UPDATE tAPI_CartonDetails SET Processed2File = 1 WHERE CTN_GUID IN (" + held + ")");
             string connote = Cartons(pick);
             var browser = Browser.LoggedIn();
             Assert.Contains("\"ConnoteId\":\"" + connote + "\"", browser.Post(Site + "Freight/CartonGrid_Read", ""));

@@ -9,11 +9,19 @@ namespace Tests
     /// </summary>
     // One collection with FreightTests, never beside it: both write cartons, and a manifest takes every pending one.
     [Collection("Cartons")]
-    public class WmsTests
+    public class WmsTests : IDisposable
     {
         private const string Site = "http://127.0.0.1:8080/WMS/";
         private readonly string wh = "M" + new Random().Next(100000, 999999);
         private readonly Browser browser = Browser.LoggedIn();
+
+        /// <summary>
+        /// Removes the cartons of the test's orders, so none reaches the user's next manifest.
+        /// </summary>
+        public void Dispose()
+        {
+            Db.Scalar(Db.Cache, "DELETE FROM tAPI_CartonDetails WHERE CardCode LIKE 'C" + wh + "%'");
+        }
 
         /// <summary>
         /// An open order of the test's warehouse with one line per item, shipped to Perth by ship method 1; the bins hold 5 of each.
