@@ -13,15 +13,16 @@ namespace Tests
         private const string Site = "http://127.0.0.1:8080/Order/";
 
         /// <summary>
-        /// Logged in with a new customer chosen. Its items: A at 10 with 10% tax (8 to this customer from
-        /// 5 on) and B at 20 without tax.
+        /// Logged in with a new customer chosen, in a company with warehouse 01. Its items: A at 10 with 10% tax
+        /// (8 to this customer from 5 on) and B at 20 without tax.
         /// </summary>
         private static Browser Customer(out string code, string existing = null)
         {
             code = existing ?? "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
             if (existing == null) Db.Scalar(Db.Cache, string.Format(@"INSERT INTO tAPI_Customers (CardCode, Name, Address3) VALUES ('{0}', 'Customer {0}', 'Perth');
 INSERT INTO tAPI_StockItems (ItemCode, ItemName, DefaultPrice, TaxRate, QuantityOnHand) VALUES ('{0}A', 'Item A', 10, 10, 50), ('{0}B', 'Item B', 20, 0, 5);
-INSERT INTO tAPI_ItemPrices (ItemCode, CardCode, MinQty, Price) VALUES ('{0}A', '{0}', 5, 8)", code));
+INSERT INTO tAPI_ItemPrices (ItemCode, CardCode, MinQty, Price) VALUES ('{0}A', '{0}', 5, 8);
+INSERT IGNORE INTO tAPI_Warehouses (WHCode, WHName) VALUES ('01', 'Order test')", code));
             var browser = Browser.LoggedIn();
             browser.Form(Site + "GetSelectedCustomer", new NameValueCollection { { "customerId", code } });
             return browser;
