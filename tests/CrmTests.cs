@@ -67,6 +67,38 @@ namespace Tests
             string search = "&searchValue=" + Uri.EscapeDataString(company);
             Assert.DoesNotContain(company, browser.Get(Crm + "GetAllLeads?viewAll=false" + search));
             Assert.Contains(company, browser.Get(Crm + "GetAllLeads?viewAll=true" + search));
+            string user = Db.AddUser("SALES_CRM", "RW");
+            try
+            {
+                Assert.DoesNotContain(company, Browser.LoggedIn(user, "pw").Get(Crm + "GetAllLeads?viewAll=true" + search));
+            }
+            finally
+            {
+                Db.RemoveUser(user);
+            }
+        }
+
+        /// <summary>A read-only CRM user who posts the forms or calls a delete by hand changes nothing.</summary>
+        [Fact]
+        public void ReadOnlyUserChangesNoLead()
+        {
+            int lead = NewLead(Browser.LoggedIn(), Unique("Kept Co"));
+            string company = (string)Db.Scalar(Db.Cache, "SELECT Company FROM tCRM_Leads WHERE LeadID = " + lead), created = Unique("Not Co");
+            string user = Db.AddUser("SALES_CRM", "RO");
+            try
+            {
+                var browser = Browser.LoggedIn(user, "pw");
+                browser.Form(Crm + "EditLead", new NameValueCollection { { "LeadID", lead.ToString() }, { "Company", Unique("Changed Co") }, { "LeadOwner", "admin" }, { "LeadStatus", "1" }, { "LeadStage", "2" } });
+                browser.Form(Crm + "CreateLead", new NameValueCollection { { "Company", created }, { "LeadOwner", "admin" }, { "LeadStatus", "1" }, { "LeadStage", "2" } });
+                browser.Get(Crm + "DeleteLead/" + lead);
+                Assert.Equal(company, Db.Scalar(Db.Cache, "SELECT Company FROM tCRM_Leads WHERE LeadID = " + lead));
+                Assert.Equal("N", Db.Scalar(Db.Cache, "SELECT Deleted FROM tCRM_Leads WHERE LeadID = " + lead));
+                Assert.Equal(0L, Convert.ToInt64(Db.Scalar(Db.Cache, "SELECT COUNT(*) FROM tCRM_Leads WHERE Company = '" + created + "'")));
+            }
+            finally
+            {
+                Db.RemoveUser(user);
+            }
         }
 
         [Fact]

@@ -24,17 +24,35 @@ namespace Tests
                 return new MySqlCommand(sql, connection).ExecuteScalar();
             }
         }
+
+        /// <summary>
+        /// Adds a user of the demo company (Access_Level 1, password "pw") with one area's level; returns its GUID,
+        /// which also is its user name. The GUID starts with "f" so that the Access page lists it after the administrator.
+        /// </summary>
+        public static string AddUser(string area, string level)
+        {
+            string guid = "f" + System.Guid.NewGuid().ToString().Substring(1);
+            Scalar(Auth, "INSERT INTO tUser_Registration (UserID_GUID, User_Name, User_Password, CompanyDatabaseGUID, Access_Level) VALUES ('" + guid + "', '" + guid + "', 'pw', '8f2c6f0e-3c1a-4d3e-9a57-2b1d6c0a9e11', 1)");
+            Scalar(Auth, "INSERT INTO tUser_Permissions (User_Guid, Access_Area, Access_Level) VALUES ('" + guid + "', '" + area + "', '" + level + "')");
+            return guid;
+        }
+
+        public static void RemoveUser(string guid)
+        {
+            Scalar(Auth, "DELETE FROM tUser_Permissions WHERE User_Guid = '" + guid + "'");
+            Scalar(Auth, "DELETE FROM tUser_Registration WHERE UserID_GUID = '" + guid + "'");
+        }
     }
 
     public class Browser
     {
         private readonly CookieContainer cookies = new CookieContainer();
 
-        /// <summary>A browser logged in to the site as the seeded administrator.</summary>
-        public static Browser LoggedIn()
+        /// <summary>A browser logged in to the site as the seeded administrator, or as a user that Db.AddUser added.</summary>
+        public static Browser LoggedIn(string userName = "admin", string password = "admin")
         {
             var browser = new Browser();
-            browser.Form("http://127.0.0.1:8080/Login", new NameValueCollection { { "UserName", "admin" }, { "Password", "admin" } });
+            browser.Form("http://127.0.0.1:8080/Login", new NameValueCollection { { "UserName", userName }, { "Password", password } });
             return browser;
         }
 

@@ -59,6 +59,21 @@ namespace Tests
         }
 
         [Fact]
+        public void UserWithoutAccessSettingsCannotSaveLevels()
+        {
+            string user = Db.AddUser("SALES_CRM", "RO");
+            try
+            {
+                Browser.LoggedIn(user, "pw").Form(Site + "Access/Index", new NameValueCollection { { "UserPermissions", user + ",SETTINGS_ACCESS,RW" } });
+                Assert.Equal(0L, Convert.ToInt64(Db.Scalar(Db.Auth, "SELECT COUNT(*) FROM tUser_Permissions WHERE User_Guid = '" + user + "' AND Access_Area = 'SETTINGS_ACCESS'")));
+            }
+            finally
+            {
+                Db.RemoveUser(user);
+            }
+        }
+
+        [Fact]
         public void StockCodeIsCheckedInTheCache()
         {
             Db.Scalar(Db.Cache, "INSERT IGNORE INTO tAPI_StockItems (ItemCode, ItemName) VALUES ('A 100', 'Widget')");

@@ -1,5 +1,6 @@
 using BRABEVAN.MVC.Models;
 using System;
+using System.Configuration;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
@@ -99,8 +100,8 @@ namespace BRABEVAN.MVC.Controllers
                 mySetting.DefaultLocationId = "";
                 mySetting.SearchLastSession = "";
 
-                mySetting.Exonet = "Data Source=192.168.2.103\\SQLEXPRESSRICG;Initial Catalog=SBODemoAU;Persist Security Info=True;User ID=sa;Password=<password>";
-                mySetting.MYOBPremierMirrorDB = "Data Source=192.168.2.103\\SQLEXPRESSRICG;Initial Catalog=MYOBPremierMirrorDB;Persist Security Info=True;User ID=sa;Password=<password>";
+                mySetting.Exonet = ConfigurationManager.AppSettings["Exonet"];
+                mySetting.MYOBPremierMirrorDB = ConfigurationManager.AppSettings["MYOBPremierMirrorDB"];
 
                 mySetting.gsExtraLabelFormat = "";
                 mySetting.gsLayoutOrderSearchButtonText = "Order Search";
@@ -133,7 +134,7 @@ namespace BRABEVAN.MVC.Controllers
         {
             var from = new MailAddress("installs@mailer.example", "Install Team");
             var to = new MailAddress(strToAddress);
-            var smtp = new SmtpClient { Host = "smtp.gmail.com", Port = 587, EnableSsl = true, DeliveryMethod = SmtpDeliveryMethod.Network, UseDefaultCredentials = false, Credentials = new NetworkCredential(from.Address, "<smtp-password>") };
+            var smtp = new SmtpClient { Host = "smtp.gmail.com", Port = 587, EnableSsl = true, DeliveryMethod = SmtpDeliveryMethod.Network, UseDefaultCredentials = false, Credentials = new NetworkCredential(from.Address, ConfigurationManager.AppSettings["MailPassword"]) };
 
             using (var message = new MailMessage(from, to) { Subject = subject, Body = body, IsBodyHtml = true })
             {

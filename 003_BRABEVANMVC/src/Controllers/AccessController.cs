@@ -81,6 +81,12 @@ namespace BRABEVAN.MVC.Controllers
         [HttpPost]
         public ActionResult Index(UserPermission view)
         {
+            var session = CurrentSession;
+            if (!session.IsAdmin && session.SettingsAccess == "N")
+            {
+                return RedirectToAction("NoPermission", "Access");
+            }
+
             if (!String.IsNullOrEmpty(view.UserPermissions))
             {
                 view.ConnectionString = CurrentSession.ConnectionString;

@@ -73,6 +73,7 @@ namespace BRABEVAN.MVC.Controllers
             try
             {
                 var session = CurrentSession;
+                viewAll = viewAll && session.Access_Level == 0;
                 string connectionString = session.ConnectionString;
                 string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllLeads?connectionstring=" + connectionString + "&searchValue=" + searchValue + "&viewAll=" + viewAll + "&user=" + CurrentSession.UserName;
                 string JsonString = CallApi(url, HTTPAction.GET, null);
@@ -146,6 +147,7 @@ namespace BRABEVAN.MVC.Controllers
             try
             {
                 var session = CurrentSession;
+                viewAll = viewAll && session.Access_Level == 0;
                 string connectionString = session.ConnectionString;
                 string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllOppertunities?connectionstring=" + connectionString + "&searchValue=" + searchValue + "&viewAll=" + viewAll + "&user=" + CurrentSession.UserName;
                 string JsonString = CallApi(url, HTTPAction.GET, null);
@@ -183,6 +185,7 @@ namespace BRABEVAN.MVC.Controllers
             try
             {
                 var session = CurrentSession;
+                viewAll = viewAll && session.Access_Level == 0;
                 string connectionString = session.ConnectionString;
                 string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllTasks?connectionstring=" + connectionString + "&searchValue=" + searchValue + "&viewAll=" + viewAll + "&userGuid=" + CurrentSession.UserGuid;
                 string JsonString = CallApi(url, HTTPAction.GET, null);
@@ -360,6 +363,12 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
+                var session = CurrentSession;
+                if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+                {
+                    return RedirectToAction("NoPermission", "Access");
+                }
+
                 view.ConnectionString = CurrentSession.ConnectionString;
                 view.CreatedDate = DateTime.Now;
                 view.LastDateModified = DateTime.Now;
@@ -400,6 +409,12 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
+                var session = CurrentSession;
+                if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+                {
+                    return RedirectToAction("NoPermission", "Access");
+                }
+
                 view.ConnectionString = CurrentSession.ConnectionString;
                 view.LastDateModified = DateTime.Now;
 
@@ -554,6 +569,12 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
+                var session = CurrentSession;
+                if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+                {
+                    return RedirectToAction("NoPermission", "Access");
+                }
+
                 if (contact.ContactID == 0)
                 {
                     contact.ConnectionString = CurrentSession.ConnectionString;
@@ -711,6 +732,12 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
+                var session = CurrentSession;
+                if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+                {
+                    return RedirectToAction("NoPermission", "Access");
+                }
+
                 if (view.ActivityID == 0)
                 {
                     view.CreatedBy = CurrentSession.LogInUserName;
@@ -901,6 +928,12 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
+                var session = CurrentSession;
+                if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+                {
+                    return RedirectToAction("NoPermission", "Access");
+                }
+
                 view.ConnectionString = CurrentSession.ConnectionString;
                 view.CreatedBy = Guid.Parse(CurrentSession.UserGuid);
                 view.Deleted = "N";
@@ -973,6 +1006,12 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
+                var session = CurrentSession;
+                if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+                {
+                    return RedirectToAction("NoPermission", "Access");
+                }
+
                 view.ConnectionString = CurrentSession.ConnectionString;
                 view.ReminderDate = DateTime.Parse(view.ReminderDate.ToString("dd/MMM/yyyy") + " " + view.ReminderTime.ToString("hh:mm tt"));
                 view.DueDateString = view.DueDate.ToString("dd/MMM/yyyy");
@@ -1030,6 +1069,12 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
+                var session = CurrentSession;
+                if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+                {
+                    return RedirectToAction("NoPermission", "Access");
+                }
+
                 if (view.TaskID == 0)
                 {
                     view.ConnectionString = CurrentSession.ConnectionString;
@@ -1201,6 +1246,11 @@ namespace BRABEVAN.MVC.Controllers
             try
             {
                 var session = CurrentSession;
+                if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+                {
+                    return RedirectToAction("NoPermission", "Access");
+                }
+
                 string connectionString = session.ConnectionString;
                 string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/CustomerIdAlreadyExists?connectionstring=" + connectionString + "&id=" + view.CustomerId;
                 bool custExists = false;
@@ -1271,6 +1321,12 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
+                var session = CurrentSession;
+                if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+                {
+                    return RedirectToAction("NoPermission", "Access");
+                }
+
                 if (opportunity.OpportunityID == 0)
                 {
                     opportunity.ConnectionString = CurrentSession.ConnectionString;
@@ -1500,6 +1556,12 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
+                var session = CurrentSession;
+                if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+                {
+                    return RedirectToAction("NoPermission", "Access");
+                }
+
                 view.ConnectionString = CurrentSession.ConnectionString;
                 view.CreatedDate = DateTime.Now;
                 view.LastDateModified = DateTime.Now;
@@ -1539,6 +1601,12 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
+                var session = CurrentSession;
+                if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+                {
+                    return RedirectToAction("NoPermission", "Access");
+                }
+
                 view.ConnectionString = CurrentSession.ConnectionString;
                 view.LastDateModified = DateTime.Now;
                 view.ETADateString = view.ETADate.ToString("dd/MMM/yyyy");
@@ -1700,6 +1768,12 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
+                var session = CurrentSession;
+                if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+                {
+                    return RedirectToAction("NoPermission", "Access");
+                }
+
                 contact.ConnectionString = CurrentSession.ConnectionString;
                 contact.CreatedDate = DateTime.Now;
                 contact.LastDateModified = DateTime.Now;
@@ -1764,6 +1838,12 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
+                var session = CurrentSession;
+                if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+                {
+                    return RedirectToAction("NoPermission", "Access");
+                }
+
                 contact.ConnectionString = CurrentSession.ConnectionString;
                 contact.LastDateModified = DateTime.Now;
 
@@ -1852,6 +1932,12 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
+                var session = CurrentSession;
+                if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+                {
+                    return RedirectToAction("NoPermission", "Access");
+                }
+
                 if (lead.LeadID == 0)
                 {
                     lead.ConnectionString = CurrentSession.ConnectionString;
@@ -1995,6 +2081,12 @@ namespace BRABEVAN.MVC.Controllers
         [HttpPost]
         public ActionResult AddExisting(AddExisting view)
         {
+            var session = CurrentSession;
+            if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+            {
+                return RedirectToAction("NoPermission", "Access");
+            }
+
             if (view.Ids != null)
             {
                 if (view.Ids.Count() > 0)
@@ -2075,6 +2167,12 @@ namespace BRABEVAN.MVC.Controllers
 
         public ActionResult DeleteLead(int id)
         {
+            var session = CurrentSession;
+            if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+            {
+                return RedirectToAction("NoPermission", "Access");
+            }
+
             string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteLead?connectionstring=" + CurrentSession.ConnectionString + "&id=" + id + "&user=" + CurrentSession.UserName;
             string result1 = CallApi(url, HTTPAction.GET, null);
 
@@ -2083,6 +2181,12 @@ namespace BRABEVAN.MVC.Controllers
 
         public ActionResult DeleteContact(int id)
         {
+            var session = CurrentSession;
+            if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+            {
+                return RedirectToAction("NoPermission", "Access");
+            }
+
             string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteContact?connectionstring=" + CurrentSession.ConnectionString + "&id=" + id + "&user=" + CurrentSession.UserName;
             string result1 = CallApi(url, HTTPAction.GET, null);
             return Json("ok", JsonRequestBehavior.AllowGet);
@@ -2090,6 +2194,12 @@ namespace BRABEVAN.MVC.Controllers
 
         public ActionResult DeleteActivity(int id)
         {
+            var session = CurrentSession;
+            if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+            {
+                return RedirectToAction("NoPermission", "Access");
+            }
+
             string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteActivity?connectionstring=" + CurrentSession.ConnectionString + "&id=" + id + "&user=" + CurrentSession.UserName;
             string result1 = CallApi(url, HTTPAction.GET, null);
             return Json("ok", JsonRequestBehavior.AllowGet);
@@ -2097,6 +2207,12 @@ namespace BRABEVAN.MVC.Controllers
 
         public ActionResult DeleteOpportunity(int id)
         {
+            var session = CurrentSession;
+            if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+            {
+                return RedirectToAction("NoPermission", "Access");
+            }
+
             string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteOpportunity?connectionstring=" + CurrentSession.ConnectionString + "&id=" + id + "&user=" + CurrentSession.UserName;
             string result1 = CallApi(url, HTTPAction.GET, null);
 
@@ -2105,6 +2221,12 @@ namespace BRABEVAN.MVC.Controllers
 
         public ActionResult DeleteTask(int id)
         {
+            var session = CurrentSession;
+            if (!session.IsAdmin && (session.SalesCrm == "RO" || session.SalesCrm == "N"))
+            {
+                return RedirectToAction("NoPermission", "Access");
+            }
+
             string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteTask?connectionstring=" + CurrentSession.ConnectionString + "&id=" + id + "&user=" + CurrentSession.UserName;
             string result1 = CallApi(url, HTTPAction.GET, null);
             return Json("ok", JsonRequestBehavior.AllowGet);
