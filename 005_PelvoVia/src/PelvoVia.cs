@@ -1,4 +1,5 @@
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
@@ -338,19 +339,19 @@ namespace PelvoVia
     }
 
     /// <summary>
-    /// Order line record. Rows link to their header through FileName, but FileName is not part of
+    /// Order line record. Rows link to their header through FileName, which is the first part of
     /// the key.
     /// </summary>
     public class tEDI_Order_Lines
     {
 
+        [Key, Column(Order = 0)]
         public string FileName { get; set; }
         /// <summary>
-        /// Only OrderLineNumber is the key, so a line number may appear once across all files, not
-        /// once per file. Two orders that both have line "1" cannot both be stored under this
-        /// mapping.
+        /// FileName and OrderLineNumber together are the key, so a line number appears once per
+        /// file. Two orders that both have line "1" are stored as two rows.
         /// </summary>
-        [Key]
+        [Key, Column(Order = 1)]
         public string OrderLineNumber { get; set; }
         /// <summary>
         /// One of the few numeric fields here. Null means the quantity was absent, which is

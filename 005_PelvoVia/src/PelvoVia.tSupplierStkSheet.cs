@@ -1,15 +1,17 @@
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
     /// <summary>
-    /// Only ItemID is marked [Key], so ComponentID is not part of the row's identity.
+    /// ItemID and ComponentID are marked [Key], so each component of an item is its own row.
     /// </summary>
     public class tSupplierStkSheet
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int ItemID { get; set; }
         public string ItemNumber { get; set; }
+        [Key, Column(Order = 1)]
         public int ComponentID { get; set; }
         public string ComponentItemName { get; set; }
         public string ComponentItemNumber { get; set; }

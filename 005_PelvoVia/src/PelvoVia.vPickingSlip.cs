@@ -1,16 +1,18 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
     /// <summary>
-    /// Picking slip view keyed on SaleID alone; LineNumber is not part of the key.
+    /// Picking slip view keyed on SaleID and LineNumber, one row per line of the sale.
     /// </summary>
     public class vPickingSlip
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int SaleID { get; set; }
         public string InvoiceNumber { get; set; }
+        [Key, Column(Order = 1)]
         public int LineNumber { get; set; }
         public string MethodCode { get; set; }
         /// <summary>

@@ -1,15 +1,16 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
     /// <summary>
-    /// Keyed on PurchaseID alone, although each row carries line values such as ItemID and
-    /// Quantity.
+    /// Keyed on PurchaseID and ItemID, as each row carries one line's values such as ItemID and
+    /// Quantity. The view has no line number, so two lines of one item on a purchase share a key.
     /// </summary>
     public class vPurchaseLinesbyOrder
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int PurchaseID { get; set; }
         public string PurchaseNumber { get; set; }
         public string SupplierInvoiceNumber { get; set; }
@@ -29,6 +30,7 @@ namespace PelvoVia
         public double TaxExclusiveTotal { get; set; }
         public double TaxInclusiveTotal { get; set; }
         public double Quantity { get; set; }
+        [Key, Column(Order = 1)]
         public int ItemID { get; set; }
         public double TaxExclusiveUnitPrice { get; set; }
         public double TaxInclusiveUnitPrice { get; set; }

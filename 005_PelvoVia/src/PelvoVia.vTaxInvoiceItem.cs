@@ -1,14 +1,15 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
     /// <summary>
-    /// Keyed on ItemNumber alone, although PurchaseID and the header fields repeat on every row.
+    /// Keyed on PurchaseID and ItemNumber; PurchaseID and the header fields repeat on every row.
     /// </summary>
     public class vTaxInvoiceItem
     {
-        [Key]
+        [Key, Column(Order = 1)]
         public string ItemNumber { get; set; }        
         public string ItemNameInChinese { get; set; }        
         public double Quantity { get; set; }        
@@ -33,6 +34,7 @@ namespace PelvoVia
         public double TotalTax { get; set; }        
         public double OutstandingBalance { get; set; }        
         public double TaxPercentageRate { get; set; }        
+        [Key, Column(Order = 0)]
         public int PurchaseID { get; set; }        
         public string Terms { get; set; }        
         public string ItemDescription { get; set; }        

@@ -2,23 +2,27 @@ namespace PelvoVia
 {
     using System;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     
     /// <summary>
-    /// One row of customer details captured with a store transaction. Only Company_ID carries
-    /// [Key], so an Entity Framework context tracks at most one instance per Company_ID value,
-    /// whatever StoreCode, PostingDate and TransID hold.
+    /// One row of customer details captured with a store transaction. Company_ID, StoreCode,
+    /// PostingDate and TransID together carry [Key], so an Entity Framework context tracks one
+    /// instance per transaction.
     /// </summary>
     public class tREMOTETransCustomer
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public string Company_ID { get; set; }
+        [Key, Column(Order = 1)]
         public string StoreCode { get; set; }
         /// <summary>
         /// A non-nullable DateTime left unset is DateTime.MinValue, which lies below the range of
         /// the SQL Server datetime type, so PostingDate must be assigned before saving to such a
         /// column.
         /// </summary>
+        [Key, Column(Order = 2)]
         public System.DateTime PostingDate { get; set; }
+        [Key, Column(Order = 3)]
         public string TransID { get; set; }
         public string Name { get; set; }
         public string Address1 { get; set; }
@@ -51,6 +55,7 @@ namespace PelvoVia
 {
     using System;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     
     /// <summary>
     /// Header of a store transaction. The customer, sale line, serial, tender and signature records
@@ -58,10 +63,13 @@ namespace PelvoVia
     /// </summary>
     public class tREMOTETransHeader
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public string Company_ID { get; set; }
+        [Key, Column(Order = 1)]
         public string StoreCode { get; set; }
+        [Key, Column(Order = 2)]
         public System.DateTime PostingDate { get; set; }
+        [Key, Column(Order = 3)]
         public string TransID { get; set; }
         /// <summary>
         /// TransDate is non-nullable, so an unset value is DateTime.MinValue, while TransactionTime
@@ -106,6 +114,7 @@ namespace PelvoVia
 {
     using System;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     
     /// <summary>
     /// One sold item within a transaction. SaleLineNo orders the lines and matches
@@ -113,11 +122,15 @@ namespace PelvoVia
     /// </summary>
     public class tREMOTETransSaleLine
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public string Company_ID { get; set; }
+        [Key, Column(Order = 1)]
         public string StoreCode { get; set; }
+        [Key, Column(Order = 2)]
         public System.DateTime PostingDate { get; set; }
+        [Key, Column(Order = 3)]
         public string TransID { get; set; }
+        [Key, Column(Order = 4)]
         public int SaleLineNo { get; set; }
         public string SKU { get; set; }
         public decimal SaleQty { get; set; }
@@ -145,6 +158,7 @@ namespace PelvoVia
 {
     using System;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     
     /// <summary>
     /// Serial or batch allocation for one sale line. Several rows may share a SaleLineNo when the
@@ -152,12 +166,17 @@ namespace PelvoVia
     /// </summary>
     public class tREMOTETransSaleLineSerial
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public string Company_ID { get; set; }
+        [Key, Column(Order = 1)]
         public string StoreCode { get; set; }
+        [Key, Column(Order = 2)]
         public System.DateTime PostingDate { get; set; }
+        [Key, Column(Order = 3)]
         public string TransID { get; set; }
+        [Key, Column(Order = 4)]
         public int SaleLineNo { get; set; }
+        [Key, Column(Order = 5)]
         public string SerialBatch { get; set; }
         public Nullable<System.DateTime> ExpiryDate { get; set; }
         /// <summary>
@@ -175,17 +194,22 @@ namespace PelvoVia
 {
     using System;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     
     /// <summary>
     /// One payment on a transaction, ordered by TenderLine.
     /// </summary>
     public class tREMOTETransSaleTender
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public string Company_ID { get; set; }
+        [Key, Column(Order = 1)]
         public string StoreCode { get; set; }
+        [Key, Column(Order = 2)]
         public System.DateTime PostingDate { get; set; }
+        [Key, Column(Order = 3)]
         public string TransID { get; set; }
+        [Key, Column(Order = 4)]
         public int TenderLine { get; set; }
         public string TenderType { get; set; }
         public decimal TenderAmount { get; set; }
@@ -207,6 +231,7 @@ namespace PelvoVia
 {
     using System;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     
     /// <summary>
     /// Signature captured for a transaction. SigContents holds the data as a string next to its
@@ -214,10 +239,13 @@ namespace PelvoVia
     /// </summary>
     public class tREMOTETransSignature
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public string Company_ID { get; set; }
+        [Key, Column(Order = 1)]
         public string StoreCode { get; set; }
+        [Key, Column(Order = 2)]
         public System.DateTime PostingDate { get; set; }
+        [Key, Column(Order = 3)]
         public string TransID { get; set; }
         public System.DateTime TransDate { get; set; }
         public string SigFileName { get; set; }
@@ -399,17 +427,19 @@ namespace PelvoVia
 {
     using System;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     
     /// <summary>
-    /// Stock template keyed by CustomerID alone, so a context tracks one instance per customer even
-    /// when StockCode differs.
+    /// Stock template keyed by CustomerID and StockID, so a context tracks one instance per stock
+    /// item of a customer.
     /// </summary>
     public class tVALBERO_PDA_Customer_Stock_Template
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int CustomerID { get; set; }
         public string ProfileID { get; set; }
         public string StockCode { get; set; }
+        [Key, Column(Order = 1)]
         public int StockID { get; set; }
         public Nullable<decimal> IdealStock { get; set; }
         public Nullable<decimal> MinReorderAmount { get; set; }
@@ -787,14 +817,13 @@ namespace PelvoVia
     using System.ComponentModel.DataAnnotations;
     
     /// <summary>
-    /// Sale line used for picking, keyed by SaleGUID alone. Lines of the same sale share that
-    /// value, so a context tracks only one of them per sale. ItemSaleLineGUID varies per line but
-    /// is not the key.
+    /// Sale line used for picking, keyed by ItemSaleLineGUID, which varies per line. Lines of the
+    /// same sale share SaleGUID.
     /// </summary>
     public class tVALBERO_PDA_tItemSaleLines
     {
-        [Key]
         public System.Guid SaleGUID { get; set; }
+        [Key]
         public System.Guid ItemSaleLineGUID { get; set; }
         public int ItemSaleLineID { get; set; }
         public int SaleLineID { get; set; }

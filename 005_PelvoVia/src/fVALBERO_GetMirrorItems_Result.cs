@@ -1,15 +1,17 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
     /// <summary>
-    /// Item record with up to three barcodes and ten price levels, keyed here by Company_ID alone.
+    /// Item record with up to three barcodes and ten price levels, keyed here by Company_ID and SKU.
     /// </summary>
     public class fVALBERO_GetMirrorItems_Result
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public string Company_ID { get; set; }
+        [Key, Column(Order = 1)]
         public string SKU { get; set; }
         public string Description { get; set; }
         public string ParentIndicator { get; set; }

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
@@ -8,11 +9,12 @@ namespace PelvoVia
     /// </summary>
     public class tAPI_Barcodes
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public string ItemCode { get; set; }
         public string FromUnit { get; set; }
         public string ToUnit { get; set; }
         public decimal Factor { get; set; }
+        [Key, Column(Order = 1)]
         public string Barcode { get; set; }
         public DateTime DateModified { get; set; }
     }

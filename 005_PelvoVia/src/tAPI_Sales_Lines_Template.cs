@@ -1,17 +1,19 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
     public class tAPI_Sales_Lines_Template
     {
         /// <summary>
-        /// The key is the GUID, shared with the header template, and one GUID admits one row here,
-        /// so a template maps to a single line by key.
+        /// The key is the GUID, shared with the header template, and LineNum, so each line of a
+        /// template maps to its own row by key.
         /// </summary>
-        [Key]
+        [Key, Column(Order = 0)]
         public Guid TemplateGUID { get; set; }
         public int OrderLineId { get; set; }
+        [Key, Column(Order = 1)]
         public int LineNum { get; set; }
         public string CardCode { get; set; }
         public string ItemCode { get; set; }

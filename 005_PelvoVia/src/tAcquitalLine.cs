@@ -1,15 +1,17 @@
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
     /// <summary>
-    /// Per-line share of a landed-cost record; keyed by PurchaseID alone, so a purchase's lines
-    /// cannot share that key.
+    /// Per-line share of a landed-cost record; keyed by PurchaseID and PurchaseLineNumber, one row
+    /// per line of a purchase.
     /// </summary>
     public class tAcquitalLine
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int PurchaseID { get; set; }
+        [Key, Column(Order = 1)]
         public int PurchaseLineNumber { get; set; }
         public string ItemNumber { get; set; }
         public double ItemQty { get; set; }

@@ -2,6 +2,7 @@ namespace PelvoVia
 {
     using System;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     
 /// <summary>
 /// Receipt line for the integer-keyed header.
@@ -10,12 +11,13 @@ public class tGoodsReceiptLine
 {
 
     /// <summary>
-    /// Only GReceiptID is marked as key, so lines of one receipt are not distinguished by
-    /// GReceiptLineNo in the mapping.
+    /// GReceiptID and GReceiptLineNo together are the key, so each line of a receipt is its own
+    /// row in the mapping.
     /// </summary>
-    [Key]
+    [Key, Column(Order = 0)]
     public int GReceiptID { get; set; }
 
+    [Key, Column(Order = 1)]
     public int GReceiptLineNo { get; set; }
 
     public string Barcode { get; set; }

@@ -11,14 +11,16 @@ public class tGoodsReceiptLinesAllocationsNew
 {
 
     /// <summary>
-    /// Only GReceiptID is marked as key, so several allocations of one receipt share the same
-    /// mapped key.
+    /// GReceiptID, GReceiptLineNo and GReceiptLineNoAlloc together are the key, so each allocation
+    /// of a receipt has its own mapped key.
     /// </summary>
-    [Key]
+    [Key, Column(Order = 0)]
     public System.Guid GReceiptID { get; set; }
 
+    [Key, Column(Order = 1)]
     public int GReceiptLineNo { get; set; }
 
+    [Key, Column(Order = 2)]
     public int GReceiptLineNoAlloc { get; set; }
 
     public string LocationID { get; set; }

@@ -2,6 +2,7 @@ namespace PelvoVia
 {
     using System;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     
 /// <summary>
 /// Barcode scanned against a sale line.
@@ -10,13 +11,16 @@ public class tItemSaleLineBarcode
 {
 
     /// <summary>
-    /// Only SaleID is marked as key, so several barcode rows of one sale share the mapped key.
+    /// SaleID, SaleLineID and SaleLineBarcodeID together are the key, so each barcode row of a
+    /// sale has its own mapped key.
     /// </summary>
-    [Key]
+    [Key, Column(Order = 0)]
     public int SaleID { get; set; }
 
+    [Key, Column(Order = 1)]
     public int SaleLineID { get; set; }
 
+    [Key, Column(Order = 2)]
     public int SaleLineBarcodeID { get; set; }
 
     public string Barcode { get; set; }

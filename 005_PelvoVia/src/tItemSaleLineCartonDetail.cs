@@ -2,6 +2,7 @@ namespace PelvoVia
 {
     using System;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     
 /// <summary>
 /// One carton per row for a sale line, with its SSCC barcode and dimensions.
@@ -10,13 +11,16 @@ public class tItemSaleLineCartonDetail
 {
 
     /// <summary>
-    /// Only SaleID is marked as key, so cartons of one sale share the mapped key.
+    /// SaleID, SaleLineID and CartonNumber together are the key, so each carton of a sale has its
+    /// own mapped key.
     /// </summary>
-    [Key]
+    [Key, Column(Order = 0)]
     public int SaleID { get; set; }
 
+    [Key, Column(Order = 1)]
     public int SaleLineID { get; set; }
 
+    [Key, Column(Order = 2)]
     public int CartonNumber { get; set; }
 
     public decimal CartonQty { get; set; }

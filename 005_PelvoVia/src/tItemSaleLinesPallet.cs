@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
@@ -11,11 +12,12 @@ namespace PelvoVia
     {
 
         /// <summary>
-        /// SaleID is the only key, so at most one tracked row exists per sale and SaleLineID does
-        /// not tell rows apart.
+        /// SaleID and SaleLineID together are the key, so each line of a sale has its own tracked
+        /// row.
         /// </summary>
-        [Key]
+        [Key, Column(Order = 0)]
         public int SaleID { get; set; }
+        [Key, Column(Order = 1)]
         public int SaleLineID { get; set; }
         public string ItemNumber { get; set; }
         public string GTINBarcode { get; set; }

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
@@ -11,11 +12,11 @@ namespace PelvoVia
     {
 
         /// <summary>
-        /// JobNo alone is the key, so JobLineNo does not make rows distinct and only one line per
-        /// job is mapped.
+        /// JobNo and JobLineNo together are the key, so each line of a job is mapped.
         /// </summary>
-        [Key]
+        [Key, Column(Order = 0)]
         public string JobNo { get; set; }
+        [Key, Column(Order = 1)]
         public int JobLineNo { get; set; }
         public string SalesOrderNo { get; set; }
         public string X_VALBERO_PutAway_Location { get; set; }

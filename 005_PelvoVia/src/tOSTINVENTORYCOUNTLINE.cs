@@ -11,9 +11,8 @@ namespace PelvoVia
     {
 
         /// <summary>
-        /// Nullable int as the key, and the only key, so one line per count is mapped.
+        /// Nullable int naming the count; a count has many lines, so the key is SYSUNIQUEID.
         /// </summary>
-        [Key]
         public int? COUNTNO { get; set; }
         public string ITEMCODE { get; set; }
         public string ITEMDESCRIPTION { get; set; }
@@ -44,6 +43,7 @@ namespace PelvoVia
         public float? HEADERSYSUNIQUEID { get; set; }
         public DateTime? SYSDATECREATED { get; set; }
         public DateTime? SYSDATEMODIFIED { get; set; }
+        [Key]
         public long SYSUNIQUEID { get; set; }
         public string SYSUSERCREATED { get; set; }
         public string SYSUSERMODIFIED { get; set; }

@@ -11,10 +11,12 @@ namespace PelvoVia
     {
 
         /// <summary>
-        /// WAREHOUSECODE alone is the key, so one location per warehouse is mapped.
+        /// WAREHOUSECODE and LOCATIONCODE together are the key, so each location of a warehouse is
+        /// mapped.
         /// </summary>
-        [Key]
+        [Key, Column(Order = 0)]
         public string WAREHOUSECODE { get; set; }
+        [Key, Column(Order = 1)]
         public string LOCATIONCODE { get; set; }
         public string LOCATIONDESCRIPTION { get; set; }
         public string LOCATIONGROUP { get; set; }

@@ -3,17 +3,16 @@ using System.ComponentModel.DataAnnotations;
 namespace PelvoVia
 {
     /// <summary>
-    /// One row per shipment line with its order and price. Only SHIPMENTNUMBER is marked as the
-    /// key, so lines that share a shipment number share a key.
+    /// One row per shipment line with its order and price, keyed by the line's SYSUNIQUEID, so
+    /// lines that share a shipment number are told apart.
     /// </summary>
     public class tOSTPURCHASESHIPMENTLINE
     {
-        [Key]
         public int SHIPMENTNUMBER { get; set; }
         public string ORDERNUMBER { get; set; }
         public string CURRENCYCODE { get; set; }
         /// <summary>
-        /// Nullable here, so a line number can be absent even though the key is always set.
+        /// Nullable here, so a line number can be absent though the shipment number is always set.
         /// </summary>
         public int? LINENUMBER { get; set; }
         public string CODETYPE { get; set; }
@@ -22,6 +21,7 @@ namespace PelvoVia
         public string LINEUNIT { get; set; }
         public decimal? ORDERQTY { get; set; }
         public decimal ORDERUNITPRICE { get; set; }
+        [Key]
         public long SYSUNIQUEID { get; set; }
     }
 }

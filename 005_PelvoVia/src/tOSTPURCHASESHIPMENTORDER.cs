@@ -3,11 +3,11 @@ using System.ComponentModel.DataAnnotations;
 namespace PelvoVia
 {
     /// <summary>
-    /// Shipment order header. It is keyed on SHIPMENTNUMBER alone, like the line class.
+    /// Shipment order header, one row per order of a shipment. Like the line class, it is keyed on
+    /// its SYSUNIQUEID, so orders that share a shipment number are told apart.
     /// </summary>
     public class tOSTPURCHASESHIPMENTORDER
     {
-        [Key]
         public int SHIPMENTNUMBER { get; set; }
         public string ORDERNUMBER { get; set; }
         public string SUPPLIER { get; set; }
@@ -17,6 +17,7 @@ namespace PelvoVia
         /// </summary>
         public decimal? EXCHANGERATE { get; set; }
         public string ORDERDESCRIPTION { get; set; }
+        [Key]
         public long SYSUNIQUEID { get; set; }
     }
 }

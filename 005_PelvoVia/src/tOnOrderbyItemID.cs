@@ -1,18 +1,20 @@
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
     /// <summary>
-    /// Quantity on order per item, keyed on the ETA string.
+    /// Quantity on order per item, keyed on the ETA string and ItemID.
     /// </summary>
     public class tOnOrderbyItemID
     {
 
         /// <summary>
-        /// ETA alone is the key, so items sharing an ETA collide as one row.
+        /// ETA and ItemID together are the key, so items sharing an ETA are separate rows.
         /// </summary>
-        [Key]
+        [Key, Column(Order = 0)]
         public string ETA { get; set; }
+        [Key, Column(Order = 1)]
         public long ItemID { get; set; }
         public decimal TotQtyOnOrder { get; set; }
         public decimal NewOrderAmount { get; set; }

@@ -1,4 +1,5 @@
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
@@ -9,10 +10,11 @@ namespace PelvoVia
     {
 
         /// <summary>
-        /// Keyed on ETA only, so rows for different items with the same ETA are not told apart.
+        /// Keyed on ETA and ItemID, so rows for different items with the same ETA are told apart.
         /// </summary>
-        [Key]
+        [Key, Column(Order = 0)]
         public string ETA { get; set; }
+        [Key, Column(Order = 1)]
         public long ItemID { get; set; }
         public decimal TotQtyOnOrder { get; set; }
         public decimal NewOrderAmount { get; set; }

@@ -1,15 +1,17 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
     /// <summary>
-    /// Keyed on SaleID alone. TenderID is not part of the key.
+    /// Keyed on SaleID and TenderID, one row per tender of a sale.
     /// </summary>
     public class tPremierPOSTenderTran
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int      SaleID                   { get; set; }
+        [Key, Column(Order = 1)]
         public int      TenderID                 { get; set; }
         public double?  TenderAmount             { get; set; }
         public DateTime? TransDate                { get; set; }

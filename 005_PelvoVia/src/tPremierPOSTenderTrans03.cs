@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
@@ -9,8 +10,9 @@ namespace PelvoVia
     /// </summary>
     public class tPremierPOSTenderTrans03
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int      SaleID                   { get; set; }
+        [Key, Column(Order = 1)]
         public int      TenderID                 { get; set; }
         public double   TenderAmount             { get; set; }
         public DateTime  TransDate                { get; set; }

@@ -1,14 +1,16 @@
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
     /// <summary>
-    /// Keyed on PostCode alone, so one locality per postcode here.
+    /// Keyed on PostCode and Locality, so a postcode may hold several localities here.
     /// </summary>
     public class tPremierPOS_AUS_PostCodes_MyPOS4
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public string  PostCode          { get; set; }
+        [Key, Column(Order = 1)]
         public string  Locality          { get; set; }
         public string  State             { get; set; }
         /// <summary>

@@ -1,14 +1,15 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia {
   public class tREMOTEMYOBOrdersLine {
     /// <summary>
-    /// The key is the header Guid alone, so a second line of the same order collides under this
-    /// key.
+    /// The key is the header Guid and line_id, so each line of the same order has its own key.
     /// </summary>
-    [Key]
+    [Key, Column(Order = 0)]
     public Guid OrderHeaderGUID { get; set; }
+    [Key, Column(Order = 1)]
     public int line_id { get; set; }
     public int Order_id { get; set; }
     public string supplier_id { get; set; }

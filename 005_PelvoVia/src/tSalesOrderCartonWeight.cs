@@ -2,14 +2,16 @@ namespace PelvoVia
 {
     using System;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     
     /// <summary>
-    /// Carton record keyed by SaleID alone, so several boxes for one sale share one key value.
+    /// Carton record keyed by SaleID and BoxNo, so each box of one sale has its own key value.
     /// </summary>
     public class tSalesOrderCartonWeight
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int SaleID { get; set; }
+        [Key, Column(Order = 1)]
         public string BoxNo { get; set; }
         /// <summary>
         /// Nullable decimals; null means not measured, not zero.

@@ -1,14 +1,16 @@
 namespace PelvoVia
 {
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     
     /// <summary>
-    /// Keyed by GReceiptID only; GReceiptLineNo tells the lines of a receipt apart.
+    /// Keyed by GReceiptID and GReceiptLineNo, which tells the lines of a receipt apart.
     /// </summary>
     public class tSalesReceiptLine
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int GReceiptID { get; set; }
+        [Key, Column(Order = 1)]
         public int GReceiptLineNo { get; set; }
         public string Barcode { get; set; }
         public int ItemID { get; set; }
