@@ -176,6 +176,18 @@ INSERT IGNORE INTO tAPI_Warehouses (WHCode, WHName) VALUES ('01', 'Order test')"
         }
 
         [Fact]
+        public void AnOrderThatFailsToCompleteGetsNoPayment()
+        {
+            string code;
+            var browser = Customer(out code);
+            string guid = SaveOrder(browser, code);
+            browser.Get(Site + "Create?cache=false&orderId=" + guid);
+            Db.Scalar(Db.Cache, "DELETE FROM tAPI_Create_New_Sales_HDR WHERE OrderHdrGUID = '" + guid + "'");
+            Assert.Equal("\"no\"", browser.Get(Site + "CompleteOrder?paymentType=Card&paymentTotal=69.7"));
+            Assert.Equal(0L, Convert.ToInt64(Db.Scalar(Db.Cache, "SELECT COUNT(*) FROM tAPI_Create_New_Sales_Payment WHERE OrderHdrGUID = '" + guid + "'")));
+        }
+
+        [Fact]
         public void DeletesAnOrder()
         {
             string code;

@@ -76,12 +76,14 @@ namespace BRABEVAN.MVC.Controllers
                 QuotationHeaderRow.ItemCharacter = ds.Tables[0].Rows[i]["ItemCharacter"].ToString();
                 QuotationHeaderTable.Add(QuotationHeaderRow);
             }
-            ReportClass rptH = new ReportClass();
-            rptH.Load(Path.Combine(Server.MapPath("~/Report"), "OrderReport.rpt"));
-            rptH.SetDataSource(QuotationHeaderTable);
-            Stream stream = rptH.ExportToStream(ExportFormatType.PortableDocFormat);
+            using (ReportClass rptH = new ReportClass())
+            {
+                rptH.Load(Path.Combine(Server.MapPath("~/Report"), "OrderReport.rpt"));
+                rptH.SetDataSource(QuotationHeaderTable);
+                Stream stream = rptH.ExportToStream(ExportFormatType.PortableDocFormat);
 
-            return File(stream, "application/pdf");
+                return File(stream, "application/pdf");
+            }
         }
         public Image Base64ToImage(string base64String)
         {

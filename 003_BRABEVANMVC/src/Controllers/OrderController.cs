@@ -582,16 +582,16 @@ namespace BRABEVAN.MVC.Controllers
 				var s = CurrentSession;
 				var success = new OrderService().CompleteOrder(s, Session["OrderId"].ToString());
 
-				//After the Order placed it will Save the Payment Type into the Database tAPI_Create_New_Sales_Payment 
-				String Query = "insert into tAPI_Create_New_Sales_Payment values ('" + s.CompanyDatabaseGUID + "', '" + Session["OrderId"].ToString() + "', '" + EscapeSql(paymentType) + "', " + paymentTotal + ", GETDATE())";
-				_orderDal.InsertOrder(Query, s.ConnectionString);
-
-				Query = "DELETE [dbo].[tSAPB1RequestQ] where [SAPB1_Request_Parameters] like '" + Session["OrderId"].ToString() + "~~%' ; ";
-				Query = Query + "INSERT INTO [dbo].[tSAPB1RequestQ] ([SAPB1_Request], [SAPB1_Request_Parameters], [RequestStatus],[Dateinserted],[DateModified]) VALUES ('API_Insert_New_Sales_Order', '" + Session["OrderId"].ToString() + "~~', NULL, GETDATE(), GETDATE())";
-				_orderDal.InsertOrder(Query, s.ConnectionString);
-
 				if (success == true)
 				{
+					//After the Order placed it will Save the Payment Type into the Database tAPI_Create_New_Sales_Payment 
+					String Query = "insert into tAPI_Create_New_Sales_Payment values ('" + s.CompanyDatabaseGUID + "', '" + Session["OrderId"].ToString() + "', '" + EscapeSql(paymentType) + "', " + paymentTotal + ", GETDATE())";
+					_orderDal.InsertOrder(Query, s.ConnectionString);
+
+					Query = "DELETE [dbo].[tSAPB1RequestQ] where [SAPB1_Request_Parameters] like '" + Session["OrderId"].ToString() + "~~%' ; ";
+					Query = Query + "INSERT INTO [dbo].[tSAPB1RequestQ] ([SAPB1_Request], [SAPB1_Request_Parameters], [RequestStatus],[Dateinserted],[DateModified]) VALUES ('API_Insert_New_Sales_Order', '" + Session["OrderId"].ToString() + "~~', NULL, GETDATE(), GETDATE())";
+					_orderDal.InsertOrder(Query, s.ConnectionString);
+
 					var orderId = Session["OrderId"].ToString();
 					Session["OrderId"] = null;
 					return Json("ok#" + orderId, JsonRequestBehavior.AllowGet);

@@ -24,7 +24,6 @@ namespace BRABEVAN.MVC.Models
 
         [Required]
         [Display(Name = "CompanyDatabaseGUID")]
-        [MaxLength(16)]
         public Guid CompanyDatabaseGUID { get; set; }
 
         [Required]

@@ -308,7 +308,7 @@ namespace BRABEVAN.MVC.Service
             // The date is the server's local today, formatted month first, for example 03/07/2024
             // for 7 March; the API reads it in that order, and the report is for the session's
             // UserName.
-            var url = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetEndOfDaySummaryReportView?connectionstring={0}&paramConnectionString={1}&ERPSystem={2}&login={3}&date={4}", UrlValue(sessionContext.ErpConnection), UrlValue(connectionString), UrlValue(sessionContext.ERPSystem), UrlValue(sessionContext.UserName), UrlValue(System.DateTime.Now.ToString("MM/dd/yyyy")));
+            var url = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetEndOfDaySummaryReportView?connectionstring={0}&paramConnectionString={1}&ERPSystem={2}&login={3}&date={4}", UrlValue(sessionContext.ErpConnection), UrlValue(connectionString), UrlValue(sessionContext.ERPSystem), UrlValue(sessionContext.UserName), UrlValue(System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture)));
             var result = CallApi(url, HTTPAction.GET, null);
             EndOfDaySummaryReportView view = new JavaScriptSerializer().Deserialize<EndOfDaySummaryReportView>(result);
             return view;

@@ -102,15 +102,14 @@ namespace BRABEVAN.MVC.Service
                     totalItemScans = totalItemScans + line.TotalItemScans;
                     totalWrongScans = totalWrongScans + line.TotalWrongScans;
                     totalOverScans = totalOverScans + line.TotalOverScans;
-                    // Rates and ratios are summed, not averaged: two pickers at 10 and 20 scans
-                    // per minute give 30, not 15.
+                    // Rates and ratios are summed here and averaged over the rows below: two
+                    // pickers at 10 and 20 scans per minute give 15.
                     scansPerMin = scansPerMin + line.ScansPerMin;
                     missPrcnt = missPrcnt + line.MissPrcnt;
                     NoPicks = NoPicks + line.NoPicks;
                     NoPicksParked = NoPicksParked + line.NoPicksParked;
                     NoPicksCompleted = NoPicksCompleted + line.NoPicksCompleted;
-                    // PickCompleteRatio is summed the same way, so the total can exceed a single
-                    // picker's ratio.
+                    // PickCompleteRatio is summed the same way, then averaged below.
                     PickCompleteRatio = PickCompleteRatio + line.PickCompleteRatio;
 
                 }
@@ -130,12 +129,12 @@ namespace BRABEVAN.MVC.Service
                 stat.TotalItemScans = totalItemScans;
                 stat.TotalWrongScans = totalWrongScans;
                 stat.TotalOverScans = totalOverScans;
-                stat.ScansPerMin = scansPerMin;
-                stat.MissPrcnt = missPrcnt;
+                stat.ScansPerMin = lines.Count == 0 ? 0 : scansPerMin / lines.Count;
+                stat.MissPrcnt = lines.Count == 0 ? 0 : missPrcnt / lines.Count;
                 stat.NoPicks = NoPicks;
                 stat.NoPicksParked = NoPicksParked;
                 stat.NoPicksCompleted = NoPicksCompleted;
-                stat.PickCompleteRatio = PickCompleteRatio;
+                stat.PickCompleteRatio = lines.Count == 0 ? 0 : PickCompleteRatio / lines.Count;
                 
                 // Takes the newest LastPickDate across all rows; on an empty list there is no row
                 // and LastPickDate keeps its default.

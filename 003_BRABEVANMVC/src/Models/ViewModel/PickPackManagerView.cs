@@ -80,6 +80,7 @@ namespace BRABEVAN.MVC.Models.ViewModel
             if (StartDate >= EndDate)
             {
                 var item = new ValidationResult("Start Date should come before the end date.");
+                result.Add(item);
             }
 
             return result;
