@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
@@ -69,12 +70,13 @@ namespace PelvoVia
     public class tSales_Runs_MOBPOS_Temp_ItemSaleLines
     {
         /// <summary>
-        /// ItemID alone is the key. Two rows for the same item with different SaleID values
-        /// therefore count as one entity. Quantity is double here but decimal in
+        /// SaleID and ItemID together are the key. Two rows for the same item with different SaleID
+        /// values therefore count as two entities. Quantity is double here but decimal in
         /// tSales_Run_Template_Items.
         /// </summary>
-        [Key]
+        [Key, Column(Order = 1)]
         public int ItemID { set; get; }
+        [Key, Column(Order = 0)]
         public int SaleID { set; get; }
         public double Quantity { set; get; }
     }
@@ -94,11 +96,12 @@ namespace PelvoVia
     public class tSales_Run_Customers
     {
         /// <summary>
-        /// CustomerID alone is the key, so one customer on two runs cannot be two rows. RunNo and
-        /// SeqNo are strings and sort as text, so "10" comes before "9".
+        /// RunNo and CustomerID together are the key, so one customer on two runs is two rows.
+        /// RunNo and SeqNo are strings and sort as text, so "10" comes before "9".
         /// </summary>
-        [Key]
+        [Key, Column(Order = 1)]
         public int CustomerID { set; get; }
+        [Key, Column(Order = 0)]
         public string RunNo { set; get; }
         public int SaleID { set; get; }
         public string InvoiceNumber { set; get; }
@@ -122,13 +125,15 @@ namespace PelvoVia
     public class tSales_Run_Template_Items
     {
         /// <summary>
-        /// CustomerID alone is the key, so there is one row per customer whatever the RunNo or
-        /// ItemID.
+        /// RunNo, CustomerID and ItemID together are the key, so there is one row per item of a
+        /// customer on a run.
         /// </summary>
-        [Key]
+        [Key, Column(Order = 1)]
         public int CustomerID { set; get; }
+        [Key, Column(Order = 0)]
         public string RunNo { set; get; }
         public int SaleID { set; get; }
+        [Key, Column(Order = 2)]
         public int ItemID { set; get; }
         public decimal Quantity { set; get; }
     }
@@ -171,13 +176,15 @@ namespace PelvoVia
     public class tSBO4BinManagement
     {
         /// <summary>
-        /// PickID alone is the key, so PickLineNum and LineNum do not tell rows apart. BinAbs is a
-        /// string here, an int in tSBO4Stocktake and an int? in tStock_Movements, so copying
+        /// PickID, PickLineNum and LineNum together are the key, so they tell rows apart. BinAbs
+        /// is a string here, an int in tSBO4Stocktake and an int? in tStock_Movements, so copying
         /// between them needs conversion.
         /// </summary>
-        [Key]
+        [Key, Column(Order = 0)]
         public int PickID { set; get; }
+        [Key, Column(Order = 1)]
         public int PickLineNum { set; get; }
+        [Key, Column(Order = 2)]
         public int LineNum { set; get; }
         public string ItemCode { set; get; }
         public string Description { set; get; }
@@ -197,11 +204,12 @@ namespace PelvoVia
     public class tSBO4Kits
     {
         /// <summary>
-        /// KitHeaderGuid alone is the key and ComponentGuid is not part of it, so a kit header
-        /// holds one row. Qty is required, while QtyTaken may be null.
+        /// KitHeaderGuid and ComponentGuid together are the key, so a kit header holds one row per
+        /// component. Qty is required, while QtyTaken may be null.
         /// </summary>
-        [Key]
+        [Key, Column(Order = 0)]
         public Guid KitHeaderGuid { set; get; }
+        [Key, Column(Order = 1)]
         public Guid ComponentGuid { set; get; }
         public string KitName { set; get; }
         public string Description { set; get; }
@@ -304,10 +312,10 @@ namespace PelvoVia
     public class tSBO4_ICInternalUsage
     {
         /// <summary>
-        /// The header GUID is the key and the line GUID is not, so one header holds one row.
+        /// The line GUID is the key and the header GUID is not, so one header holds many rows.
         /// </summary>
-        [Key]
         public Guid ICRequestHrdGUID { set; get; }
+        [Key]
         public Guid ICRequestLineGUID { set; get; }
         public int ICRequestID { set; get; }
         public string ItemCode { set; get; }
@@ -349,9 +357,8 @@ namespace PelvoVia
     public class tSBOPORequest
     {
         /// <summary>
-        /// PORequestGUID alone is the key. PORequestLineGUID does not tell rows apart.
+        /// PORequestLineGUID is the key, so it tells rows apart. PORequestGUID repeats per line.
         /// </summary>
-        [Key]
         public Guid PORequestGUID { set; get; }
         public int PORequestID { set; get; }
         public string ItemCode { set; get; }
@@ -370,6 +377,7 @@ namespace PelvoVia
         public DateTime? DateImported2ERP { set; get; }
         public bool? IsImported2ERP { set; get; }
         public string ERP_PONumber { set; get; }
+        [Key]
         public Guid PORequestLineGUID { set; get; }
         public DateTime? DateDeleted { set; get; }
         public decimal QtySupplied { set; get; }
@@ -486,12 +494,14 @@ namespace PelvoVia
     public class tSPremierPOSItemQtyLocation
     {
         /// <summary>
-        /// SaleID alone is the key in the three classes below. A sale with two lines, serials or
-        /// tenders cannot be stored as two rows.
+        /// SaleID with the line, location or tender is the key in the three classes below. A sale
+        /// with two lines, serials or tenders is stored as two rows.
         /// </summary>
-        [Key]
+        [Key, Column(Order = 0)]
         public int SaleID { set; get; }
+        [Key, Column(Order = 1)]
         public int SaleLineID { set; get; }
+        [Key, Column(Order = 2)]
         public int ILocID { set; get; }
         public double Quantity { set; get; }
         /// <summary>
@@ -502,16 +512,18 @@ namespace PelvoVia
     }
     public class tSPremierPOSItemSerial
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int SaleID { set; get; }
+        [Key, Column(Order = 1)]
         public int SaleLineID { set; get; }
         public string SerialNumber1 { set; get; }
         public string SerialNumber2 { set; get; }
     }
     public class tSPremierPOSTenderTran
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int SaleID { set; get; }
+        [Key, Column(Order = 1)]
         public int TenderID { set; get; }
         public double TenderAmount { set; get; }
         public DateTime TransDate { set; get; }
@@ -593,12 +605,13 @@ namespace PelvoVia
     }
     public class tStockTakeCount
     {
+        [Key, Column(Order = 0)]
         public string StockTakeName { set; get; }
         /// <summary>
-        /// StockTakeName sits above the attribute but is not part of the key. ItemID alone
-        /// identifies a row, so one item cannot be counted in two stocktakes as separate rows.
+        /// StockTakeName is the first part of the key. With ItemID it identifies a row, so one
+        /// item counted in two stocktakes is two separate rows.
         /// </summary>
-        [Key]
+        [Key, Column(Order = 1)]
         public int ItemID { set; get; }
         public string ItemLocation { set; get; }
         public string ItemName { set; get; }

@@ -278,15 +278,17 @@ namespace PelvoVia
 {
     using System;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     
     /// <summary>
-    /// Lock row keyed by LockType alone, so a context tracks one instance per type even when
-    /// LockInstance differs.
+    /// Lock row keyed by LockType and LockInstance, so a context tracks one instance per type and
+    /// LockInstance.
     /// </summary>
     public class tVALBEROLockStatu
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public string LockType { get; set; }
+        [Key, Column(Order = 1)]
         public string LockInstance { get; set; }
         public string LockStatus { get; set; }
         public Nullable<System.DateTime> Dateinserted { get; set; }
@@ -705,15 +707,17 @@ namespace PelvoVia
 {
     using System;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     
     /// <summary>
-    /// Pallet allocation keyed by PurchaseOrderNumber alone, so a context tracks one pallet per
-    /// order number.
+    /// Pallet allocation keyed by PurchaseOrderNumber and Pallet_ID, so a context tracks each
+    /// pallet of an order number.
     /// </summary>
     public class tVALBERO_PDA_PalletAllocationPO
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public long PurchaseOrderNumber { get; set; }
+        [Key, Column(Order = 1)]
         public long Pallet_ID { get; set; }
         public Nullable<bool> Audited { get; set; }
         public Nullable<bool> Checked { get; set; }

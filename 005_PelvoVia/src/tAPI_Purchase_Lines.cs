@@ -1,19 +1,21 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
     /// <summary>
-    /// Purchase order line, keyed by DocEntry alone.
+    /// Purchase order line, keyed by DocEntry and LineNum, one row per line of a document.
     /// </summary>
     public class tAPI_Purchase_Lines
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int DocEntry  { get; set; }
         public string DocBase  { get; set; }
         /// <summary>
         /// LineNum is text here, unlike the int on sales lines.
         /// </summary>
+        [Key, Column(Order = 1)]
         public string LineNum  { get; set; }
         public string ItemCode  { get; set; }
         public string Description  { get; set; }

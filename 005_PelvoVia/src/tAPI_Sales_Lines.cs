@@ -1,17 +1,19 @@
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
     /// <summary>
-    /// DocEntry alone is the key, so lines of one document with different LineNum values cannot be
-    /// told apart by key.
+    /// DocEntry and LineNum together are the key, so lines of one document with different LineNum
+    /// values are told apart by key.
     /// </summary>
     public class tAPI_Sales_Lines
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int DocEntry { get; set; }
 
         public string DocBase { get; set; }
+        [Key, Column(Order = 1)]
         public string LineNum { get; set; }
         public string ItemCode { get; set; }
         public string Description { get; set; }

@@ -11,14 +11,14 @@ namespace PelvoVia
     {
 
         /// <summary>
-        /// ITEMCODE alone is the key, so one barcode per item is mapped.
+        /// ITEMCODE names the item; an item has many barcodes, so the key is SYSUNIQUEID.
         /// </summary>
-        [Key]
         public string ITEMCODE { get; set; }
         public string ITEMUNIT { get; set; }
         public string ITEMBARCODE { get; set; }
         public string ITEMCOLOUR { get; set; }
         public string ITEMSIZE { get; set; }
+        [Key]
         public long SYSUNIQUEID { get; set; }
     }
 }

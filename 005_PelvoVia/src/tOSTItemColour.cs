@@ -5,14 +5,14 @@ namespace PelvoVia
 {
 
     /// <summary>
-    /// Colour code for an item, keyed on ITEMCODE alone.
+    /// Colour code for an item, keyed on SYSUNIQUEID, as an item may have several colours.
     /// </summary>
     public class tOSTItemColour
     {
 
-        [Key]
         public string ITEMCODE { get; set; }
         public string COLOURCODE { get; set; }
+        [Key]
         public long SYSUNIQUEID { get; set; }
     }
 }

@@ -6,18 +6,18 @@ namespace PelvoVia
 {
 
     /// <summary>
-    /// Revision of an item with its date, keyed on ITEMCODE alone.
+    /// Revision of an item with its date, keyed on SYSUNIQUEID; an item may have several revisions.
     /// </summary>
     public class tOSTItemRevision
     {
 
-        [Key]
         public string ITEMCODE { get; set; }
         public string REVISIONNO { get; set; }
         /// <summary>
         /// Non-nullable, so every revision carries a date.
         /// </summary>
         public DateTime REVISIONDATE { get; set; }
+        [Key]
         public long SYSUNIQUEID { get; set; }
     }
 }

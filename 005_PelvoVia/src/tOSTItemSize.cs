@@ -5,14 +5,14 @@ namespace PelvoVia
 {
 
     /// <summary>
-    /// Size code for an item, keyed on ITEMCODE alone.
+    /// Size code for an item, keyed on SYSUNIQUEID, as an item may have several sizes.
     /// </summary>
     public class tOSTItemSize
     {
 
-        [Key]
         public string ITEMCODE { get; set; }
         public string SIZECODE { get; set; }
+        [Key]
         public long SYSUNIQUEID { get; set; }
     }
 }

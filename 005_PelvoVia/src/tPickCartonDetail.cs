@@ -1,17 +1,20 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
     /// <summary>
-    /// Keyed on PickHeaderGUID alone, so cartons of one pick share the key.
+    /// Keyed on PickHeaderGUID, PickEntry and CartonNumber, so each carton of a pick has a key.
     /// </summary>
     public class tPickCartonDetail
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public Guid     PickHeaderGUID      { get; set; }
         public int      PickID              { get; set; }
+        [Key, Column(Order = 1)]
         public int      PickEntry           { get; set; }
+        [Key, Column(Order = 2)]
         public int      CartonNumber        { get; set; }
         /// <summary>
         /// A decimal quantity, so part cartons are representable.

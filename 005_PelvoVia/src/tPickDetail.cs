@@ -1,10 +1,11 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
     /// <summary>
-    /// Keyed on HDR_SalesID, even though pick and line identifiers also appear.
+    /// Keyed on PickID and PickEntry, the pick and line identifiers; HDR_SalesID repeats per line.
     /// </summary>
     public class tPickDetail
     {
@@ -22,7 +23,9 @@ namespace PelvoVia
         public decimal? ORD_QUANT          { get; set; }
         public decimal? DISCOUNT           { get; set; }
         public int     HDR_SEQNO          { get; set; }
+        [Key, Column(Order = 0)]
         public int     PickID             { get; set; }
+        [Key, Column(Order = 1)]
         public int     PickEntry          { get; set; }
         /// <summary>
         /// Nullable picked quantity, set apart from the released RelQtty.
@@ -42,7 +45,6 @@ namespace PelvoVia
         /// </summary>
         public short?  X_VALBERO_Barcode2Multiplier     { get; set; }
         public short?  X_VALBERO_Barcode3Multiplier     { get; set; }
-        [Key]
         public string  HDR_SalesID        { get; set; }
         public string  CustomerOrderReference { get; set; }
         public string  CardCode           { get; set; }

@@ -1,16 +1,19 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
     /// <summary>
-    /// Keyed on PickID alone, though PickEntry and PickEntryScanID also identify a scan.
+    /// Keyed on PickID, PickEntry and PickEntryScanID, which together identify a scan.
     /// </summary>
     public class tPickDetailsScan
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int     PickID          { get; set; }
+        [Key, Column(Order = 1)]
         public int     PickEntry       { get; set; }
+        [Key, Column(Order = 2)]
         public int     PickEntryScanID { get; set; }
         public Guid    PickHeaderGUID  { get; set; }
         public string  ScanStatus      { get; set; }

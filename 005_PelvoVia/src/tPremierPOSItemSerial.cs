@@ -1,14 +1,16 @@
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
     /// <summary>
-    /// Keyed on SaleID alone, so lines within a sale share the key.
+    /// Keyed on SaleID and SaleLineID, so each line within a sale has its own key.
     /// </summary>
     public class tPremierPOSItemSerial
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int     SaleID       { get; set; }
+        [Key, Column(Order = 1)]
         public int     SaleLineID   { get; set; }
         /// <summary>
         /// Two serial numbers per line, both strings.

@@ -1,4 +1,5 @@
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
@@ -7,11 +8,12 @@ namespace PelvoVia
     /// </summary>
     public class tPremierPOSJewelleryL
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int     SaleID                  { get; set; }
         /// <summary>
-        /// LineNumber is not part of the key.
+        /// LineNumber is the second part of the key.
         /// </summary>
+        [Key, Column(Order = 1)]
         public int     LineNumber              { get; set; }
         public double  DiamondWeightPerItem    { get; set; }
         public double  StoneWeightPerItem      { get; set; }

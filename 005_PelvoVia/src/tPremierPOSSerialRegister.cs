@@ -1,15 +1,17 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PelvoVia
 {
     /// <summary>
-    /// Keyed on ItemID only, so serials of one item share the key.
+    /// Keyed on ItemID and SerialNumber1, so each serial of an item has its own key.
     /// </summary>
     public class tPremierPOSSerialRegister
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int       ItemID                { get; set; }
+        [Key, Column(Order = 1)]
         public string    SerialNumber1         { get; set; }
         public string    SerialNumber2         { get; set; }
         public DateTime  DateReceived          { get; set; }

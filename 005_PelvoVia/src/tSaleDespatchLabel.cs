@@ -2,15 +2,18 @@ namespace PelvoVia
 {
     using System;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     
     /// <summary>
-    /// Keyed by SaleID alone, so only one label row per sale is distinguished by key.
+    /// Keyed by SaleID, ShipmentID and LineID, so each label row of a sale is distinguished by key.
     /// </summary>
     public class tSaleDespatchLabel
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int SaleID { get; set; }
+        [Key, Column(Order = 1)]
         public int ShipmentID { get; set; }
+        [Key, Column(Order = 2)]
         public int LineID { get; set; }
         public string PalletNumber { get; set; }
         /// <summary>

@@ -1,14 +1,16 @@
 namespace PelvoVia
 {
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     
     /// <summary>
-    /// Keyed by SaleID only, so a sale with several trucks cannot be told apart by key.
+    /// Keyed by SaleID and TruckID, so the trucks of a sale are told apart by key.
     /// </summary>
     public class tSalesOrderTrucksAvailable
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public int SaleID { get; set; }
+        [Key, Column(Order = 1)]
         public string TruckID { get; set; }
         public string TruckTypeID { get; set; }
         /// <summary>

@@ -2,6 +2,7 @@ namespace PelvoVia
 {
     using System;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     
 /// <summary>
 /// One flat row per purchase order line, so header fields such as totals and addresses repeat on
@@ -11,10 +12,10 @@ public class tePremXMLPurchaseOrder
 {
 
     /// <summary>
-    /// Only PurchaseID is marked as key, so several lines of one order sharing it would collide as
-    /// one entity.
+    /// PurchaseID and LineNumber together are the key, so the lines of one order are separate
+    /// entities.
     /// </summary>
-    [Key]
+    [Key, Column(Order = 0)]
     public int PurchaseID { get; set; }
 
     public string SupplierName { get; set; }
@@ -57,6 +58,7 @@ public class tePremXMLPurchaseOrder
 
     public string ShippingMethod { get; set; }
 
+    [Key, Column(Order = 1)]
     public long LineNumber { get; set; }
 
     public double TaxExclusiveTotal { get; set; }
