@@ -68,6 +68,27 @@ INSERT INTO tAPI_StockItems_Suppliers (ItemCode, SupplierNo, SupplierName) VALUE
         }
 
         [Fact]
+        public void SeveralSelectedItemsAllPrintTheirLabels()
+        {
+            DateTime start = DateTime.UtcNow.AddSeconds(-1);
+            Assert.Equal("\"ok\"", Print(Browser.LoggedIn(), "LT-1#$$#Label test one#$$#3#$$#9.5$##$LT-2#$$#Label test two#$$#2#$$#4.25", "", 5));
+            string[] labels = LabelsSince(start);
+            Assert.Contains(labels, l => l.Split(new[] { "ITEM  LT-1" }, StringSplitOptions.None).Length - 1 == 5);
+            Assert.Contains(labels, l => l.Split(new[] { "ITEM  LT-2" }, StringSplitOptions.None).Length - 1 == 5);
+        }
+
+        [Fact]
+        public void SeveralSelectedItemsAllPrintTheirSsccLabels()
+        {
+            DateTime start = DateTime.UtcNow.AddSeconds(-1);
+            string batch = "M" + DateTime.Now.Ticks;
+            Assert.Equal("\"ok\"", Print(Browser.LoggedIn(), "LT-3#$$#Label test other#$$#1#$$#1$##$LT-4#$$#Label test count#$$#2#$$#2", "&ChkPrintSSCCLabel=true&sSSCCLabelQty=1&sSSCCBatchQty=12&sSSCCBatchSerialNo=" + batch));
+            string[] labels = LabelsSince(start).Where(l => l.Contains(batch)).ToArray();
+            Assert.Contains(labels, l => l.Contains("Label test other"));
+            Assert.Contains(labels, l => l.Contains("Label test count"));
+        }
+
+        [Fact]
         public void LabelsPerItemPrintThatManyLabels()
         {
             DateTime start = DateTime.UtcNow.AddSeconds(-1);

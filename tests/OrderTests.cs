@@ -76,6 +76,15 @@ INSERT IGNORE INTO tAPI_Warehouses (WHCode, WHName) VALUES ('01', 'Order test')"
         }
 
         [Fact]
+        public void QuickSearchWithoutTextListsTheLastFound()
+        {
+            string code;
+            var browser = Customer(out code);
+            Assert.Contains("\"CustomerId\":\"" + code + "\"", browser.Get(Site + "GetAllCustomers?searchValue=" + code));
+            Assert.Contains("\"CustomerId\":\"" + code + "\"", browser.Get(Site + "GetAllCustomers"));
+        }
+
+        [Fact]
         public void SavesAnOrderWithTwoLines()
         {
             string code;

@@ -61,7 +61,7 @@ INSERT INTO tPickDetails (PickID, PickEntry, PickHeaderGUID, LOCATION, STOCKCODE
             Assert.Equal(1m, Db.Scalar(Db.Cache, "SELECT Qty FROM tPickDetailsBin WHERE PickID = " + pick + " AND BinCode = 'W" + pick + "B1'"));
 
             browser.Form(Site + "SBO4/HierarchyBin_Update", new NameValueCollection { { "models", "[{\"PickEntry\":1,\"BinCode\":\"W" + pick + "B2\",\"Qty\":2}]" } });
-            browser.Form(Site + "SBO4/PickLine_Update", new NameValueCollection { { "models", "[{\"STOCKCODE\":\"W" + pick + "B\",\"RelQtty\":2,\"PickQtty\":2}]" } });
+            browser.Form(Site + "SBO4/PickLine_Update", new NameValueCollection { { "models", "[{\"PickEntry\":2,\"STOCKCODE\":\"W" + pick + "B\",\"RelQtty\":2,\"PickQtty\":2}]" } });
             Assert.Equal("true", browser.Post(Site + "SBO4/CheckComplete", ""));
             Assert.Equal("true", browser.Post(Site + "SBO4/SendToERP", ""));
             Assert.Equal("4", Status(pick));
@@ -103,6 +103,19 @@ INSERT INTO tPickDetails (PickID, PickEntry, PickHeaderGUID, LOCATION, STOCKCODE
             browser.Post(Site + "SBO4/UndoPickedLines", "");
             browser.Get(Site + "SBO4/PickLines?pickId=" + pick);
             Assert.Matches("\"STOCKCODE\":\"W" + pick + "A\"[^}]*\"PickQtty\":0[.0]*,", browser.Post(Site + "SBO4/PickLine_Read", ""));
+        }
+
+        [Fact]
+        public void EditGoesToTheLineOfItsEntryWhenLinesShareAStockCode()
+        {
+            int pick = 9700 + DateTime.Now.Second;
+            OpenPick(pick);
+            Db.Scalar(Db.Cache, "INSERT INTO tPickDetails (PickID, PickEntry, PickHeaderGUID, LOCATION, STOCKCODE, Description, RelQtty, PickQtty, HDR_SalesID) SELECT PickID, 3, PickHeaderGUID, LOCATION, STOCKCODE, Description, 2, 0, HDR_SalesID FROM tPickDetails WHERE PickID = " + pick + " AND PickEntry = 1");
+            var browser = Open(pick);
+            browser.Form(Site + "SBO4/PickLine_Update", new NameValueCollection { { "models", "[{\"PickEntry\":3,\"STOCKCODE\":\"W" + pick + "A\",\"RelQtty\":2,\"PickQtty\":2}]" } });
+            string lines = browser.Post(Site + "SBO4/PickLine_Read", "");
+            Assert.Matches("\"PickEntry\":3,\"STOCKCODE\":\"W" + pick + "A\"[^}]*\"PickQtty\":2[.0]*,", lines);
+            Assert.Matches("\"PickEntry\":1,\"STOCKCODE\":\"W" + pick + "A\"[^}]*\"PickQtty\":0[.0]*,", lines);
         }
 
         [Fact]

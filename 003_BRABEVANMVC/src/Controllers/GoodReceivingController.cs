@@ -132,9 +132,11 @@ namespace BRABEVAN.MVC.Controllers
         
             // Only the first read of an order adds its lines; later reads leave that entry
             // unchanged.
-            if (!this.PreviousLines.ContainsKey(this.SelectedPurchaseOrder))
+            var previousLines = this.PreviousLines;
+            if (!previousLines.ContainsKey(this.SelectedPurchaseOrder))
             {
-                this.PreviousLines[this.SelectedPurchaseOrder] = ret;
+                previousLines[this.SelectedPurchaseOrder] = ret;
+                this.PreviousLines = previousLines;
             }
 
             return this.Jsonp(ret);

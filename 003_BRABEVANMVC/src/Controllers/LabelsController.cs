@@ -127,6 +127,9 @@ namespace BRABEVAN.MVC.Controllers
                             {
                                 return View(view);
                             }
+                        }
+                        if (rslt)
+                        {
                             return Json("ok", JsonRequestBehavior.AllowGet);
                         }
                     }
@@ -135,6 +138,7 @@ namespace BRABEVAN.MVC.Controllers
                         bool bIsreplenuoIt = false;
                         bool bitemhas_bn = false;
                         bool bitemhas_sn = false;
+                        bool bPrinted = false;
                         if (bgbPrintBatchOrSerialForLabels == true)
                         {
                             if (gridDataItems.Count > 0)
@@ -212,16 +216,20 @@ namespace BRABEVAN.MVC.Controllers
                             {
                                 string errMsg = "";
                                 _mirrorDbApi.PrintAllLabels(dsItem, view.Printer, view.LabelFormat, view.PrintCount.ToString());
-                                return Json("ok", JsonRequestBehavior.AllowGet);
+                                bPrinted = true;
                             }
                             else
                             {
                                 if ((int)dr.GridQOH > 0)
                                 {
                                     _mirrorDbApi.PrintAllLabels(dsItem, view.Printer, view.LabelFormat, ((int)dr.GridQOH).ToString());
-                                    return Json("ok", JsonRequestBehavior.AllowGet);
+                                    bPrinted = true;
                                 }
                             }
+                        }
+                        if (bPrinted)
+                        {
+                            return Json("ok", JsonRequestBehavior.AllowGet);
                         }
                     }
                 }

@@ -206,7 +206,7 @@ namespace BRABEVAN.MVC.Controllers
 
         public ActionResult GetAllCustomers([DataSourceRequest] DataSourceRequest request,string searchValue)
         {
-            if (searchValue.Length < 2)
+            if (searchValue == null || searchValue.Length < 2)
             {
                 List<Customer> AllCustomers = (List<Customer>)this.Session["Customer"];
                 return AllCustomers != null ? Json(AllCustomers, JsonRequestBehavior.AllowGet) : null;

@@ -386,7 +386,7 @@ namespace BRABEVAN.MVC.Controllers
                 Session["Customer"] = customers;
                 return customers.OrderBy(c => c.CustomerName).AsQueryable();
             }
-            return null;
+            return Enumerable.Empty<Customer>().AsQueryable();
         }
 
         /// <summary>

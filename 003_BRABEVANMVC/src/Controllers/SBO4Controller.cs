@@ -202,10 +202,10 @@ namespace BRABEVAN.MVC.Controllers
                     return this.Jsonp(new { error = "You have picked qty more than required." }, "callback");
                 }
 
-                // Matches on STOCKCODE and takes the first hit, so if two lines share a stock
-                // code, only the first is updated.
+                // Matches on PickEntry, so of two lines sharing a stock code the edited one is
+                // updated.
                 var line = PickLinesDictionary.Keys
-                   .Where(s => s.STOCKCODE == model.STOCKCODE).FirstOrDefault();
+                   .Where(s => s.PickEntry == model.PickEntry).FirstOrDefault();
 
                 if (line != null)
                 {
