@@ -103,6 +103,18 @@ namespace Tests
         }
 
         [Fact]
+        public void ContactSearchKeepsAnAmpersand()
+        {
+            var browser = Browser.LoggedIn();
+            string name = Unique("Smith");
+            NewContact(browser, name + " & Jones");
+            NewContact(browser, name + " & Sons");
+            string found = browser.Get(Crm + "GetAllContacts?searchValue=" + Uri.EscapeDataString(name + " & Jones"));
+            Assert.Contains("Jones", found);
+            Assert.DoesNotContain("Sons", found);
+        }
+
+        [Fact]
         public void J11_OpportunityIsAddedToALead()
         {
             var browser = Browser.LoggedIn();

@@ -16,9 +16,9 @@ namespace Tests
         /// Logged in with a new customer chosen, in a company with warehouse 01. Its items: A at 10 with 10% tax
         /// (8 to this customer from 5 on) and B at 20 without tax.
         /// </summary>
-        private static Browser Customer(out string code, string existing = null)
+        private static Browser Customer(out string code, string existing = null, string suffix = "")
         {
-            code = existing ?? "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            code = existing ?? "T" + Guid.NewGuid().ToString("N").Substring(0, 8) + suffix;
             if (existing == null) Db.Scalar(Db.Cache, string.Format(@"INSERT INTO tAPI_Customers (CardCode, Name, Address3) VALUES ('{0}', 'Customer {0}', 'Perth');
 INSERT INTO tAPI_StockItems (ItemCode, ItemName, DefaultPrice, TaxRate, QuantityOnHand) VALUES ('{0}A', 'Item A', 10, 10, 50), ('{0}B', 'Item B', 20, 0, 5);
 INSERT INTO tAPI_ItemPrices (ItemCode, CardCode, MinQty, Price) VALUES ('{0}A', '{0}', 5, 8);
@@ -73,6 +73,22 @@ INSERT IGNORE INTO tAPI_Warehouses (WHCode, WHName) VALUES ('01', 'Order test')"
             Assert.Contains("display:block", browser.Get(Site + "Index"));
             Assert.Contains("\"OrderNbr\":\"N" + code + "\"", browser.Form(Site + "GetAllOrders", new NameValueCollection { { "customerId", code } }));
             Assert.Contains("\\\"open\\\":1", browser.Form(Site + "UpdateBadge", new NameValueCollection { { "customerId", code } }));
+        }
+
+        /// <summary>A customer code holding '&amp;' and spaces reaches the backend whole: its orders are listed, its draft lines kept and removed.</summary>
+        [Fact]
+        public void ACustomerCodeWithAnAmpersandListsItsOrdersAndKeepsItsDraft()
+        {
+            string code;
+            var browser = Customer(out code, null, " & Co");
+            Db.Scalar(Db.Cache, "INSERT INTO tAPI_Create_New_Sales_HDR (OrderHdrGUID, CardCode, Reference, DocType, DocDate, DueDate, Status, OrderTotal) VALUES (UUID(), '" + code + "', 'N" + code.Substring(1, 8) + "', 'SO', NOW(), NOW(), 'Open', 12)");
+            Assert.Contains("\"OrderNbr\":\"N" + code.Substring(1, 8) + "\"", browser.Form(Site + "GetAllOrders", new NameValueCollection { { "customerId", code } }));
+            browser.Get(Site + "Create?cache=false");
+            AddLine(browser, code + "B", 2);
+            Assert.Equal("true", browser.Post(Site + "SaveXMLCache", ""));
+            Assert.Equal("true", browser.Post(Site + "HasXmlCache", ""));
+            browser.Post(Site + "DeleteFromXmlCache", "");
+            Assert.Equal("false", browser.Post(Site + "HasXmlCache", ""));
         }
 
         [Fact]

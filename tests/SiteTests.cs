@@ -79,6 +79,54 @@ namespace Tests
         }
 
         /// <summary>
+        /// A second company whose cache database password, like its user's name and password, holds '&amp;', '+'
+        /// and '#': its main screens read the cache through the backend with the whole connection string.
+        /// </summary>
+        [Fact]
+        public void CompanyWhosePasswordsHoldUrlCharactersIsServed()
+        {
+            const string company = "6a0d2c4e-1b3f-4e5a-8c7d-9e0f1a2b3c4d", user = "7b1e3d5f-2c4a-4f6b-9d8e-0f1a2b3c4d5e";
+            const string connection = "Server=127.0.0.1;Port=3306;Database={0};Uid=valbero_amp;Pwd=p&ss+w#rd";
+            Root("CREATE USER IF NOT EXISTS 'valbero_amp'@'%' IDENTIFIED BY 'p&ss+w#rd'; CREATE USER IF NOT EXISTS 'valbero_amp'@'localhost' IDENTIFIED BY 'p&ss+w#rd';" +
+                " GRANT ALL ON valbero_cache.* TO 'valbero_amp'@'%'; GRANT ALL ON valbero_cache.* TO 'valbero_amp'@'localhost';" +
+                " GRANT ALL ON valbero_erp.* TO 'valbero_amp'@'%'; GRANT ALL ON valbero_erp.* TO 'valbero_amp'@'localhost';");
+            Db.Scalar(Db.Auth, string.Format("INSERT INTO tCompany_Database_Details (CompanyDatabaseGUID, Active, CompanyName, VALBEROCacheDB_Connection, ERPSystem, ERP_Connection)" +
+                " VALUES ('{0}', 'Y', 'R&D Company', '{1}', 'SAPB1', '{3}'); INSERT INTO tUser_Registration (UserID_GUID, User_Name, User_Password, CompanyDatabaseGUID, CRM_Access, Access_Level)" +
+                " VALUES ('{2}', 'R&D admin', 's&cret+#1', '{0}', 1, 0)", company, string.Format(connection, "valbero_cache"), user, string.Format(connection, "valbero_erp")));
+            Db.Scalar(Db.Cache, "INSERT IGNORE INTO tAPI_Warehouses (WHCode, WHName) VALUES ('01', 'Order test')");
+            try
+            {
+                var browser = new Browser();
+                browser.Form(Site + "Login", new NameValueCollection { { "UserName", "R&D admin" }, { "Password", "s&cret+#1" } });
+                Assert.Equal("/", new Uri(new Uri(Site), browser.Location).AbsolutePath);
+                Assert.Contains("\"WHCode\":\"01\"", browser.Get(Site + "WMS/WarehoseLocationRead"));
+                Assert.Contains("\"WarehouseId\":\"01\"", browser.Get(Site + "Order/GetLocations"));
+                Assert.Contains("\"Text\":\"Closed\"", browser.Get(Site + "CRM/GetAllLeadStatus"));
+                browser.Form(Site + "CRM/GetAllLeads", new NameValueCollection { { "viewAll", "false" }, { "searchValue", "" } });
+                browser.Form(Site + "Order/GetAllCustomers", new NameValueCollection { { "searchValue", "Customer" } });
+                browser.Form(Site + "Order/CustomerListMobile_Read", new NameValueCollection());
+                browser.Form(Site + "StockTake/GetAllStockTake", new NameValueCollection { { "warehouse", "01" } });
+                browser.Get(Site + "Utility/SynchroniseErpToMirrorDb");
+                Assert.Equal(string.Format(connection, "valbero_cache"), Db.Scalar(Db.Auth, "SELECT CacheDBConnectionString FROM tAPI_RequestQ WHERE CompanyDatabaseGUID = '" + company + "'"));
+            }
+            finally
+            {
+                Db.Scalar(Db.Auth, "DELETE FROM tAPI_RequestQ WHERE CompanyDatabaseGUID = '" + company + "'; DELETE FROM tUser_Registration WHERE UserID_GUID = '" + user + "'; DELETE FROM tCompany_Database_Details WHERE CompanyDatabaseGUID = '" + company + "'");
+                Root("DROP USER IF EXISTS 'valbero_amp'@'%'; DROP USER IF EXISTS 'valbero_amp'@'localhost';");
+            }
+        }
+
+        /// <summary>Runs SQL as MariaDB's root, as start.sh does: the tests' user may not grant.</summary>
+        private static void Root(string sql)
+        {
+            using (var process = Process.Start(new ProcessStartInfo("mysql", "-e \"" + sql + "\"") { UseShellExecute = false }))
+            {
+                process.WaitForExit();
+                Assert.Equal(0, process.ExitCode);
+            }
+        }
+
+        /// <summary>
         /// In a browser, site.js keeps a form whose [Required] field (data-val-required) is empty from being
         /// posted and shows the field's message beside it: a new lead without a company is not written; with
         /// one it saves.

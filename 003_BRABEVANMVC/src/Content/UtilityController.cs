@@ -16,7 +16,7 @@ namespace BRABEVAN.MVC.Content
             var session = CurrentSession;
             var connectionString = session.ConnectionString;
 
-            var urlRequestQ = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Utility/InsertRequestQ_MirrorDb?connectionString=" + connectionString;
+            var urlRequestQ = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Utility/InsertRequestQ_MirrorDb?connectionString=" + Uri.EscapeDataString(connectionString);
 
             var requestQ = CallApi(urlRequestQ, HTTPAction.GET, null);
 

@@ -64,7 +64,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var session = CurrentSession;
                 var connectionString = session.ConnectionString;
-                var url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Access/GetAllUserPermissions?connectionstring=" + connectionString + "&userGuid=" + userGuid;
+                var url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Access/GetAllUserPermissions?connectionstring=" + Uri.EscapeDataString(connectionString) + "&userGuid=" + userGuid;
 
                 var json = CallApi(url, HTTPAction.GET, null);
                 List<UserPermission> tran = new JavaScriptSerializer().Deserialize<List<UserPermission>>(json);
@@ -120,7 +120,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var session = CurrentSession;
                 var connectionString = session.ConnectionString;
-                var url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Access/GetAllUsersFromSameCompany?connectionstring=" + connectionString + "&companyGuid=" + session.CompanyDatabaseGUID;
+                var url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Access/GetAllUsersFromSameCompany?connectionstring=" + Uri.EscapeDataString(connectionString) + "&companyGuid=" + session.CompanyDatabaseGUID;
 
                 var json = CallApi(url, HTTPAction.GET, null);
                 List<UserRegistration> tran = new JavaScriptSerializer().Deserialize<List<UserRegistration>>(json);

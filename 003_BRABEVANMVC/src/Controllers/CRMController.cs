@@ -74,7 +74,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllLeads?connectionstring=" + connectionString + "&searchValue=" + searchValue + "&viewAll=" + viewAll + "&user=" + CurrentSession.UserName;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllLeads?connectionstring=" + Uri.EscapeDataString(connectionString) + "&searchValue=" + Uri.EscapeDataString(searchValue ?? "") + "&viewAll=" + viewAll + "&user=" + Uri.EscapeDataString(CurrentSession.UserName);
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Leads> view = serializer.Deserialize<List<Leads>>(JsonString);
@@ -111,7 +111,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllContacts?connectionstring=" + connectionString + "&searchValue=" + searchValue;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllContacts?connectionstring=" + Uri.EscapeDataString(connectionString) + "&searchValue=" + Uri.EscapeDataString(searchValue ?? "");
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Contact> view = serializer.Deserialize<List<Contact>>(JsonString);
@@ -147,7 +147,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllOppertunities?connectionstring=" + connectionString + "&searchValue=" + searchValue + "&viewAll=" + viewAll + "&user=" + CurrentSession.UserName;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllOppertunities?connectionstring=" + Uri.EscapeDataString(connectionString) + "&searchValue=" + Uri.EscapeDataString(searchValue ?? "") + "&viewAll=" + viewAll + "&user=" + Uri.EscapeDataString(CurrentSession.UserName);
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Opportunities> view = serializer.Deserialize<List<Opportunities>>(JsonString);
@@ -184,7 +184,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllTasks?connectionstring=" + connectionString + "&searchValue=" + searchValue + "&viewAll=" + viewAll + "&userGuid=" + CurrentSession.UserGuid;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllTasks?connectionstring=" + Uri.EscapeDataString(connectionString) + "&searchValue=" + Uri.EscapeDataString(searchValue ?? "") + "&viewAll=" + viewAll + "&userGuid=" + CurrentSession.UserGuid;
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Tasks> view = serializer.Deserialize<List<Tasks>>(JsonString);
@@ -219,7 +219,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllLeadStatus?connectionstring=" + connectionString;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllLeadStatus?connectionstring=" + Uri.EscapeDataString(connectionString);
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<LeadStatus> view = serializer.Deserialize<List<LeadStatus>>(JsonString);
@@ -246,7 +246,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllLeadStages?connectionstring=" + connectionString;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllLeadStages?connectionstring=" + Uri.EscapeDataString(connectionString);
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<LeadStage> view = serializer.Deserialize<List<LeadStage>>(JsonString);
@@ -312,7 +312,7 @@ namespace BRABEVAN.MVC.Controllers
 
                 var sessionContext = CurrentSession;
                 string connectionString = sessionContext.ConnectionString;
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetLeadByLeadId?connectionstring=" + connectionString + "&leadId=" + id;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetLeadByLeadId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&leadId=" + id;
                 string JsonString = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Leads> dtLeadsResult = serializer1.Deserialize<List<Leads>>(JsonString);
@@ -437,7 +437,7 @@ namespace BRABEVAN.MVC.Controllers
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
 
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllTaskPriorities?connectionstring=" + connectionString;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllTaskPriorities?connectionstring=" + Uri.EscapeDataString(connectionString);
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<PelvoVia.TaskPriority> view = serializer.Deserialize<List<PelvoVia.TaskPriority>>(JsonString);
@@ -465,7 +465,7 @@ namespace BRABEVAN.MVC.Controllers
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
 
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllTaskCategories?connectionstring=" + connectionString;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllTaskCategories?connectionstring=" + Uri.EscapeDataString(connectionString);
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<PelvoVia.TaskCategory> view = serializer.Deserialize<List<PelvoVia.TaskCategory>>(JsonString);
@@ -493,7 +493,7 @@ namespace BRABEVAN.MVC.Controllers
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
 
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllFrom_tUserRegistration?connectionstring=" + connectionString + "&searchValue=" + text + "&companyGuid=" + session.CompanyDatabaseGUID;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllFrom_tUserRegistration?connectionstring=" + Uri.EscapeDataString(connectionString) + "&searchValue=" + Uri.EscapeDataString(text ?? "") + "&companyGuid=" + session.CompanyDatabaseGUID;
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<CaldeZo.tUser_Registration> view = serializer.Deserialize<List<CaldeZo.tUser_Registration>>(JsonString);
@@ -515,7 +515,7 @@ namespace BRABEVAN.MVC.Controllers
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
 
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllFrom_tUserRegistration?connectionstring=" + connectionString + "&searchValue=" + text + "&companyGuid=" + session.CompanyDatabaseGUID;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllFrom_tUserRegistration?connectionstring=" + Uri.EscapeDataString(connectionString) + "&searchValue=" + Uri.EscapeDataString(text ?? "") + "&companyGuid=" + session.CompanyDatabaseGUID;
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<CaldeZo.tUser_Registration> view = serializer.Deserialize<List<CaldeZo.tUser_Registration>>(JsonString);
@@ -646,7 +646,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var sessionContext = CurrentSession;
                 string connectionString = sessionContext.ConnectionString;
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetContactByContactId?connectionstring=" + connectionString + "&contactId=" + id;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetContactByContactId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&contactId=" + id;
                 string JsonString1 = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Contact> dtContactResul = serializer1.Deserialize<List<Contact>>(JsonString1);
@@ -681,7 +681,7 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetContactsById?connectionstring=" + CurrentSession.ConnectionString + "&leadId=" + leadId;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetContactsById?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&leadId=" + leadId;
                 string JsonString1 = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Contact> dtContactResult = serializer1.Deserialize<List<Contact>>(JsonString1);
@@ -776,7 +776,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var sessionContext = CurrentSession;
                 string connectionString = sessionContext.ConnectionString;
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetActivityByActivityId?connectionstring=" + connectionString + "&activityId=" + id;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetActivityByActivityId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&activityId=" + id;
                 string JsonString1 = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Activities> dtActivityResult = serializer1.Deserialize<List<Activities>>(JsonString1);
@@ -847,7 +847,7 @@ namespace BRABEVAN.MVC.Controllers
 
                 var sessionContext = CurrentSession;
                 string connectionString = sessionContext.ConnectionString;
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetTaskByTaskId?connectionstring=" + connectionString + "&leadId=" + id;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetTaskByTaskId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&leadId=" + id;
                 string JsonString = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Tasks> dtTaskResult = serializer1.Deserialize<List<Tasks>>(JsonString);
@@ -873,7 +873,7 @@ namespace BRABEVAN.MVC.Controllers
                 }
 
                 #region Get Attendees
-                url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllAttendeesByTaskId?connectionstring=" + connectionString + "&taskId=" + id;
+                url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllAttendeesByTaskId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&taskId=" + id;
                 JsonString = CallApi(url1, HTTPAction.GET, null);
                 var attendeeList = serializer1.Deserialize<List<PelvoVia.TaskAttendees>>(JsonString);
 
@@ -996,7 +996,7 @@ namespace BRABEVAN.MVC.Controllers
                 }
 
                 //Delete all attendees
-                url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteAttendee?connectionstring=" + CurrentSession.ConnectionString + "&id=" + view.TaskID;
+                url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteAttendee?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&id=" + view.TaskID;
                 string result = CallApi(url, HTTPAction.GET, null);
 
                 #region Insert Task Attendee
@@ -1086,7 +1086,7 @@ namespace BRABEVAN.MVC.Controllers
                     }
 
                     //Delete all attendees
-                    url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteAttendee?connectionstring=" + CurrentSession.ConnectionString + "&id=" + view.TaskID;
+                    url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteAttendee?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&id=" + view.TaskID;
                     string result = CallApi(url, HTTPAction.GET, null);
 
                     #region Insert Task Attendee
@@ -1122,7 +1122,7 @@ namespace BRABEVAN.MVC.Controllers
 
                 var sessionContext = CurrentSession;
                 string connectionString = sessionContext.ConnectionString;
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetTaskByTaskId?connectionstring=" + connectionString + "&leadId=" + id;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetTaskByTaskId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&leadId=" + id;
                 string JsonString = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Tasks> dtTaskResult = serializer1.Deserialize<List<Tasks>>(JsonString);
@@ -1148,7 +1148,7 @@ namespace BRABEVAN.MVC.Controllers
                 }
 
                 #region Get Attendees
-                url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllAttendeesByTaskId?connectionstring=" + connectionString + "&taskId=" + id;
+                url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllAttendeesByTaskId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&taskId=" + id;
                 JsonString = CallApi(url1, HTTPAction.GET, null);
                 var attendeeList = serializer1.Deserialize<List<PelvoVia.TaskAttendees>>(JsonString);
 
@@ -1175,7 +1175,7 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetTasksById?linkType=" + linkType + "&connectionstring=" + CurrentSession.ConnectionString + "&linkId=" + linkId;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetTasksById?linkType=" + Uri.EscapeDataString(linkType ?? "") + "&connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&linkId=" + linkId;
                 string JsonString1 = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Tasks> response = serializer1.Deserialize<List<Tasks>>(JsonString1);
@@ -1202,7 +1202,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/CustomerIdAlreadyExists?connectionstring=" + connectionString + "&id=" + view.CustomerId;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/CustomerIdAlreadyExists?connectionstring=" + Uri.EscapeDataString(connectionString) + "&id=" + Uri.EscapeDataString(view.CustomerId ?? "");
                 bool custExists = false;
 
                 string response = "";
@@ -1342,7 +1342,7 @@ namespace BRABEVAN.MVC.Controllers
                 var sessionContext = CurrentSession;
                 string connectionString = sessionContext.ConnectionString;
 
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunityByOpportunityId?connectionstring=" + connectionString + "&opportunityId=" + id;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunityByOpportunityId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&opportunityId=" + id;
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Opportunities> response = serializer.Deserialize<List<Opportunities>>(JsonString);
@@ -1381,7 +1381,7 @@ namespace BRABEVAN.MVC.Controllers
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
 
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllCompaniesForContact?connectionstring=" + connectionString + "&searchValue=" + text;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllCompaniesForContact?connectionstring=" + Uri.EscapeDataString(connectionString) + "&searchValue=" + Uri.EscapeDataString(text ?? "");
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<PelvoVia.Leads> view = serializer.Deserialize<List<PelvoVia.Leads>>(JsonString);
@@ -1406,7 +1406,7 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunitiesById?connectionstring=" + CurrentSession.ConnectionString + "&leadId=" + leadId;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunitiesById?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&leadId=" + leadId;
                 string JsonString1 = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Opportunities> dtOpportunityResult = serializer1.Deserialize<List<Opportunities>>(JsonString1);
@@ -1463,7 +1463,7 @@ namespace BRABEVAN.MVC.Controllers
                 var sessionContext = CurrentSession;
                 string connectionString = sessionContext.ConnectionString;
 
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunityByOpportunityId?connectionstring=" + connectionString + "&opportunityId=" + id;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunityByOpportunityId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&opportunityId=" + id;
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Opportunities> response = serializer.Deserialize<List<Opportunities>>(JsonString);
@@ -1576,7 +1576,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllOpportunityStatus?connectionstring=" + connectionString;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllOpportunityStatus?connectionstring=" + Uri.EscapeDataString(connectionString);
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<LeadStatus> view = serializer.Deserialize<List<LeadStatus>>(JsonString);
@@ -1603,7 +1603,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllOpportunityStages?connectionstring=" + connectionString;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllOpportunityStages?connectionstring=" + Uri.EscapeDataString(connectionString);
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<OpportunityStage> view = serializer.Deserialize<List<OpportunityStage>>(JsonString);
@@ -1662,7 +1662,7 @@ namespace BRABEVAN.MVC.Controllers
 
                 var sessionContext = CurrentSession;
                 string connectionString = sessionContext.ConnectionString;
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetContactByContactId?connectionstring=" + connectionString + "&contactId=" + id;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetContactByContactId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&contactId=" + id;
                 string JsonString1 = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Contact> dtContactResul = serializer1.Deserialize<List<Contact>>(JsonString1);
@@ -1786,7 +1786,7 @@ namespace BRABEVAN.MVC.Controllers
                 }
 
                 //Delete From Contact Lead Relation
-                url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteContactLeadRelation?connectionstring=" + CurrentSession.ConnectionString +
+                url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteContactLeadRelation?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) +
                         "&contactId=" + contact.ContactID + "&leadId=" + contact.PreviousLeadID;
                 string result = CallApi(url, HTTPAction.GET, null);
 
@@ -1825,7 +1825,7 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllLeadsByContactId?connectionstring=" + CurrentSession.ConnectionString + "&contactId=" + contactId;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllLeadsByContactId?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&contactId=" + contactId;
                 string JsonString1 = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Leads> dtLeadResult = serializer1.Deserialize<List<Leads>>(JsonString1);
@@ -1941,7 +1941,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var sessionContext = CurrentSession;
                 string connectionString = sessionContext.ConnectionString;
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetLeadByLeadId?connectionstring=" + connectionString + "&leadId=" + id;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetLeadByLeadId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&leadId=" + id;
                 string JsonString = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Leads> dtLeadsResult = serializer1.Deserialize<List<Leads>>(JsonString);
@@ -2044,7 +2044,7 @@ namespace BRABEVAN.MVC.Controllers
             var session = CurrentSession;
             string connectionString = session.ConnectionString;
 
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllExistingLeadsNotAddedInContact?connectionstring=" + connectionString + "&contactId=" + contactId;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllExistingLeadsNotAddedInContact?connectionstring=" + Uri.EscapeDataString(connectionString) + "&contactId=" + contactId;
             string JsonString = CallApi(url, HTTPAction.GET, null);
             var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
             List<PelvoVia.Leads> view = serializer.Deserialize<List<PelvoVia.Leads>>(JsonString);
@@ -2061,7 +2061,7 @@ namespace BRABEVAN.MVC.Controllers
             var session = CurrentSession;
             string connectionString = session.ConnectionString;
 
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllExistingContactsNotAddedInLead?connectionstring=" + connectionString + "&leadId=" + leadId;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllExistingContactsNotAddedInLead?connectionstring=" + Uri.EscapeDataString(connectionString) + "&leadId=" + leadId;
             string JsonString = CallApi(url, HTTPAction.GET, null);
             var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
             List<PelvoVia.Contact> view = serializer.Deserialize<List<PelvoVia.Contact>>(JsonString);
@@ -2075,7 +2075,7 @@ namespace BRABEVAN.MVC.Controllers
 
         public ActionResult DeleteLead(int id)
         {
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteLead?connectionstring=" + CurrentSession.ConnectionString + "&id=" + id + "&user=" + CurrentSession.UserName;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteLead?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&id=" + id + "&user=" + Uri.EscapeDataString(CurrentSession.UserName);
             string result1 = CallApi(url, HTTPAction.GET, null);
 
             return Json("ok", JsonRequestBehavior.AllowGet);
@@ -2083,21 +2083,21 @@ namespace BRABEVAN.MVC.Controllers
 
         public ActionResult DeleteContact(int id)
         {
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteContact?connectionstring=" + CurrentSession.ConnectionString + "&id=" + id + "&user=" + CurrentSession.UserName;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteContact?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&id=" + id + "&user=" + Uri.EscapeDataString(CurrentSession.UserName);
             string result1 = CallApi(url, HTTPAction.GET, null);
             return Json("ok", JsonRequestBehavior.AllowGet);
         }
 
         public ActionResult DeleteActivity(int id)
         {
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteActivity?connectionstring=" + CurrentSession.ConnectionString + "&id=" + id + "&user=" + CurrentSession.UserName;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteActivity?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&id=" + id + "&user=" + Uri.EscapeDataString(CurrentSession.UserName);
             string result1 = CallApi(url, HTTPAction.GET, null);
             return Json("ok", JsonRequestBehavior.AllowGet);
         }
 
         public ActionResult DeleteOpportunity(int id)
         {
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteOpportunity?connectionstring=" + CurrentSession.ConnectionString + "&id=" + id + "&user=" + CurrentSession.UserName;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteOpportunity?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&id=" + id + "&user=" + Uri.EscapeDataString(CurrentSession.UserName);
             string result1 = CallApi(url, HTTPAction.GET, null);
 
             return Json("ok", JsonRequestBehavior.AllowGet);
@@ -2105,7 +2105,7 @@ namespace BRABEVAN.MVC.Controllers
 
         public ActionResult DeleteTask(int id)
         {
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteTask?connectionstring=" + CurrentSession.ConnectionString + "&id=" + id + "&user=" + CurrentSession.UserName;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteTask?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&id=" + id + "&user=" + Uri.EscapeDataString(CurrentSession.UserName);
             string result1 = CallApi(url, HTTPAction.GET, null);
             return Json("ok", JsonRequestBehavior.AllowGet);
         }
@@ -2214,7 +2214,7 @@ namespace BRABEVAN.MVC.Controllers
             string url = "";
             string JsonString = "";
 
-            url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunitiesById?connectionstring=" + CurrentSession.ConnectionString + "&leadId=" + linkId;
+            url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunitiesById?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&leadId=" + linkId;
             JsonString = CallApi(url, HTTPAction.GET, null);
             var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
             List<Opportunities> oppertunities = serializer1.Deserialize<List<Opportunities>>(JsonString);
@@ -2359,7 +2359,7 @@ namespace BRABEVAN.MVC.Controllers
             string url = "";
             string JsonString = "";
 
-            url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunitiesById?connectionstring=" + CurrentSession.ConnectionString + "&leadId=" + linkId;
+            url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunitiesById?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&leadId=" + linkId;
             JsonString = CallApi(url, HTTPAction.GET, null);
             var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
             List<Opportunities> oppertunities = serializer1.Deserialize<List<Opportunities>>(JsonString);
@@ -2415,7 +2415,7 @@ namespace BRABEVAN.MVC.Controllers
             string url = "";
             string JsonString = "";
 
-            url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunitiesById?connectionstring=" + CurrentSession.ConnectionString + "&leadId=" + linkId;
+            url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunitiesById?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&leadId=" + linkId;
             JsonString = CallApi(url, HTTPAction.GET, null);
             var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
             List<Opportunities> oppertunities = serializer1.Deserialize<List<Opportunities>>(JsonString);
@@ -2455,7 +2455,7 @@ namespace BRABEVAN.MVC.Controllers
 
         private List<Activities> GetAllLeadActivities(int linkId)
         {
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetActivitiesById?linkType=L" + "&connectionstring=" + CurrentSession.ConnectionString + "&linkId=" + linkId;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetActivitiesById?linkType=L" + "&connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&linkId=" + linkId;
             string JsonString = CallApi(url, HTTPAction.GET, null);
             var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
             List<Activities> response = serializer1.Deserialize<List<Activities>>(JsonString);
@@ -2464,7 +2464,7 @@ namespace BRABEVAN.MVC.Controllers
 
         private List<Activities> GetAllOpportunityActivities(int linkId)
         {
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetActivitiesById?linkType=O" + "&connectionstring=" + CurrentSession.ConnectionString + "&linkId=" + linkId;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetActivitiesById?linkType=O" + "&connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&linkId=" + linkId;
             string JsonString = CallApi(url, HTTPAction.GET, null);
             var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
             List<Activities> response = serializer1.Deserialize<List<Activities>>(JsonString);

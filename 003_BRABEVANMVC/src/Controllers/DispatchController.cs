@@ -116,7 +116,7 @@ namespace BRABEVAN.MVC.Controllers
 
             //Create URL
             string urlAddress = ConfigurationManager.AppSettings["BaseServiceUrl"] +
-                                "Labels/GetConfiguration?connectionstring=" + connString + "&paramFunctionName=" + paramFunctionName;
+                                "Labels/GetConfiguration?connectionstring=" + Uri.EscapeDataString(connString) + "&paramFunctionName=" + paramFunctionName;
 
             //Call API
             string result = CallApi(urlAddress, HTTPAction.GET);
@@ -142,7 +142,7 @@ namespace BRABEVAN.MVC.Controllers
 
             //Create URL
             string urlAddress = ConfigurationManager.AppSettings["BaseServiceUrl"] +
-                                "Order/GetOrderReport?connectionstring=" + connString + "&docNum=" + Uri.EscapeDataString(docNum ?? "");
+                                "Order/GetOrderReport?connectionstring=" + Uri.EscapeDataString(connString) + "&docNum=" + Uri.EscapeDataString(docNum ?? "");
 
             
            
@@ -163,7 +163,7 @@ namespace BRABEVAN.MVC.Controllers
 
             //Create URL
             string urlAddress = ConfigurationManager.AppSettings["BaseServiceUrl"] +
-                                "Order/GetOrderReport?connectionstring=" + connString + "&docNum=" + Uri.EscapeDataString(docNum ?? "");
+                                "Order/GetOrderReport?connectionstring=" + Uri.EscapeDataString(connString) + "&docNum=" + Uri.EscapeDataString(docNum ?? "");
 
 
 

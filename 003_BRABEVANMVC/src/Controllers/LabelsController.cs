@@ -615,19 +615,19 @@ namespace BRABEVAN.MVC.Controllers
 
             DataTable dtVal = new DataTable();
 
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Labels/GetConfiguration?connectionstring=" + conn + "&paramFunctionName=" + paramFunctionName;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Labels/GetConfiguration?connectionstring=" + Uri.EscapeDataString(conn) + "&paramFunctionName=" + paramFunctionName;
             string result = CallApi(url, HTTPAction.GET);
 
             JavaScriptSerializer javaScriptSerializer = new JavaScriptSerializer();
             List<SystemParam> lSystemParam = javaScriptSerializer.Deserialize<List<SystemParam>>(result);
             if (lSystemParam.Count > 0)
             {
-                url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Labels/UpdateConfiguration?connectionstring=" + conn + "&paramFunctionName=" + paramFunctionName + "&value=" + Uri.EscapeDataString(value ?? "");
+                url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Labels/UpdateConfiguration?connectionstring=" + Uri.EscapeDataString(conn) + "&paramFunctionName=" + paramFunctionName + "&value=" + Uri.EscapeDataString(value ?? "");
                 result = CallApi(url, HTTPAction.GET);                
             }
             else
             {
-                url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Labels/InsertConfiguration?connectionstring=" + conn + "&paramFunctionName=" + paramFunctionName + "&value=" + Uri.EscapeDataString(value ?? "");
+                url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Labels/InsertConfiguration?connectionstring=" + Uri.EscapeDataString(conn) + "&paramFunctionName=" + paramFunctionName + "&value=" + Uri.EscapeDataString(value ?? "");
                 result = CallApi(url, HTTPAction.GET);
 
             }

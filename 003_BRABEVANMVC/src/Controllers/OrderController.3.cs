@@ -223,7 +223,7 @@ namespace BRABEVAN.MVC.Controllers
                 searchValue = searchValue.Split('-')[0].Trim();
             }
 
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Customer/GetAllCustomersFunction_Mirrorcache?url=" + serviceUrl + "&user=" + serviceUser + "&password=" + servicePassword + "&filter="+ Uri.EscapeDataString(searchValue) + "&connectionstring=" + connectionstring;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Customer/GetAllCustomersFunction_Mirrorcache?url=" + Uri.EscapeDataString(serviceUrl) + "&user=" + Uri.EscapeDataString(serviceUser) + "&password=" + Uri.EscapeDataString(servicePassword) + "&filter="+ Uri.EscapeDataString(searchValue) + "&connectionstring=" + Uri.EscapeDataString(connectionstring);
             var result = CallApi(url, HTTPAction.GET);
             List<Customer> Customerlist = new JavaScriptSerializer().Deserialize<List<Customer>>(result);
             this.Session["Customer"] = Customerlist;
@@ -468,7 +468,7 @@ namespace BRABEVAN.MVC.Controllers
             DateTime dtTo = DateTime.Now;
             
             string dateTo = dtTo.ToString("dd/MM/yyyy");
-            string url2 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetSalesHistoryByCustomerByInventoryIdforstock_MirrorCache?url=" + url + "&user=" + userName + "&password=" + key + "&customerId=" + customerId + "&itemCode=" + Uri.EscapeDataString(code.Trim()) + "&dateFrom=" + dateFrom + "&dateTo=" + dateTo + "&connectionstring=" + version; ;
+            string url2 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetSalesHistoryByCustomerByInventoryIdforstock_MirrorCache?url=" + Uri.EscapeDataString(url) + "&user=" + Uri.EscapeDataString(userName) + "&password=" + Uri.EscapeDataString(key ?? "") + "&customerId=" + Uri.EscapeDataString(customerId ?? "") + "&itemCode=" + Uri.EscapeDataString(code.Trim()) + "&dateFrom=" + dateFrom + "&dateTo=" + dateTo + "&connectionstring=" + Uri.EscapeDataString(version); ;
             string result = CallApi(url2, HTTPAction.GET);
             List<ItemPriceHistory> itemPriceHistories = new JavaScriptSerializer().Deserialize<List<ItemPriceHistory>>(result);
             var itemPriceHistories1 = this.getGroupedItemHistoryData(itemPriceHistories);

@@ -42,7 +42,7 @@ namespace BRABEVAN.MVC.Controllers
             string dateTo = dtfrom.ToString("dd/MM/yyyy");
             string itemcode = "";
 
-            string url2 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetSalesHistoryByCustomerByInventoryId_MirrorCache?url=" + url + "&user=" + user + "&password=" + pass + "&customerId=" + Uri.EscapeDataString(customerId ?? "") + "&itemCode=" + Uri.EscapeDataString(itemcode.Trim()) + "&dateFrom=" + dateFrom + "&dateTo=" + dateTo + "&connectionstring=" + connString;
+            string url2 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetSalesHistoryByCustomerByInventoryId_MirrorCache?url=" + Uri.EscapeDataString(url) + "&user=" + Uri.EscapeDataString(user) + "&password=" + Uri.EscapeDataString(pass ?? "") + "&customerId=" + Uri.EscapeDataString(customerId ?? "") + "&itemCode=" + Uri.EscapeDataString(itemcode.Trim()) + "&dateFrom=" + dateFrom + "&dateTo=" + dateTo + "&connectionstring=" + Uri.EscapeDataString(connString);
             string result2 = CallApi(url2, HTTPAction.GET, null); ;
             JavaScriptSerializer serializer2 = new JavaScriptSerializer();
             List<ItemPriceHistory> itempricelsit = serializer2.Deserialize<List<ItemPriceHistory>>(result2);
@@ -311,7 +311,7 @@ namespace BRABEVAN.MVC.Controllers
             var pass = context.Password;
             var connString = context.ConnectionString;
 
-            string url2 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetCustomerOrders_Mirrorcache?url=" + url + "&user=" + user + "&password=" + pass + "&connectionstring=" + connString+"&customerCode="+Uri.EscapeDataString(customerId ?? "");
+            string url2 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetCustomerOrders_Mirrorcache?url=" + Uri.EscapeDataString(url) + "&user=" + Uri.EscapeDataString(user) + "&password=" + Uri.EscapeDataString(pass) + "&connectionstring=" + Uri.EscapeDataString(connString)+"&customerCode="+Uri.EscapeDataString(customerId ?? "");
             string result2 = CallApi(url2, HTTPAction.GET, null);
             JavaScriptSerializer serializer2 = new JavaScriptSerializer();
             List<OrderGridView> listgrid = serializer2.Deserialize<List<OrderGridView>>(result2);
@@ -329,7 +329,7 @@ namespace BRABEVAN.MVC.Controllers
             var context = CurrentSession;
             var connString = context.ConnectionString;
 
-            string url2 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Customer/GetAllCustomerById_Mirrorcache?connectionstring="+ connString + "&customerCode="+Uri.EscapeDataString(customerId ?? "");
+            string url2 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Customer/GetAllCustomerById_Mirrorcache?connectionstring="+ Uri.EscapeDataString(connString) + "&customerCode="+Uri.EscapeDataString(customerId ?? "");
             string result2 = CallApi(url2, HTTPAction.GET, null);
             JavaScriptSerializer serializer2 = new JavaScriptSerializer();
             Customer customer = serializer2.Deserialize<Customer>(result2);
@@ -378,7 +378,7 @@ namespace BRABEVAN.MVC.Controllers
                     searchvalue = searchvalue.Split('-')[0].Trim();
                 }
                 searchvalue = searchvalue.Trim();
-                string url2 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Customer/GetAllCustomersFunction_Mirrorcache?url=" + url + "&user=" + user + "&password=" + pass + "&filter=" + Uri.EscapeDataString(searchvalue) + "&connectionstring=" + connString;
+                string url2 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Customer/GetAllCustomersFunction_Mirrorcache?url=" + Uri.EscapeDataString(url) + "&user=" + Uri.EscapeDataString(user) + "&password=" + Uri.EscapeDataString(pass) + "&filter=" + Uri.EscapeDataString(searchvalue) + "&connectionstring=" + Uri.EscapeDataString(connString);
                 string result2 = CallApi(url2, HTTPAction.GET, null);
                 JavaScriptSerializer serializer2 = new JavaScriptSerializer();
                 List<Customer> customers = serializer2.Deserialize<List<Customer>>(result2);

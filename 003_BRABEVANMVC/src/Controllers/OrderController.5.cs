@@ -65,7 +65,7 @@ namespace BRABEVAN.MVC.Controllers
         {
             SessionContext session = CurrentSession;
             string connectionString = session.ConnectionString;
-            string templateUrl = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetTemplates?connectionstring=" + connectionString+ "&customerCode="+session.CurrentCustomerId;
+            string templateUrl = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetTemplates?connectionstring=" + Uri.EscapeDataString(connectionString)+ "&customerCode="+Uri.EscapeDataString(session.CurrentCustomerId ?? "");
 
             string result = CallApi(templateUrl, HTTPAction.GET, null);
             TemplateOrders = new JavaScriptSerializer().Deserialize<IList<Template>>(result);
@@ -157,7 +157,7 @@ namespace BRABEVAN.MVC.Controllers
             string conn = session.ConnectionString;
 
 
-            string stockUrl = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetLocationFunction_Mirrorcache?url=" + url + "&user=" + user + "&password=" + password + "&connectionstring=" + conn + "";
+            string stockUrl = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetLocationFunction_Mirrorcache?url=" + Uri.EscapeDataString(url) + "&user=" + Uri.EscapeDataString(user) + "&password=" + Uri.EscapeDataString(password) + "&connectionstring=" + Uri.EscapeDataString(conn) + "";
 
             string stockResult = CallApi(stockUrl, HTTPAction.GET, null);
             List<Location> locations = new JavaScriptSerializer().Deserialize<List<Location>>(stockResult);
@@ -199,7 +199,7 @@ namespace BRABEVAN.MVC.Controllers
             string conn = session.ConnectionString;
 
 
-            string _url =  ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetCustomerOrders_Mirrorcache?url=" + url + "&user=" + user + "&password=" + password + "&connectionstring=" + conn + "&customerCode=" + customerId + "";
+            string _url =  ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetCustomerOrders_Mirrorcache?url=" + Uri.EscapeDataString(url) + "&user=" + Uri.EscapeDataString(user) + "&password=" + Uri.EscapeDataString(password) + "&connectionstring=" + Uri.EscapeDataString(conn) + "&customerCode=" + Uri.EscapeDataString(customerId ?? "") + "";
 
             string result = CallApi(_url, HTTPAction.GET, null);
             List<OrderGridView> orders = new JavaScriptSerializer().Deserialize<List<OrderGridView>>(result);

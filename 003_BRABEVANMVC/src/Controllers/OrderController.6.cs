@@ -131,7 +131,7 @@ namespace BRABEVAN.MVC.Controllers
         private bool SetTemplateDetails()
         {
             var s = CurrentSession;
-            bool exists = new JavaScriptSerializer().Deserialize<List<Template>>(Api("Order/GetTemplates?connectionstring=" + s.ConnectionString + "&customerCode=" + Uri.EscapeDataString(s.CurrentCustomerId ?? ""))).Count > 0;
+            bool exists = new JavaScriptSerializer().Deserialize<List<Template>>(Api("Order/GetTemplates?connectionstring=" + Uri.EscapeDataString(s.ConnectionString) + "&customerCode=" + Uri.EscapeDataString(s.CurrentCustomerId ?? ""))).Count > 0;
             Session["TemplateNameExists"] = exists;
             return exists;
         }
@@ -189,7 +189,7 @@ namespace BRABEVAN.MVC.Controllers
 
         private bool checkitemExist(string stockCode)
         {
-            return new JavaScriptSerializer().Deserialize<bool>(Api("Order/CheckStockExist_MirrorCache?connectionstring=" + CurrentSession.ConnectionString + "&stock=" + Uri.EscapeDataString(stockCode ?? "")));
+            return new JavaScriptSerializer().Deserialize<bool>(Api("Order/CheckStockExist_MirrorCache?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&stock=" + Uri.EscapeDataString(stockCode ?? "")));
         }
 
         /// <summary>
@@ -197,7 +197,7 @@ namespace BRABEVAN.MVC.Controllers
         /// </summary>
         private string getPrice(string stockCode, decimal quantity, SessionContext s)
         {
-            return Api("Order/GetStockPrice_MirrorCache?connectionstring=" + s.ConnectionString + "&customerCode=" + Uri.EscapeDataString(s.CurrentCustomerId ?? "") + "&stockCode=" + Uri.EscapeDataString(stockCode) + "&quantity=" + quantity.ToString(CultureInfo.InvariantCulture));
+            return Api("Order/GetStockPrice_MirrorCache?connectionstring=" + Uri.EscapeDataString(s.ConnectionString) + "&customerCode=" + Uri.EscapeDataString(s.CurrentCustomerId ?? "") + "&stockCode=" + Uri.EscapeDataString(stockCode) + "&quantity=" + quantity.ToString(CultureInfo.InvariantCulture));
         }
 
         private void assignLineModel(OrderLineView line, StockItem item)

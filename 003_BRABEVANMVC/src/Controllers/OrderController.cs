@@ -474,7 +474,7 @@ namespace BRABEVAN.MVC.Controllers
 			string userName = s.UserName;
 			string password = s.Password;
 			string connectionString = s.ConnectionString;
-			var serviceURL = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetSignatureByOrderNumber_Mirrorcache?url=" + url + "&user=" + userName + "&password=" + password + "&connectionstring=" + connectionString + "&customerCode=" + customerId + "&orderNumber=" + orderNumber;
+			var serviceURL = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetSignatureByOrderNumber_Mirrorcache?url=" + Uri.EscapeDataString(url) + "&user=" + Uri.EscapeDataString(userName) + "&password=" + Uri.EscapeDataString(password) + "&connectionstring=" + Uri.EscapeDataString(connectionString) + "&customerCode=" + Uri.EscapeDataString(customerId ?? "") + "&orderNumber=" + Uri.EscapeDataString(orderNumber ?? "");
 			var response = CallApi(serviceURL, HTTPAction.GET);
 			var js = new JavaScriptSerializer();
 			List<OrderGridView> orders = js.Deserialize<List<OrderGridView>>(response);

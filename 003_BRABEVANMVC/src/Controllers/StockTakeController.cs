@@ -120,7 +120,7 @@ namespace BRABEVAN.MVC.Controllers
             SessionContext sessionContext = CurrentSession;
             string connectionString = sessionContext.ConnectionString;
             string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "StockTake/RemoveFromMirror?docEntry={0}&section={1}&connectionstring={2}";
-            url = string.Format(url, Uri.EscapeDataString(docEntry ?? ""), Uri.EscapeDataString(section ?? ""), connectionString);
+            url = string.Format(url, Uri.EscapeDataString(docEntry ?? ""), Uri.EscapeDataString(section ?? ""), Uri.EscapeDataString(connectionString));
 
             var response = CallApi(url, HTTPAction.DELETE, null);
             var deletedFromMirrorCache = new JavaScriptSerializer().Deserialize<bool>(response);
@@ -157,7 +157,7 @@ namespace BRABEVAN.MVC.Controllers
             var stockTake = new StockTake { Id = docNum, SelectedId = section, Date = DateTime.ParseExact(date, "dd MMM yyyy", CultureInfo.InvariantCulture) };
 
             string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "StockTake/GetAvailableStocks?connectionstring={0}&warehouse={1}";
-            url = string.Format(url, connectionString, Uri.EscapeDataString(warehouse ?? ""));
+            url = string.Format(url, Uri.EscapeDataString(connectionString), Uri.EscapeDataString(warehouse ?? ""));
 
             var availableStocksJson = CallApi(url, HTTPAction.GET, null);
 
@@ -228,7 +228,7 @@ namespace BRABEVAN.MVC.Controllers
                 string connectionString = sessionContext.ConnectionString;
 
                 string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "StockTake/DeleteStockLine?stocktakeId={0}&connectionString={1}";
-                url = string.Format(url, Uri.EscapeDataString(viewModel.Id ?? ""), connectionString);
+                url = string.Format(url, Uri.EscapeDataString(viewModel.Id ?? ""), Uri.EscapeDataString(connectionString));
 
                 CallApi(url, HTTPAction.DELETE, null);
             }
@@ -270,7 +270,7 @@ namespace BRABEVAN.MVC.Controllers
                 SessionContext sessionContext = CurrentSession;
                 string connectionString = sessionContext.ConnectionString;
                 string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "StockTake/GetStockTake?connectionstring={0}&warehouse={1}";
-                url = string.Format(url, connectionString, Uri.EscapeDataString(warehouse ?? ""));
+                url = string.Format(url, Uri.EscapeDataString(connectionString), Uri.EscapeDataString(warehouse ?? ""));
 
                 string strContent = CallApi(url, HTTPAction.GET, null);
                 
@@ -325,7 +325,7 @@ namespace BRABEVAN.MVC.Controllers
             string connectionString = sessionContext.ConnectionString;
             string url = string.Format(
                 ConfigurationManager.AppSettings["BaseServiceUrl"] + "StockTake/GetStockTakeLines?connectionstring={0}&docnum={1}&section={2}&date={3}",
-                connectionString, Uri.EscapeDataString(docNum ?? ""), Uri.EscapeDataString(section ?? ""), Uri.EscapeDataString(date ?? ""));
+                Uri.EscapeDataString(connectionString), Uri.EscapeDataString(docNum ?? ""), Uri.EscapeDataString(section ?? ""), Uri.EscapeDataString(date ?? ""));
 
             var strContent = CallApi(url, HTTPAction.GET, null);
 

@@ -16,7 +16,7 @@ namespace BRABEVAN.MVC.Controllers
             SessionContext sessionContext = CurrentSession;
             string connectionString = sessionContext.ConnectionString;
 
-            var url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/CheckStockExist_MirrorCache?connectionstring=" + connectionString + "&stock=" + System.Uri.EscapeDataString(StockCode);
+            var url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/CheckStockExist_MirrorCache?connectionstring=" + System.Uri.EscapeDataString(connectionString) + "&stock=" + System.Uri.EscapeDataString(StockCode);
 
             var response = CallApi(url, HTTPAction.GET, null);
             bool stockCodeExists = new JavaScriptSerializer().Deserialize<bool>(response);

@@ -447,7 +447,7 @@ namespace BRABEVAN.MVC.Controllers
             string _connectionstring = context.ConnectionString;
 
             string _url = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"]
-                + "Warehouse/GetWarehouses?connectionstring={0}", _connectionstring);
+                + "Warehouse/GetWarehouses?connectionstring={0}", EncodeQueryValue(_connectionstring));
             var _response = CallApi(_url, HTTPAction.GET, null);
 
             var _serializer = new JavaScriptSerializer();
@@ -471,7 +471,7 @@ namespace BRABEVAN.MVC.Controllers
             }
 
             string _url = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"]
-                + "SalesOrder/GetOpenSales?connectionstring={0}&warehouse={1}&dateFrom={2}&dateTo={3}&filter={4}", _connectionstring,
+                + "SalesOrder/GetOpenSales?connectionstring={0}&warehouse={1}&dateFrom={2}&dateTo={3}&filter={4}", EncodeQueryValue(_connectionstring),
                 EncodeQueryValue(WMSWarehouse),
                 model.StartDate.ToString("yyyy-MM-dd 00:00:00"),
                 model.EndDate.ToString("yyyy-MM-dd 23:59:59"),
@@ -595,7 +595,7 @@ namespace BRABEVAN.MVC.Controllers
             string _connectionstring = context.ConnectionString;
 
             string _url = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"]
-                + "SalesOrder/GetBackOrderLines?connectionstring={0}&warehouse={1}&dateFrom={2}&dateTo={3}&docNumber={4}", _connectionstring,
+                + "SalesOrder/GetBackOrderLines?connectionstring={0}&warehouse={1}&dateFrom={2}&dateTo={3}&docNumber={4}", EncodeQueryValue(_connectionstring),
                 EncodeQueryValue(model.Warehouse),
                 model.StartDate.ToString("yyyy-MM-dd 00:00:00"),
                 model.EndDate.ToString("yyyy-MM-dd 23:59:59"), EncodeQueryValue(model.SelectOrderNumber));
@@ -620,7 +620,7 @@ namespace BRABEVAN.MVC.Controllers
             this.WMSWarehouse = model.Warehouse;
 
             string _url = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"]
-                + "SalesOrder/GetOrderLines?connectionstring={0}&warehouse={1}&dateFrom={2}&dateTo={3}&docNumber={4}", _connectionstring,
+                + "SalesOrder/GetOrderLines?connectionstring={0}&warehouse={1}&dateFrom={2}&dateTo={3}&docNumber={4}", EncodeQueryValue(_connectionstring),
                 EncodeQueryValue(model.Warehouse),
                 model.StartDate.ToString("yyyy-MM-dd 00:00:00"),
                 model.EndDate.ToString("yyyy-MM-dd 23:59:59"), EncodeQueryValue(model.SelectOrderNumber));
@@ -1004,7 +1004,7 @@ namespace BRABEVAN.MVC.Controllers
                 case PickPackType.PICK:
                     _url = string.Format(
                    ConfigurationManager.AppSettings["BaseServiceUrl"]
-                   + "SalesOrder/GetPickedSalesOrder?connectionstring={0}", _connectionstring);
+                   + "SalesOrder/GetPickedSalesOrder?connectionstring={0}", EncodeQueryValue(_connectionstring));
                     _response = CallApi(_url, HTTPAction.GET, null);
                     response = new JavaScriptSerializer().Deserialize<List<SalesOrderLine>>(_response);
 
@@ -1017,7 +1017,7 @@ namespace BRABEVAN.MVC.Controllers
 
                     _url = string.Format(
                     ConfigurationManager.AppSettings["BaseServiceUrl"]
-                    + "SalesOrder/GetParkedSalesOrder?connectionstring={0}", _connectionstring);
+                    + "SalesOrder/GetParkedSalesOrder?connectionstring={0}", EncodeQueryValue(_connectionstring));
 
                     _response = CallApi(_url, HTTPAction.GET, null);
                     response = new JavaScriptSerializer().Deserialize<List<SalesOrderLine>>(_response);
@@ -1028,7 +1028,7 @@ namespace BRABEVAN.MVC.Controllers
 
                     _url = string.Format(
                    ConfigurationManager.AppSettings["BaseServiceUrl"]
-                   + "SalesOrder/GetRetreivedSalesOrders?connectionstring={0}", _connectionstring);
+                   + "SalesOrder/GetRetreivedSalesOrders?connectionstring={0}", EncodeQueryValue(_connectionstring));
 
                     _response = CallApi(_url, HTTPAction.GET, null);
                     response = new JavaScriptSerializer().Deserialize<List<SalesOrderLine>>(_response);
@@ -1039,7 +1039,7 @@ namespace BRABEVAN.MVC.Controllers
 
                     _url = string.Format(
                   ConfigurationManager.AppSettings["BaseServiceUrl"]
-                  + "SalesOrder/GetCompletededSalesOrder?connectionstring={0}&page={1}&pagesize={2}", _connectionstring, page, pageSize);
+                  + "SalesOrder/GetCompletededSalesOrder?connectionstring={0}&page={1}&pagesize={2}", EncodeQueryValue(_connectionstring), page, pageSize);
 
                     _response = CallApi(_url, HTTPAction.GET, null);
                     response = new JavaScriptSerializer().Deserialize<List<SalesOrderLine>>(_response);
@@ -1050,7 +1050,7 @@ namespace BRABEVAN.MVC.Controllers
 
                     _url = string.Format(
                     ConfigurationManager.AppSettings["BaseServiceUrl"]
-                    + "SalesOrder/GetReleasedSalesOrder?connectionstring={0}", _connectionstring);
+                    + "SalesOrder/GetReleasedSalesOrder?connectionstring={0}", EncodeQueryValue(_connectionstring));
 
                     _response = CallApi(_url, HTTPAction.GET, null);
                     response = new JavaScriptSerializer().Deserialize<List<SalesOrderLine>>(_response);
@@ -1061,7 +1061,7 @@ namespace BRABEVAN.MVC.Controllers
 
                     _url = string.Format(
                    ConfigurationManager.AppSettings["BaseServiceUrl"]
-                   + "SalesOrder/GetReadyToBePackedSalesOrder?connectionstring={0}", _connectionstring);
+                   + "SalesOrder/GetReadyToBePackedSalesOrder?connectionstring={0}", EncodeQueryValue(_connectionstring));
 
                     _response = CallApi(_url, HTTPAction.GET, null);
                     response = new JavaScriptSerializer().Deserialize<List<SalesOrderLine>>(_response);
@@ -1071,7 +1071,7 @@ namespace BRABEVAN.MVC.Controllers
                 case PickPackType.PACK_RETRIEVED:
                     _url = string.Format(
                    ConfigurationManager.AppSettings["BaseServiceUrl"]
-                   + "SalesOrder/GetPackRetrievedSalesOrder?connectionstring={0}", _connectionstring);
+                   + "SalesOrder/GetPackRetrievedSalesOrder?connectionstring={0}", EncodeQueryValue(_connectionstring));
 
                     _response = CallApi(_url, HTTPAction.GET, null);
                     response = new JavaScriptSerializer().Deserialize<List<SalesOrderLine>>(_response);
@@ -1081,7 +1081,7 @@ namespace BRABEVAN.MVC.Controllers
                 case PickPackType.PACK_PARKED:
                     _url = string.Format(
                   ConfigurationManager.AppSettings["BaseServiceUrl"]
-                  + "SalesOrder/GetPackParkedSalesOrder?connectionstring={0}", _connectionstring);
+                  + "SalesOrder/GetPackParkedSalesOrder?connectionstring={0}", EncodeQueryValue(_connectionstring));
 
                     _response = CallApi(_url, HTTPAction.GET, null);
                     response = new JavaScriptSerializer().Deserialize<List<SalesOrderLine>>(_response);
@@ -1091,7 +1091,7 @@ namespace BRABEVAN.MVC.Controllers
                 case PickPackType.PACKED:
                     _url = string.Format(
                     ConfigurationManager.AppSettings["BaseServiceUrl"]
-                    + "SalesOrder/GetPackedSalesOrder?connectionstring={0}", _connectionstring);
+                    + "SalesOrder/GetPackedSalesOrder?connectionstring={0}", EncodeQueryValue(_connectionstring));
 
                     _response = CallApi(_url, HTTPAction.GET, null);
                     response = new JavaScriptSerializer().Deserialize<List<SalesOrderLine>>(_response);
@@ -1249,7 +1249,7 @@ namespace BRABEVAN.MVC.Controllers
             string _connectionstring = context.ConnectionString;
 
             string _url = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"]
-                + "Shipment/GetPresetCartons?connectionstring={0}", _connectionstring);
+                + "Shipment/GetPresetCartons?connectionstring={0}", EncodeQueryValue(_connectionstring));
 
             string _response = CallApi(_url, HTTPAction.GET, null);
             IEnumerable<CartonRequest> response = new JavaScriptSerializer().Deserialize<List<CartonRequest>>(_response);
@@ -1268,7 +1268,7 @@ namespace BRABEVAN.MVC.Controllers
         public ActionResult GetShipmentDetails([DataSourceRequest] DataSourceRequest request, String sNumber)
         {
             string _url = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"]
-               + "Shipment/GetShipmentDetails?connectionstring={0}&sNumber={1}", CurrentSession.ConnectionString, EncodeQueryValue(sNumber));
+               + "Shipment/GetShipmentDetails?connectionstring={0}&sNumber={1}", EncodeQueryValue(CurrentSession.ConnectionString), EncodeQueryValue(sNumber));
 
             string _response = CallApi(_url, HTTPAction.GET, null);
             IEnumerable<ShipmentDetails> response = new JavaScriptSerializer().Deserialize<List<ShipmentDetails>>(_response);

@@ -23,7 +23,7 @@ namespace BRABEVAN.MVC.Service
             {
                 var connectionstring = sessionContext.ConnectionString;
 
-                var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "Customer/GetAllCustomer_CacheMirror?connectionstring={0}", connectionstring);
+                var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "Customer/GetAllCustomer_CacheMirror?connectionstring={0}", Uri.EscapeDataString(connectionstring));
                 var returnval = CallApi(uri, HTTPAction.GET);
 
                 var customers = new JavaScriptSerializer().Deserialize<IList<Customer>>(returnval);
@@ -38,7 +38,7 @@ namespace BRABEVAN.MVC.Service
                 // The filter is trimmed before encoding, so a null searchValue throws here rather
                 // than reaching the service; the empty url, user and password parameters are sent
                 // on every call.
-                var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "Customer/GetAllCustomersFunction_Mirrorcache?url=&user=&password=&filter={0}&connectionstring={1}", Uri.EscapeDataString(searchValue.Trim()), connectionstring);
+                var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "Customer/GetAllCustomersFunction_Mirrorcache?url=&user=&password=&filter={0}&connectionstring={1}", Uri.EscapeDataString(searchValue.Trim()), Uri.EscapeDataString(connectionstring));
                 var returnval = CallApi(uri, HTTPAction.GET);
 
                 var customers = new JavaScriptSerializer().Deserialize<IList<Customer>>(returnval);
@@ -53,7 +53,7 @@ namespace BRABEVAN.MVC.Service
                 // The connection values are crossed on purpose of the query: ErpConnection goes in
                 // as connectionstring and the session's ConnectionString as paramConnectionstring.
                 var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "Customer/GetAllCustomersFunction_Mirrorcache_ForMobile?url=&user=&password=&filter={0}&connectionstring={1}&paramConnectionstring={2}&erpSystem={3}&login={4}", 
-                    Uri.EscapeDataString(searchValue.Trim()),sessionContext.ErpConnection,sessionContext.ConnectionString,sessionContext.ERPSystem,sessionContext.LogInUserName);
+                    Uri.EscapeDataString(searchValue.Trim()),Uri.EscapeDataString(sessionContext.ErpConnection ?? ""),Uri.EscapeDataString(sessionContext.ConnectionString),Uri.EscapeDataString(sessionContext.ERPSystem ?? ""),Uri.EscapeDataString(sessionContext.LogInUserName));
                 
                 var returnval = CallApi(uri, HTTPAction.GET);
                 var customers = new JavaScriptSerializer().Deserialize<IList<Customer>>(returnval);
@@ -65,9 +65,7 @@ namespace BRABEVAN.MVC.Service
             {
                 var connectionstring = sessionContext.ConnectionString;
 
-                // Only the customer id is URL-encoded; the connection string goes into the query
-                // as it stands.
-                var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "Customer/GetAllCustomerById_Mirrorcache?connectionstring={0}&customerId={1}", sessionContext.ConnectionString, Uri.EscapeDataString(customerId ?? ""));
+                var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "Customer/GetAllCustomerById_Mirrorcache?connectionstring={0}&customerId={1}", Uri.EscapeDataString(sessionContext.ConnectionString), Uri.EscapeDataString(customerId ?? ""));
                 var returnval = CallApi(uri, HTTPAction.GET);
                 
                 var customer = new JavaScriptSerializer().Deserialize<Customer>(returnval);
@@ -131,7 +129,7 @@ namespace BRABEVAN.MVC.Service
                 // ConnectionString fills paramConnectionString.
                 var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"]
                    + "Order/GetCustomerDetails?connectionstring={0}&paramConnectionString={1}&ERPSystem={2}&customerId={3}",
-                  sessionContext.ErpConnection, connectionstring, sessionContext.ERPSystem, Uri.EscapeDataString(customerId ?? "")); 
+                  Uri.EscapeDataString(sessionContext.ErpConnection ?? ""), Uri.EscapeDataString(connectionstring), Uri.EscapeDataString(sessionContext.ERPSystem ?? ""), Uri.EscapeDataString(customerId ?? "")); 
          
                 var returnval = CallApi(uri, HTTPAction.GET);
 

@@ -56,9 +56,9 @@ namespace BRABEVAN.MVC.Service
         {
             var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "SalesOrder/TempReadLines?companyGuid={0}&username={1}&customerCode={2}&orderNbr={3}",
                             sessionContext.CompanyDatabaseGUID, 
-                            sessionContext.LogInUserName, 
-                            sessionContext.CurrentCustomerId, 
-                            sessionContext.OverrideOrder);                            
+                            Uri.EscapeDataString(sessionContext.LogInUserName), 
+                            Uri.EscapeDataString(sessionContext.CurrentCustomerId ?? ""), 
+                            Uri.EscapeDataString(sessionContext.OverrideOrder ?? ""));                            
             
             var returnval = CallApi(uri, HTTPAction.GET);
 
@@ -142,9 +142,9 @@ namespace BRABEVAN.MVC.Service
             // are removed.
             var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "SalesOrder/TempRemove?companyGuid={0}&username={1}&customerCode={2}&orderNbr={3}",
                              sessionContext.CompanyDatabaseGUID, 
-                             sessionContext.LogInUserName, 
-                             sessionContext.CurrentCustomerId, 
-                             sessionContext.OverrideOrder);                            
+                             Uri.EscapeDataString(sessionContext.LogInUserName), 
+                             Uri.EscapeDataString(sessionContext.CurrentCustomerId ?? ""), 
+                             Uri.EscapeDataString(sessionContext.OverrideOrder ?? ""));                            
             
             var returnval = CallApi(uri, HTTPAction.DELETE);
 
@@ -180,7 +180,7 @@ namespace BRABEVAN.MVC.Service
             // than company GUID.
             var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] 
                 + "SalesOrder/GetOrderLines?connectionstring={0}&warehouse={1}&dateFrom={2}&dateTo={3}&docNumber={4}",
-               connectionstring, Uri.EscapeDataString(warehouse ?? ""), Uri.EscapeDataString(dateFrom ?? ""), Uri.EscapeDataString(dateTo ?? ""), Uri.EscapeDataString(docNumber ?? "")); 
+               Uri.EscapeDataString(connectionstring), Uri.EscapeDataString(warehouse ?? ""), Uri.EscapeDataString(dateFrom ?? ""), Uri.EscapeDataString(dateTo ?? ""), Uri.EscapeDataString(docNumber ?? "")); 
          
             var returnval = CallApi(uri, HTTPAction.GET);
 

@@ -11,7 +11,7 @@ namespace BRABEVAN.MVC.Service
     {
         public IList<Warehouse> GetWarehouses(SessionContext sessionContext)
         {
-            var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "Warehouse/GetWarehouses?connectionstring={0}", sessionContext.ConnectionString);
+            var uri = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "Warehouse/GetWarehouses?connectionstring={0}", System.Uri.EscapeDataString(sessionContext.ConnectionString));
             return new JavaScriptSerializer().Deserialize<IList<Warehouse>>(CallApi(uri, HTTPAction.GET));
         }
     }
