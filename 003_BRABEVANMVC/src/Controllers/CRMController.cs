@@ -75,7 +75,7 @@ namespace BRABEVAN.MVC.Controllers
                 var session = CurrentSession;
                 viewAll = viewAll && session.Access_Level == 0;
                 string connectionString = session.ConnectionString;
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllLeads?connectionstring=" + connectionString + "&searchValue=" + searchValue + "&viewAll=" + viewAll + "&user=" + CurrentSession.UserName;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllLeads?connectionstring=" + Uri.EscapeDataString(connectionString) + "&searchValue=" + Uri.EscapeDataString(searchValue ?? "") + "&viewAll=" + viewAll + "&user=" + Uri.EscapeDataString(CurrentSession.UserName);
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Leads> view = serializer.Deserialize<List<Leads>>(JsonString);
@@ -112,7 +112,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllContacts?connectionstring=" + connectionString + "&searchValue=" + searchValue;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllContacts?connectionstring=" + Uri.EscapeDataString(connectionString) + "&searchValue=" + Uri.EscapeDataString(searchValue ?? "");
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Contact> view = serializer.Deserialize<List<Contact>>(JsonString);
@@ -149,7 +149,7 @@ namespace BRABEVAN.MVC.Controllers
                 var session = CurrentSession;
                 viewAll = viewAll && session.Access_Level == 0;
                 string connectionString = session.ConnectionString;
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllOppertunities?connectionstring=" + connectionString + "&searchValue=" + searchValue + "&viewAll=" + viewAll + "&user=" + CurrentSession.UserName;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllOppertunities?connectionstring=" + Uri.EscapeDataString(connectionString) + "&searchValue=" + Uri.EscapeDataString(searchValue ?? "") + "&viewAll=" + viewAll + "&user=" + Uri.EscapeDataString(CurrentSession.UserName);
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Opportunities> view = serializer.Deserialize<List<Opportunities>>(JsonString);
@@ -187,7 +187,7 @@ namespace BRABEVAN.MVC.Controllers
                 var session = CurrentSession;
                 viewAll = viewAll && session.Access_Level == 0;
                 string connectionString = session.ConnectionString;
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllTasks?connectionstring=" + connectionString + "&searchValue=" + searchValue + "&viewAll=" + viewAll + "&userGuid=" + CurrentSession.UserGuid;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllTasks?connectionstring=" + Uri.EscapeDataString(connectionString) + "&searchValue=" + Uri.EscapeDataString(searchValue ?? "") + "&viewAll=" + viewAll + "&userGuid=" + CurrentSession.UserGuid;
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Tasks> view = serializer.Deserialize<List<Tasks>>(JsonString);
@@ -222,7 +222,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllLeadStatus?connectionstring=" + connectionString;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllLeadStatus?connectionstring=" + Uri.EscapeDataString(connectionString);
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<LeadStatus> view = serializer.Deserialize<List<LeadStatus>>(JsonString);
@@ -249,7 +249,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllLeadStages?connectionstring=" + connectionString;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllLeadStages?connectionstring=" + Uri.EscapeDataString(connectionString);
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<LeadStage> view = serializer.Deserialize<List<LeadStage>>(JsonString);
@@ -315,7 +315,7 @@ namespace BRABEVAN.MVC.Controllers
 
                 var sessionContext = CurrentSession;
                 string connectionString = sessionContext.ConnectionString;
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetLeadByLeadId?connectionstring=" + connectionString + "&leadId=" + id;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetLeadByLeadId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&leadId=" + id;
                 string JsonString = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Leads> dtLeadsResult = serializer1.Deserialize<List<Leads>>(JsonString);
@@ -452,7 +452,7 @@ namespace BRABEVAN.MVC.Controllers
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
 
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllTaskPriorities?connectionstring=" + connectionString;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllTaskPriorities?connectionstring=" + Uri.EscapeDataString(connectionString);
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<PelvoVia.TaskPriority> view = serializer.Deserialize<List<PelvoVia.TaskPriority>>(JsonString);
@@ -480,7 +480,7 @@ namespace BRABEVAN.MVC.Controllers
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
 
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllTaskCategories?connectionstring=" + connectionString;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllTaskCategories?connectionstring=" + Uri.EscapeDataString(connectionString);
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<PelvoVia.TaskCategory> view = serializer.Deserialize<List<PelvoVia.TaskCategory>>(JsonString);
@@ -508,7 +508,7 @@ namespace BRABEVAN.MVC.Controllers
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
 
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllFrom_tUserRegistration?connectionstring=" + connectionString + "&searchValue=" + text + "&companyGuid=" + session.CompanyDatabaseGUID;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllFrom_tUserRegistration?connectionstring=" + Uri.EscapeDataString(connectionString) + "&searchValue=" + Uri.EscapeDataString(text ?? "") + "&companyGuid=" + session.CompanyDatabaseGUID;
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<CaldeZo.tUser_Registration> view = serializer.Deserialize<List<CaldeZo.tUser_Registration>>(JsonString);
@@ -530,7 +530,7 @@ namespace BRABEVAN.MVC.Controllers
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
 
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllFrom_tUserRegistration?connectionstring=" + connectionString + "&searchValue=" + text + "&companyGuid=" + session.CompanyDatabaseGUID;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllFrom_tUserRegistration?connectionstring=" + Uri.EscapeDataString(connectionString) + "&searchValue=" + Uri.EscapeDataString(text ?? "") + "&companyGuid=" + session.CompanyDatabaseGUID;
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<CaldeZo.tUser_Registration> view = serializer.Deserialize<List<CaldeZo.tUser_Registration>>(JsonString);
@@ -667,7 +667,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var sessionContext = CurrentSession;
                 string connectionString = sessionContext.ConnectionString;
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetContactByContactId?connectionstring=" + connectionString + "&contactId=" + id;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetContactByContactId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&contactId=" + id;
                 string JsonString1 = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Contact> dtContactResul = serializer1.Deserialize<List<Contact>>(JsonString1);
@@ -702,7 +702,7 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetContactsById?connectionstring=" + CurrentSession.ConnectionString + "&leadId=" + leadId;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetContactsById?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&leadId=" + leadId;
                 string JsonString1 = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Contact> dtContactResult = serializer1.Deserialize<List<Contact>>(JsonString1);
@@ -803,7 +803,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var sessionContext = CurrentSession;
                 string connectionString = sessionContext.ConnectionString;
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetActivityByActivityId?connectionstring=" + connectionString + "&activityId=" + id;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetActivityByActivityId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&activityId=" + id;
                 string JsonString1 = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Activities> dtActivityResult = serializer1.Deserialize<List<Activities>>(JsonString1);
@@ -874,7 +874,7 @@ namespace BRABEVAN.MVC.Controllers
 
                 var sessionContext = CurrentSession;
                 string connectionString = sessionContext.ConnectionString;
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetTaskByTaskId?connectionstring=" + connectionString + "&leadId=" + id;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetTaskByTaskId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&leadId=" + id;
                 string JsonString = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Tasks> dtTaskResult = serializer1.Deserialize<List<Tasks>>(JsonString);
@@ -900,7 +900,7 @@ namespace BRABEVAN.MVC.Controllers
                 }
 
                 #region Get Attendees
-                url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllAttendeesByTaskId?connectionstring=" + connectionString + "&taskId=" + id;
+                url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllAttendeesByTaskId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&taskId=" + id;
                 JsonString = CallApi(url1, HTTPAction.GET, null);
                 var attendeeList = serializer1.Deserialize<List<PelvoVia.TaskAttendees>>(JsonString);
 
@@ -1035,7 +1035,7 @@ namespace BRABEVAN.MVC.Controllers
                 }
 
                 //Delete all attendees
-                url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteAttendee?connectionstring=" + CurrentSession.ConnectionString + "&id=" + view.TaskID;
+                url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteAttendee?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&id=" + view.TaskID;
                 string result = CallApi(url, HTTPAction.GET, null);
 
                 #region Insert Task Attendee
@@ -1131,7 +1131,7 @@ namespace BRABEVAN.MVC.Controllers
                     }
 
                     //Delete all attendees
-                    url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteAttendee?connectionstring=" + CurrentSession.ConnectionString + "&id=" + view.TaskID;
+                    url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteAttendee?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&id=" + view.TaskID;
                     string result = CallApi(url, HTTPAction.GET, null);
 
                     #region Insert Task Attendee
@@ -1167,7 +1167,7 @@ namespace BRABEVAN.MVC.Controllers
 
                 var sessionContext = CurrentSession;
                 string connectionString = sessionContext.ConnectionString;
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetTaskByTaskId?connectionstring=" + connectionString + "&leadId=" + id;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetTaskByTaskId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&leadId=" + id;
                 string JsonString = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Tasks> dtTaskResult = serializer1.Deserialize<List<Tasks>>(JsonString);
@@ -1193,7 +1193,7 @@ namespace BRABEVAN.MVC.Controllers
                 }
 
                 #region Get Attendees
-                url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllAttendeesByTaskId?connectionstring=" + connectionString + "&taskId=" + id;
+                url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllAttendeesByTaskId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&taskId=" + id;
                 JsonString = CallApi(url1, HTTPAction.GET, null);
                 var attendeeList = serializer1.Deserialize<List<PelvoVia.TaskAttendees>>(JsonString);
 
@@ -1220,7 +1220,7 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetTasksById?linkType=" + linkType + "&connectionstring=" + CurrentSession.ConnectionString + "&linkId=" + linkId;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetTasksById?linkType=" + Uri.EscapeDataString(linkType ?? "") + "&connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&linkId=" + linkId;
                 string JsonString1 = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Tasks> response = serializer1.Deserialize<List<Tasks>>(JsonString1);
@@ -1252,7 +1252,7 @@ namespace BRABEVAN.MVC.Controllers
                 }
 
                 string connectionString = session.ConnectionString;
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/CustomerIdAlreadyExists?connectionstring=" + connectionString + "&id=" + view.CustomerId;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/CustomerIdAlreadyExists?connectionstring=" + Uri.EscapeDataString(connectionString) + "&id=" + Uri.EscapeDataString(view.CustomerId ?? "");
                 bool custExists = false;
 
                 string response = "";
@@ -1398,7 +1398,7 @@ namespace BRABEVAN.MVC.Controllers
                 var sessionContext = CurrentSession;
                 string connectionString = sessionContext.ConnectionString;
 
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunityByOpportunityId?connectionstring=" + connectionString + "&opportunityId=" + id;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunityByOpportunityId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&opportunityId=" + id;
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Opportunities> response = serializer.Deserialize<List<Opportunities>>(JsonString);
@@ -1437,7 +1437,7 @@ namespace BRABEVAN.MVC.Controllers
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
 
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllCompaniesForContact?connectionstring=" + connectionString + "&searchValue=" + text;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllCompaniesForContact?connectionstring=" + Uri.EscapeDataString(connectionString) + "&searchValue=" + Uri.EscapeDataString(text ?? "");
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<PelvoVia.Leads> view = serializer.Deserialize<List<PelvoVia.Leads>>(JsonString);
@@ -1462,7 +1462,7 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunitiesById?connectionstring=" + CurrentSession.ConnectionString + "&leadId=" + leadId;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunitiesById?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&leadId=" + leadId;
                 string JsonString1 = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Opportunities> dtOpportunityResult = serializer1.Deserialize<List<Opportunities>>(JsonString1);
@@ -1519,7 +1519,7 @@ namespace BRABEVAN.MVC.Controllers
                 var sessionContext = CurrentSession;
                 string connectionString = sessionContext.ConnectionString;
 
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunityByOpportunityId?connectionstring=" + connectionString + "&opportunityId=" + id;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunityByOpportunityId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&opportunityId=" + id;
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Opportunities> response = serializer.Deserialize<List<Opportunities>>(JsonString);
@@ -1644,7 +1644,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllOpportunityStatus?connectionstring=" + connectionString;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllOpportunityStatus?connectionstring=" + Uri.EscapeDataString(connectionString);
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<LeadStatus> view = serializer.Deserialize<List<LeadStatus>>(JsonString);
@@ -1671,7 +1671,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var session = CurrentSession;
                 string connectionString = session.ConnectionString;
-                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllOpportunityStages?connectionstring=" + connectionString;
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllOpportunityStages?connectionstring=" + Uri.EscapeDataString(connectionString);
                 string JsonString = CallApi(url, HTTPAction.GET, null);
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<OpportunityStage> view = serializer.Deserialize<List<OpportunityStage>>(JsonString);
@@ -1730,7 +1730,7 @@ namespace BRABEVAN.MVC.Controllers
 
                 var sessionContext = CurrentSession;
                 string connectionString = sessionContext.ConnectionString;
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetContactByContactId?connectionstring=" + connectionString + "&contactId=" + id;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetContactByContactId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&contactId=" + id;
                 string JsonString1 = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Contact> dtContactResul = serializer1.Deserialize<List<Contact>>(JsonString1);
@@ -1866,7 +1866,7 @@ namespace BRABEVAN.MVC.Controllers
                 }
 
                 //Delete From Contact Lead Relation
-                url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteContactLeadRelation?connectionstring=" + CurrentSession.ConnectionString +
+                url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteContactLeadRelation?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) +
                         "&contactId=" + contact.ContactID + "&leadId=" + contact.PreviousLeadID;
                 string result = CallApi(url, HTTPAction.GET, null);
 
@@ -1905,7 +1905,7 @@ namespace BRABEVAN.MVC.Controllers
         {
             try
             {
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllLeadsByContactId?connectionstring=" + CurrentSession.ConnectionString + "&contactId=" + contactId;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllLeadsByContactId?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&contactId=" + contactId;
                 string JsonString1 = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Leads> dtLeadResult = serializer1.Deserialize<List<Leads>>(JsonString1);
@@ -2027,7 +2027,7 @@ namespace BRABEVAN.MVC.Controllers
             {
                 var sessionContext = CurrentSession;
                 string connectionString = sessionContext.ConnectionString;
-                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetLeadByLeadId?connectionstring=" + connectionString + "&leadId=" + id;
+                string url1 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetLeadByLeadId?connectionstring=" + Uri.EscapeDataString(connectionString) + "&leadId=" + id;
                 string JsonString = CallApi(url1, HTTPAction.GET, null);
                 var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
                 List<Leads> dtLeadsResult = serializer1.Deserialize<List<Leads>>(JsonString);
@@ -2136,7 +2136,7 @@ namespace BRABEVAN.MVC.Controllers
             var session = CurrentSession;
             string connectionString = session.ConnectionString;
 
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllExistingLeadsNotAddedInContact?connectionstring=" + connectionString + "&contactId=" + contactId;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllExistingLeadsNotAddedInContact?connectionstring=" + Uri.EscapeDataString(connectionString) + "&contactId=" + contactId;
             string JsonString = CallApi(url, HTTPAction.GET, null);
             var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
             List<PelvoVia.Leads> view = serializer.Deserialize<List<PelvoVia.Leads>>(JsonString);
@@ -2153,7 +2153,7 @@ namespace BRABEVAN.MVC.Controllers
             var session = CurrentSession;
             string connectionString = session.ConnectionString;
 
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllExistingContactsNotAddedInLead?connectionstring=" + connectionString + "&leadId=" + leadId;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetAllExistingContactsNotAddedInLead?connectionstring=" + Uri.EscapeDataString(connectionString) + "&leadId=" + leadId;
             string JsonString = CallApi(url, HTTPAction.GET, null);
             var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
             List<PelvoVia.Contact> view = serializer.Deserialize<List<PelvoVia.Contact>>(JsonString);
@@ -2173,7 +2173,7 @@ namespace BRABEVAN.MVC.Controllers
                 return RedirectToAction("NoPermission", "Access");
             }
 
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteLead?connectionstring=" + CurrentSession.ConnectionString + "&id=" + id + "&user=" + CurrentSession.UserName;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteLead?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&id=" + id + "&user=" + Uri.EscapeDataString(CurrentSession.UserName);
             string result1 = CallApi(url, HTTPAction.GET, null);
 
             return Json("ok", JsonRequestBehavior.AllowGet);
@@ -2187,7 +2187,7 @@ namespace BRABEVAN.MVC.Controllers
                 return RedirectToAction("NoPermission", "Access");
             }
 
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteContact?connectionstring=" + CurrentSession.ConnectionString + "&id=" + id + "&user=" + CurrentSession.UserName;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteContact?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&id=" + id + "&user=" + Uri.EscapeDataString(CurrentSession.UserName);
             string result1 = CallApi(url, HTTPAction.GET, null);
             return Json("ok", JsonRequestBehavior.AllowGet);
         }
@@ -2200,7 +2200,7 @@ namespace BRABEVAN.MVC.Controllers
                 return RedirectToAction("NoPermission", "Access");
             }
 
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteActivity?connectionstring=" + CurrentSession.ConnectionString + "&id=" + id + "&user=" + CurrentSession.UserName;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteActivity?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&id=" + id + "&user=" + Uri.EscapeDataString(CurrentSession.UserName);
             string result1 = CallApi(url, HTTPAction.GET, null);
             return Json("ok", JsonRequestBehavior.AllowGet);
         }
@@ -2213,7 +2213,7 @@ namespace BRABEVAN.MVC.Controllers
                 return RedirectToAction("NoPermission", "Access");
             }
 
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteOpportunity?connectionstring=" + CurrentSession.ConnectionString + "&id=" + id + "&user=" + CurrentSession.UserName;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteOpportunity?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&id=" + id + "&user=" + Uri.EscapeDataString(CurrentSession.UserName);
             string result1 = CallApi(url, HTTPAction.GET, null);
 
             return Json("ok", JsonRequestBehavior.AllowGet);
@@ -2227,7 +2227,7 @@ namespace BRABEVAN.MVC.Controllers
                 return RedirectToAction("NoPermission", "Access");
             }
 
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteTask?connectionstring=" + CurrentSession.ConnectionString + "&id=" + id + "&user=" + CurrentSession.UserName;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/DeleteTask?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&id=" + id + "&user=" + Uri.EscapeDataString(CurrentSession.UserName);
             string result1 = CallApi(url, HTTPAction.GET, null);
             return Json("ok", JsonRequestBehavior.AllowGet);
         }
@@ -2336,7 +2336,7 @@ namespace BRABEVAN.MVC.Controllers
             string url = "";
             string JsonString = "";
 
-            url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunitiesById?connectionstring=" + CurrentSession.ConnectionString + "&leadId=" + linkId;
+            url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunitiesById?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&leadId=" + linkId;
             JsonString = CallApi(url, HTTPAction.GET, null);
             var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
             List<Opportunities> oppertunities = serializer1.Deserialize<List<Opportunities>>(JsonString);
@@ -2481,7 +2481,7 @@ namespace BRABEVAN.MVC.Controllers
             string url = "";
             string JsonString = "";
 
-            url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunitiesById?connectionstring=" + CurrentSession.ConnectionString + "&leadId=" + linkId;
+            url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunitiesById?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&leadId=" + linkId;
             JsonString = CallApi(url, HTTPAction.GET, null);
             var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
             List<Opportunities> oppertunities = serializer1.Deserialize<List<Opportunities>>(JsonString);
@@ -2537,7 +2537,7 @@ namespace BRABEVAN.MVC.Controllers
             string url = "";
             string JsonString = "";
 
-            url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunitiesById?connectionstring=" + CurrentSession.ConnectionString + "&leadId=" + linkId;
+            url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetOpportunitiesById?connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&leadId=" + linkId;
             JsonString = CallApi(url, HTTPAction.GET, null);
             var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
             List<Opportunities> oppertunities = serializer1.Deserialize<List<Opportunities>>(JsonString);
@@ -2577,7 +2577,7 @@ namespace BRABEVAN.MVC.Controllers
 
         private List<Activities> GetAllLeadActivities(int linkId)
         {
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetActivitiesById?linkType=L" + "&connectionstring=" + CurrentSession.ConnectionString + "&linkId=" + linkId;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetActivitiesById?linkType=L" + "&connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&linkId=" + linkId;
             string JsonString = CallApi(url, HTTPAction.GET, null);
             var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
             List<Activities> response = serializer1.Deserialize<List<Activities>>(JsonString);
@@ -2586,7 +2586,7 @@ namespace BRABEVAN.MVC.Controllers
 
         private List<Activities> GetAllOpportunityActivities(int linkId)
         {
-            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetActivitiesById?linkType=O" + "&connectionstring=" + CurrentSession.ConnectionString + "&linkId=" + linkId;
+            string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "CRM/GetActivitiesById?linkType=O" + "&connectionstring=" + Uri.EscapeDataString(CurrentSession.ConnectionString) + "&linkId=" + linkId;
             string JsonString = CallApi(url, HTTPAction.GET, null);
             var serializer1 = new System.Web.Script.Serialization.JavaScriptSerializer();
             List<Activities> response = serializer1.Deserialize<List<Activities>>(JsonString);
