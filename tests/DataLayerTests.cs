@@ -86,6 +86,14 @@ namespace Tests
         }
 
         [Fact]
+        public void OrderDalStoresANullParameterAsNull()
+        {
+            string order = Guid.NewGuid().ToString();
+            new OrderDal().InsertOrderLine("INSERT INTO tSAPB1RequestQ (SAPB1_Request, SAPB1_Request_Parameters) VALUES (@1, @2)", Db.Cache, new object[] { null, order });
+            Assert.Equal(1L, Convert.ToInt64(Db.Scalar(Db.Cache, "SELECT COUNT(*) FROM tSAPB1RequestQ WHERE SAPB1_Request IS NULL AND SAPB1_Request_Parameters = '" + order + "'; DELETE FROM tSAPB1RequestQ WHERE SAPB1_Request_Parameters = '" + order + "'")));
+        }
+
+        [Fact]
         public void GetDataTableGivesNullOnFailure()
         {
             Assert.Null(new OrderDal().GetOrderDetails("SELECT * FROM tNoSuchTable", Db.Cache));

@@ -70,6 +70,7 @@ INSERT INTO tPickDetails (PickID, PickEntry, PickHeaderGUID, HDR_SalesID, STOCKC
             string manifest = File.ReadAllText(Path.Combine(Run, "manifests", name));
             Assert.Contains(connote + "01", manifest);
             Assert.Contains(connote + "02", manifest);
+            Assert.Contains(",FRT-C1,Freight customer,", manifest);
 
             Assert.Equal("true", browser.Form(Site + "Freight/SendoFTPByFile", new NameValueCollection { { "manifestName", name } }));
             Assert.Equal(manifest, File.ReadAllText(Path.Combine(Run, "ftp", name)));

@@ -58,6 +58,14 @@ INSERT INTO tAPI_StockItems_Suppliers (ItemCode, SupplierNo, SupplierName) VALUE
         }
 
         [Fact]
+        public void MirrorDbListsTheLabelFormatsAndNumbersOfLabels()
+        {
+            var api = new BRABEVAN.Api.MirrorDbApi();
+            Assert.Contains("ItemLabel.txt", api.GetAllLabelFormats().Rows.Cast<System.Data.DataRow>().Select(r => r["LabelFormat"].ToString()));
+            Assert.Equal("1 Labels per item,0 One per item on hand", string.Join(",", api.GetAllNumberOfLabels().Rows.Cast<System.Data.DataRow>().Select(r => r["NumberOfLabels"] + " " + r["Name"])));
+        }
+
+        [Fact]
         public void SsccLabelsPrintWithTheirBatchAndCount()
         {
             DateTime start = DateTime.UtcNow.AddSeconds(-1);

@@ -131,6 +131,13 @@ namespace BRABEVAN.Api
             {
 
             }
+            finally
+            {
+                if (client != null)
+                {
+                    client.Close();
+                }
+            }
             return null;
         }
 
@@ -155,6 +162,13 @@ namespace BRABEVAN.Api
             catch (Exception ex)
             {
 
+            }
+            finally
+            {
+                if (client != null)
+                {
+                    client.Close();
+                }
             }
             // If the call throws before filling dsOut, the empty DataSet created above has no
             // tables, so the result is null.
@@ -191,6 +205,13 @@ namespace BRABEVAN.Api
             {
 
             }
+            finally
+            {
+                if (client != null)
+                {
+                    client.Close();
+                }
+            }
             if (dsOut != null)
             {
                 if (dsOut.Tables.Count > 0)
@@ -222,6 +243,13 @@ namespace BRABEVAN.Api
             catch (Exception ex)
             {
 
+            }
+            finally
+            {
+                if (client != null)
+                {
+                    client.Close();
+                }
             }
 
             if (dsOut != null)
@@ -255,6 +283,13 @@ namespace BRABEVAN.Api
             catch (Exception ex)
             {
 
+            }
+            finally
+            {
+                if (client != null)
+                {
+                    client.Close();
+                }
             }
 
             if (dsOut != null)
@@ -312,6 +347,13 @@ namespace BRABEVAN.Api
             {
                 return "";
             }
+            finally
+            {
+                if (client != null)
+                {
+                    client.Close();
+                }
+            }
         }
 
         /// <summary>
@@ -332,6 +374,13 @@ namespace BRABEVAN.Api
             catch (Exception ex)
             {
                 return "";
+            }
+            finally
+            {
+                if (client != null)
+                {
+                    client.Close();
+                }
             }
         }
 
@@ -371,11 +420,12 @@ namespace BRABEVAN.Api
         /// </summary>
         public string GetAllPrinters()
         {
+            ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient client = null;
             try
             {
                 DataSet queryDS = new DataSet();
 
-                ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
+                client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
 
                 TimeSpan inTime = new TimeSpan(0, 0, 10);//TIMEOUT ON API CALL
                 client.Endpoint.Binding.SendTimeout = inTime;
@@ -398,6 +448,13 @@ namespace BRABEVAN.Api
                 log.Debug(MethodBase.GetCurrentMethod().ToString() + ": " + ex.Message);
                 throw new System.Exception("Error Occurs in function:  " + System.Reflection.MethodBase.GetCurrentMethod().ToString() + ": " + ex.Message);
 
+            }
+            finally
+            {
+                if (client != null)
+                {
+                    client.Close();
+                }
             }
         }
 

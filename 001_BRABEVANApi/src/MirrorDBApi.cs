@@ -26,11 +26,11 @@ namespace BRABEVAN.Api
 
         public DataTable GetAllLabelFormats()
         {
-            return ExecuteDataTable("Labels4GetSubCategories", null);
+            return ExecuteDataTable("Labels4GetLabelFormats", null);
         }
         public DataTable GetAllNumberOfLabels()
         {
-            return ExecuteDataTable("Labels4GetSubCategories", null);
+            return ExecuteDataTable("Labels4GetNumberOfLabels", null);
         }
 
         public string FillItemPropertyFilter()

@@ -63,6 +63,15 @@ namespace MirrorDb
                         return new fVALBERO_PickFunctionsResponse(OK, Query("SELECT StockGroup2 AS GroupNo, GroupName FROM tAPI_StockItems_SubCategories ORDER BY GroupName", "T"));
                     case "Labels4GetSuppliers":
                         return new fVALBERO_PickFunctionsResponse(OK, Query("SELECT DISTINCT SupplierNo AS AccNo, SupplierName AS Name FROM tAPI_StockItems_Suppliers ORDER BY SupplierName", "T"));
+                    case "Labels4GetLabelFormats":
+                        // the format files of the template folder
+                        var formats = new DataSet();
+                        formats.Tables.Add("T").Columns.Add("LabelFormat");
+                        foreach (var file in Directory.GetFiles(Setting("TemplatePath"), "*.txt")) formats.Tables[0].Rows.Add(Path.GetFileName(file));
+                        return new fVALBERO_PickFunctionsResponse(OK, formats);
+                    case "Labels4GetNumberOfLabels":
+                        // the ways of counting labels that ad hoc printing offers (its NumberOfLabels)
+                        return new fVALBERO_PickFunctionsResponse(OK, Query("SELECT 1 AS NumberOfLabels, 'Labels per item' AS Name UNION ALL SELECT 0, 'One per item on hand'", "T"));
                     case "Labels4CheckBatchorSerial":
                         return new fVALBERO_PickFunctionsResponse(OK, Query("SELECT HAS_BN, HAS_SN FROM tAPI_StockItems WHERE ItemCode = @1", "T", p[0]));
                     case "Labels4GetAllItemsForPrint":

@@ -42,10 +42,10 @@ namespace BRABEVAN.DataAccess
                 if (parameters != null)
                 {
                     // Parameters are named by 1-based position, so the SQL must use @1, @2 and so
-                    // on; a null element is sent as an empty string, never as DBNull.
+                    // on; a null element is sent as DBNull, so the column is stored as NULL.
                     for (int i = 1; i <= parameters.Length; i++)
                     {
-                        dbCommand.Parameters.Add(new SqlParameter("@" + i, parameters[i - 1] ?? ""));
+                        dbCommand.Parameters.Add(new SqlParameter("@" + i, parameters[i - 1] ?? DBNull.Value));
                     }
                 }
 
