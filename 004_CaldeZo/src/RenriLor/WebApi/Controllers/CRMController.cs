@@ -283,9 +283,9 @@ namespace RenriLor.WebApi.Controllers
     [HttpPost]
     public void InsertTaskAttendee(List<TaskAttendees> attendees)
     {
-      foreach (var a in attendees)
+      foreach (var attendee in attendees)
       {
-        new DataAccessAbs().ExecuteNonQuery("INSERT INTO tCRM_TaskAttendees (TaskID, Attendee, AttendeeEmail) VALUES (@1, @2, @3)", a.ConnectionString, new object[] { a.TaskID, a.Attendee, a.AttendeeEmail });
+        new DataAccessAbs().ExecuteNonQuery("INSERT INTO tCRM_TaskAttendees (TaskID, Attendee, AttendeeEmail) VALUES (@1, @2, @3)", attendee.ConnectionString, new object[] { attendee.TaskID, attendee.Attendee, attendee.AttendeeEmail });
       }
     }
 

@@ -46,8 +46,8 @@ namespace RenriLor.WebApi.Controllers
     [HttpPost]
     public bool UpdateCustomerAddress(UpdateCustomerAddressRequesst request)
     {
-      var a = request.Address;
-      return new DataAccessAbs().ExecuteNonQuery("UPDATE tAPI_ARCustomerAddress SET Location = @1, Street1 = @2, City = @3, State = @4, PostCode = @5, Country = @6 WHERE Id = @7 AND CardCode = @8", this.CacheConnection(request.CompanyGUID), new object[] { a.Location, a.Street1, a.City, a.State, a.PostCode, a.Country, a.Id, a.CardCode }) > 0;
+      var address = request.Address;
+      return new DataAccessAbs().ExecuteNonQuery("UPDATE tAPI_ARCustomerAddress SET Location = @1, Street1 = @2, City = @3, State = @4, PostCode = @5, Country = @6 WHERE Id = @7 AND CardCode = @8", this.CacheConnection(request.CompanyGUID), new object[] { address.Location, address.Street1, address.City, address.State, address.PostCode, address.Country, address.Id, address.CardCode }) > 0;
     }
   }
 }

@@ -19,7 +19,7 @@ namespace RenriLor.WebApi.Controllers
  LEFT JOIN (SELECT ItemCode, WHSCode, SUM(QtyAvailable) AS OnHand FROM tAPI_BinContent GROUP BY ItemCode, WHSCode) b ON b.ItemCode = l.ItemCode AND b.WHSCode = l.Location
  WHERE l.Location = @1 AND h.DocDueDate BETWEEN @2 AND @3 AND l.Qty2Rel > 0 AND h.DocNum NOT IN (SELECT HDR_SalesID FROM tPickDetails WHERE HDR_SalesID IS NOT NULL) ";
 
-    private const string Short = "AND l.Qty2Rel > COALESCE(b.OnHand, 0) ";
+    private const string ShortOfStock = "AND l.Qty2Rel > COALESCE(b.OnHand, 0) ";
 
     private const string Lines = "SELECT h.DocNum AS DocNumber, h.DocNum AS HRDSalesID, l.LineNum AS PickEntry, l.ItemCode, l.Description, l.Location AS Warehouse, l.Qty2Rel AS QuantityOrdered, COALESCE(b.OnHand, 0) AS OnHandQty, h.DocDueDate AS DueDate, h.ShipVia, h.ShippingPostCode";
 
@@ -32,13 +32,13 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<SalesOrder> GetBackOrderSalesOrder(string companyId, string warehouse, string dateFrom, string dateTo)
     {
-      return Orders(this.Cache(companyId), Short, warehouse, dateFrom, dateTo);
+      return Orders(this.Cache(companyId), ShortOfStock, warehouse, dateFrom, dateTo);
     }
 
     [HttpGet]
     public IList<SalesOrder> GetOrderByItemCodeKeyword(string companyId, string warehouse, string dateFrom, string dateTo, string filter)
     {
-      return Orders(this.Cache(companyId), Short + "AND l.ItemCode LIKE @4 ", warehouse, dateFrom, dateTo, "%" + filter + "%");
+      return Orders(this.Cache(companyId), ShortOfStock + "AND l.ItemCode LIKE @4 ", warehouse, dateFrom, dateTo, "%" + filter + "%");
     }
 
     [HttpGet]
@@ -50,7 +50,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<SalesOrderLine> GetBackOrderLines(string connectionstring, string warehouse, string dateFrom, string dateTo, string docNumber)
     {
-      return Read<SalesOrderLine>(Lines + OpenFrom + Short + "AND h.DocNum = @4 ORDER BY l.LineNum", connectionstring, warehouse, dateFrom, dateTo, docNumber);
+      return Read<SalesOrderLine>(Lines + OpenFrom + ShortOfStock + "AND h.DocNum = @4 ORDER BY l.LineNum", connectionstring, warehouse, dateFrom, dateTo, docNumber);
     }
 
     [HttpGet]

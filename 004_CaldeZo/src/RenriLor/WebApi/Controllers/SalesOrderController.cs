@@ -20,10 +20,10 @@ namespace RenriLor.WebApi.Controllers
       this.TempRemove(request.CompnayGuid, request.Username, request.CustomerCode, request.OrderNbr);
       var dao = this.Drafts(request.CompnayGuid);
       int lineNumber = 0;
-      foreach (var l in request.OrderLines)
+      foreach (var line in request.OrderLines)
       {
-        dao.AddOrUpdate(new tAPI_OrderCache { OrderNumber = request.OrderNbr ?? "", StockCode = l.ItemCode, Description = l.Description, Quantity = l.OrdQtty, UnitPrice = l.UnitPrice ?? 0, TaxRate = l.TaxRate ?? 0,
-          DiscountPercentage = l.DiscountPercentage ?? 0, Active = true, UpdatedTime = DateTime.Now, CustomerCode = request.CustomerCode, LoginEmail = request.Username, LineNumber = lineNumber++ });
+        dao.AddOrUpdate(new tAPI_OrderCache { OrderNumber = request.OrderNbr ?? "", StockCode = line.ItemCode, Description = line.Description, Quantity = line.OrdQtty, UnitPrice = line.UnitPrice ?? 0, TaxRate = line.TaxRate ?? 0,
+          DiscountPercentage = line.DiscountPercentage ?? 0, Active = true, UpdatedTime = DateTime.Now, CustomerCode = request.CustomerCode, LoginEmail = request.Username, LineNumber = lineNumber++ });
       }
       return true;
     }
