@@ -32,13 +32,13 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<SalesOrder> GetBackOrderSalesOrder(string companyId, string warehouse, string dateFrom, string dateTo)
     {
-      return Orders(this.Cache(companyId), ShortOfStock, warehouse, dateFrom, dateTo);
+      return Orders(this.CacheConnection(companyId), ShortOfStock, warehouse, dateFrom, dateTo);
     }
 
     [HttpGet]
     public IList<SalesOrder> GetOrderByItemCodeKeyword(string companyId, string warehouse, string dateFrom, string dateTo, string filter)
     {
-      return Orders(this.Cache(companyId), ShortOfStock + "AND l.ItemCode LIKE @4 ", warehouse, dateFrom, dateTo, "%" + filter + "%");
+      return Orders(this.CacheConnection(companyId), ShortOfStock + "AND l.ItemCode LIKE @4 ", warehouse, dateFrom, dateTo, "%" + filter + "%");
     }
 
     [HttpGet]
@@ -138,11 +138,6 @@ namespace RenriLor.WebApi.Controllers
         connection, new object[] { number, request.PickedId, request.DocNum, request.ShipmentType, request.FreightAmount });
       return access.ExecuteNonQuery("UPDATE tPickDetails d JOIN tPickStatus s ON s.StatusName = @4 SET d.ERP_DeliveryNote = @1, d.FreightAmount = @5, d.PickStatus = s.PickStatus WHERE d.PickID = @2 AND d.HDR_SalesID = @3",
         connection, new object[] { number, request.PickedId, request.DocNum, "COMPLETED", request.FreightAmount }) > 0;
-    }
-
-    private string Cache(string companyId)
-    {
-      return this.CacheConnection(companyId);
     }
 
     private static IList<SalesOrder> Orders(string connection, string where, params object[] parameters)

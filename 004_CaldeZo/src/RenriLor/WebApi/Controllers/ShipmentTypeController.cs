@@ -17,30 +17,25 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public IList<SimpleORM.Model.tAPI_ShippingTypes> GetAllTypes(string companyId)
     {
-      return new tAPI_ShippingTypesService(this.Cache(companyId)).ReadAll();
+      return new tAPI_ShippingTypesService(this.CacheConnection(companyId)).ReadAll();
     }
 
     [HttpGet]
     public IList<tAPI_ShippingPriority> GetAllPriority(string companyId, string shipVia)
     {
-      return Read<tAPI_ShippingPriority>("SELECT * FROM tAPI_ShippingPriority WHERE ShipVia = @1 ORDER BY Priority", this.Cache(companyId), shipVia);
+      return Read<tAPI_ShippingPriority>("SELECT * FROM tAPI_ShippingPriority WHERE ShipVia = @1 ORDER BY Priority", this.CacheConnection(companyId), shipVia);
     }
 
     [HttpGet]
     public IList<CartonUnitType> GetAllUnitType(string companyId, string shipVia, string shipPriority)
     {
-      return new CartonUnitTypeService(this.Cache(companyId)).ReadAll().Where(u => u.ShipVia == shipVia && u.ShipPriority == shipPriority).ToList();
+      return new CartonUnitTypeService(this.CacheConnection(companyId)).ReadAll().Where(u => u.ShipVia == shipVia && u.ShipPriority == shipPriority).ToList();
     }
 
     [HttpGet]
     public bool CheckCartonManagement(string companyId, string shipVia)
     {
-      return new CartonUnitTypeService(this.Cache(companyId)).ReadAll().Any(u => u.ShipVia == shipVia);
-    }
-
-    private string Cache(string companyId)
-    {
-      return this.CacheConnection(companyId);
+      return new CartonUnitTypeService(this.CacheConnection(companyId)).ReadAll().Any(u => u.ShipVia == shipVia);
     }
   }
 }
