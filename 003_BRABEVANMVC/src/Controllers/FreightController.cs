@@ -169,8 +169,8 @@ namespace BRABEVAN.MVC.Controllers
             try
             {
                 var consignmentNumbers = new CartonService().GetConsignmentNumberByCustomer(CurrentSession, pickId);
-                var cnList = consignmentNumbers.Select(v => new f<string, string>(v, v)).ToList();
-                cnList.Insert(0, new f<string, string>("", "Assign New Consignment."));
+                var cnList = consignmentNumbers.Select(v => new DropdownItem<string, string>(v, v)).ToList();
+                cnList.Insert(0, new DropdownItem<string, string>("", "Assign New Consignment."));
                 return Json(cnList.ToList().ToDataSourceResult(request), JsonRequestBehavior.AllowGet);
             }
             catch (Exception e)
@@ -212,7 +212,7 @@ namespace BRABEVAN.MVC.Controllers
             try
             {
                 var result = new ShipmentService().GetArticles(CurrentSession, values);
-                var articles = result.Select(v => new f<string, string>(v, v));
+                var articles = result.Select(v => new DropdownItem<string, string>(v, v));
                 return Json(articles, JsonRequestBehavior.AllowGet);
             }
             catch (Exception e)

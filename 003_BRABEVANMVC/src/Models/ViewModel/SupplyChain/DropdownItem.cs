@@ -3,12 +3,12 @@ namespace BRABEVAN.MVC.Models.ViewModel.SupplyChain
     /// <summary>
     /// A value and the text shown for it, as a dropdown lists them.
     /// </summary>
-    public class f<T1, T2>
+    public class DropdownItem<TValue, TText>
     {
-        public T1 Value { get; set; }
-        public T2 Text { get; set; }
+        public TValue Value { get; set; }
+        public TText Text { get; set; }
 
-        public f(T1 value, T2 text)
+        public DropdownItem(TValue value, TText text)
         {
             Value = value;
             Text = text;
