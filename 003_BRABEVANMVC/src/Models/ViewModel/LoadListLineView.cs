@@ -5,7 +5,7 @@ namespace BRABEVAN.MVC.Models.ViewModel
     /// <summary>
     /// One line of a load list moving stock between warehouses and bins.
     /// </summary>
-    public class LoadListView1
+    public class LoadListLineView
     {
         public int AbsEntry
         {
