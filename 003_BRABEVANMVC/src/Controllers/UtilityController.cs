@@ -7,7 +7,7 @@ using System.Configuration;
 using System.Web.Script.Serialization;
 using log4net;
 
-namespace BRABEVAN.MVC.Content
+namespace BRABEVAN.MVC.Controllers
 {
     public class UtilityController : AbstractController
     {
