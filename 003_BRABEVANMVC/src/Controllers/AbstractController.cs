@@ -44,14 +44,14 @@ namespace BRABEVAN.MVC.Controllers
             }
         }
 
-        private string Decode(string url)
+        private string EncodePlusSigns(string url)
         {
             return url.Replace("+", "plussign");
         }
 
         public string CallApi(string url, HTTPAction action = HTTPAction.GET, object data = null)
         {
-            url = Decode(url);
+            url = EncodePlusSigns(url);
             var webRequest = (HttpWebRequest)WebRequest.Create(url);
             webRequest.Method = action.ToString();
             webRequest.ContentType = "application/json";

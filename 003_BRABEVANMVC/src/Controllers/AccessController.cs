@@ -91,18 +91,17 @@ namespace BRABEVAN.MVC.Controllers
             {
                 view.ConnectionString = CurrentSession.ConnectionString;
 
-                string refCode = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Access/InsertAccessLevelPermission";
+                string url = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Access/InsertAccessLevelPermission";
                 string json = new JavaScriptSerializer().Serialize(view);
 
-                WebRequest request = HttpWebRequest.Create(refCode);
+                WebRequest request = HttpWebRequest.Create(url);
                 request.Method = "POST";
                 request.ContentType = "application/json; charset=utf-8";
-                string data = json;
 
                 using (var stream = request.GetRequestStream())
                 using (var writer = new StreamWriter(stream))
                 {
-                    writer.Write(data);
+                    writer.Write(json);
                 }
 
                 using (var stream = request.GetResponse().GetResponseStream())
