@@ -38,22 +38,22 @@ namespace BRABEVAN.MVC.Controllers
 
             switch (int.Parse(type))
             {
-                case 0:
+                case OPEN_ORDER:
                     sortedLine = CustomerOrders.Where(o => o.Status.ToLower() == "open").ToList();
                     break;
-                case 1:
+                case BACK_ORDER:
                     sortedLine = CustomerOrders.Where(o => o.Status.ToLower() == "back order").ToList();
                     break;
-                case 2:
+                case ONHOLD_ORDER:
                     sortedLine = CustomerOrders.Where(o => o.Status.ToLower() == "on hold").ToList();
                     break;
-                case 3:
+                case CREDIT_ORDER:
                     sortedLine = CustomerOrders.Where(o => o.Status.ToLower() == "credit hold").ToList();
                     break;
-                case 4:
+                case SHIPPING_ORDER:
                     sortedLine = CustomerOrders.Where(o => o.Status.ToLower() == "shipping").ToList();
                     break;
-                case 5:
+                case CANCEL_ORDER:
                     sortedLine = CustomerOrders.Where(o => o.Status.ToLower() == "cancel").ToList();
                     break;
             }
@@ -224,11 +224,11 @@ namespace BRABEVAN.MVC.Controllers
                 order.ShowEditButton = showEditButton;
             }
 
-            var aero = allOrder
+            var distinctOrders = allOrder
                 .Select(o => o)
                 .Distinct(new MyOrderViewClassComparer());
 
-            List<OrderGridView> filteredOrders = aero.ToList();
+            List<OrderGridView> filteredOrders = distinctOrders.ToList();
             return filteredOrders;
         }
         public ActionResult CachePage(string data, string id, string type)
