@@ -391,8 +391,8 @@ namespace BRABEVAN.MVC.Controllers
                 using (var stream = webRequest.GetResponse().GetResponseStream())
                 using (var reader = new StreamReader(stream))
                 {
-                    string hello = reader.ReadToEnd();
-                    id = int.Parse(hello);
+                    string responseText = reader.ReadToEnd();
+                    id = int.Parse(responseText);
                 }
 
                 return RedirectToAction("EditLead/" + id);
@@ -433,7 +433,7 @@ namespace BRABEVAN.MVC.Controllers
                 using (var stream = webRequest.GetResponse().GetResponseStream())
                 using (var reader = new StreamReader(stream))
                 {
-                    string hello = reader.ReadToEnd();
+                    string responseText = reader.ReadToEnd();
                 }
 
                 return RedirectToAction("Index");
@@ -536,17 +536,17 @@ namespace BRABEVAN.MVC.Controllers
                 List<CaldeZo.tUser_Registration> view = serializer.Deserialize<List<CaldeZo.tUser_Registration>>(JsonString);
 
                 #region Exclude attendees that are already added
-                List<CaldeZo.tUser_Registration> view1 = new List<CaldeZo.tUser_Registration>();
+                List<CaldeZo.tUser_Registration> availableUsers = new List<CaldeZo.tUser_Registration>();
                 foreach (var user in view)
                 {
                     if (!TaskAttendees.Any(x => x.AttendeeEmail == user.EMail_Address_Key))
                     {
-                        view1.Add(user);
+                        availableUsers.Add(user);
                     }
                 }
                 #endregion
                 
-                return Json(view1, JsonRequestBehavior.AllowGet);
+                return Json(availableUsers, JsonRequestBehavior.AllowGet);
 
             }
             catch (Exception ex)
@@ -597,8 +597,8 @@ namespace BRABEVAN.MVC.Controllers
                     using (var stream = webRequest.GetResponse().GetResponseStream())
                     using (var reader = new StreamReader(stream))
                     {
-                        string hello = reader.ReadToEnd();
-                        id = int.Parse(hello);
+                        string responseText = reader.ReadToEnd();
+                        id = int.Parse(responseText);
                     }
                     #endregion
 
@@ -622,7 +622,7 @@ namespace BRABEVAN.MVC.Controllers
                     using (var stream = webRequest.GetResponse().GetResponseStream())
                     using (var reader = new StreamReader(stream))
                     {
-                        string hello = reader.ReadToEnd();
+                        string responseText = reader.ReadToEnd();
                     }
                     #endregion
 
@@ -647,7 +647,7 @@ namespace BRABEVAN.MVC.Controllers
                     using (var stream = webRequest.GetResponse().GetResponseStream())
                     using (var reader = new StreamReader(stream))
                     {
-                        string hello = reader.ReadToEnd();
+                        string responseText = reader.ReadToEnd();
                     }
                 }
 
@@ -761,7 +761,7 @@ namespace BRABEVAN.MVC.Controllers
                     using (var stream = webRequest.GetResponse().GetResponseStream())
                     using (var reader = new StreamReader(stream))
                     {
-                        string hello = reader.ReadToEnd();
+                        string responseText = reader.ReadToEnd();
                     }
                     #endregion
                 }
@@ -784,7 +784,7 @@ namespace BRABEVAN.MVC.Controllers
                     using (var stream = webRequest.GetResponse().GetResponseStream())
                     using (var reader = new StreamReader(stream))
                     {
-                        string hello = reader.ReadToEnd();
+                        string responseText = reader.ReadToEnd();
                     }
                 }
 
@@ -957,8 +957,8 @@ namespace BRABEVAN.MVC.Controllers
                 using (var stream = webRequest.GetResponse().GetResponseStream())
                 using (var reader = new StreamReader(stream))
                 {
-                    string hello = reader.ReadToEnd();
-                    id = int.Parse(hello);
+                    string responseText = reader.ReadToEnd();
+                    id = int.Parse(responseText);
                 }
 
                 #region Insert Task Attendee
@@ -997,7 +997,7 @@ namespace BRABEVAN.MVC.Controllers
             using (var stream = webRequest.GetResponse().GetResponseStream())
             using (var reader = new StreamReader(stream))
             {
-                string hello = reader.ReadToEnd();
+                string responseText = reader.ReadToEnd();
             }
         }
 
@@ -1031,7 +1031,7 @@ namespace BRABEVAN.MVC.Controllers
                 using (var stream = webRequest.GetResponse().GetResponseStream())
                 using (var reader = new StreamReader(stream))
                 {
-                    string hello = reader.ReadToEnd();
+                    string responseText = reader.ReadToEnd();
                 }
 
                 //Delete all attendees
@@ -1099,8 +1099,8 @@ namespace BRABEVAN.MVC.Controllers
                     using (var stream = webRequest.GetResponse().GetResponseStream())
                     using (var reader = new StreamReader(stream))
                     {
-                        string hello = reader.ReadToEnd();
-                        id = int.Parse(hello);
+                        string responseText = reader.ReadToEnd();
+                        id = int.Parse(responseText);
                     }
                     #endregion
                     #region Insert Task Attendee
@@ -1127,7 +1127,7 @@ namespace BRABEVAN.MVC.Controllers
                     using (var stream = webRequest.GetResponse().GetResponseStream())
                     using (var reader = new StreamReader(stream))
                     {
-                        string hello = reader.ReadToEnd();
+                        string responseText = reader.ReadToEnd();
                     }
 
                     //Delete all attendees
@@ -1294,7 +1294,7 @@ namespace BRABEVAN.MVC.Controllers
                 using (var stream = webRequest.GetResponse().GetResponseStream())
                 using (var reader = new StreamReader(stream))
                 {
-                    string hello = reader.ReadToEnd();
+                    string responseText = reader.ReadToEnd();
                 }
 
                 return JavaScript("parent.CloseWindowConvert()");
@@ -1351,8 +1351,8 @@ namespace BRABEVAN.MVC.Controllers
                     using (var stream = webRequest.GetResponse().GetResponseStream())
                     using (var reader = new StreamReader(stream))
                     {
-                        string hello = reader.ReadToEnd();
-                        id = int.Parse(hello);
+                        string responseText = reader.ReadToEnd();
+                        id = int.Parse(responseText);
                     }
                     #endregion
                 }
@@ -1376,7 +1376,7 @@ namespace BRABEVAN.MVC.Controllers
                     using (var stream = webRequest.GetResponse().GetResponseStream())
                     using (var reader = new StreamReader(stream))
                     {
-                        string hello = reader.ReadToEnd();
+                        string responseText = reader.ReadToEnd();
                     }
                 }
 
@@ -1583,8 +1583,8 @@ namespace BRABEVAN.MVC.Controllers
                 using (var stream = webRequest.GetResponse().GetResponseStream())
                 using (var reader = new StreamReader(stream))
                 {
-                    string hello = reader.ReadToEnd();
-                    id = int.Parse(hello);
+                    string responseText = reader.ReadToEnd();
+                    id = int.Parse(responseText);
                 }
 
                 return RedirectToAction("EditOpportunity/" + id);
@@ -1625,7 +1625,7 @@ namespace BRABEVAN.MVC.Controllers
                 using (var stream = webRequest.GetResponse().GetResponseStream())
                 using (var reader = new StreamReader(stream))
                 {
-                    string hello = reader.ReadToEnd();
+                    string responseText = reader.ReadToEnd();
                 }
 
 
@@ -1795,8 +1795,8 @@ namespace BRABEVAN.MVC.Controllers
                 using (var stream = webRequest.GetResponse().GetResponseStream())
                 using (var reader = new StreamReader(stream))
                 {
-                    string hello = reader.ReadToEnd();
-                    id = int.Parse(hello);
+                    string responseText = reader.ReadToEnd();
+                    id = int.Parse(responseText);
                 }
                 #endregion
 
@@ -1820,7 +1820,7 @@ namespace BRABEVAN.MVC.Controllers
                 using (var stream = webRequest.GetResponse().GetResponseStream())
                 using (var reader = new StreamReader(stream))
                 {
-                    string hello = reader.ReadToEnd();
+                    string responseText = reader.ReadToEnd();
                 }
                 #endregion
 
@@ -1862,7 +1862,7 @@ namespace BRABEVAN.MVC.Controllers
                 using (var stream = webRequest.GetResponse().GetResponseStream())
                 using (var reader = new StreamReader(stream))
                 {
-                    string hello = reader.ReadToEnd();
+                    string responseText = reader.ReadToEnd();
                 }
 
                 //Delete From Contact Lead Relation
@@ -1889,7 +1889,7 @@ namespace BRABEVAN.MVC.Controllers
                 using (var stream = webRequest.GetResponse().GetResponseStream())
                 using (var reader = new StreamReader(stream))
                 {
-                    string hello = reader.ReadToEnd();
+                    string responseText = reader.ReadToEnd();
                 }
 
                 return RedirectToAction("Index");
@@ -1960,8 +1960,8 @@ namespace BRABEVAN.MVC.Controllers
                     using (var stream = webRequest.GetResponse().GetResponseStream())
                     using (var reader = new StreamReader(stream))
                     {
-                        string hello = reader.ReadToEnd();
-                        id = int.Parse(hello);
+                        string responseText = reader.ReadToEnd();
+                        id = int.Parse(responseText);
                     }
                     #endregion
                     #region Insert Contact Lead Relation
@@ -1984,7 +1984,7 @@ namespace BRABEVAN.MVC.Controllers
                     using (var stream = webRequest.GetResponse().GetResponseStream())
                     using (var reader = new StreamReader(stream))
                     {
-                        string hello = reader.ReadToEnd();
+                        string responseText = reader.ReadToEnd();
                     }
                     #endregion
                 }
@@ -2008,7 +2008,7 @@ namespace BRABEVAN.MVC.Controllers
                     using (var stream = webRequest.GetResponse().GetResponseStream())
                     using (var reader = new StreamReader(stream))
                     {
-                        string hello = reader.ReadToEnd();
+                        string responseText = reader.ReadToEnd();
                     }
                 }
 
@@ -2121,7 +2121,7 @@ namespace BRABEVAN.MVC.Controllers
                         using (var stream = webRequest.GetResponse().GetResponseStream())
                         using (var reader = new StreamReader(stream))
                         {
-                            string hello = reader.ReadToEnd();
+                            string responseText = reader.ReadToEnd();
                         }
                         #endregion
                     }

@@ -146,9 +146,9 @@ namespace BRABEVAN.MVC.Controllers
         {
             // The grid posts changed rows as JSON under "models", and the same rows are echoed
             // back.
-            var ats = this.DeserializeObject<IList<tAPI_Purchase_Lines>>("models");
-            new PurchaseOrderLineService().UpdateLines(this.CurrentSession, ats);
-            return this.Jsonp(ats);
+            var lines = this.DeserializeObject<IList<tAPI_Purchase_Lines>>("models");
+            new PurchaseOrderLineService().UpdateLines(this.CurrentSession, lines);
+            return this.Jsonp(lines);
         }
 
         public ActionResult Receipt_Read([DataSourceRequest] DataSourceRequest request)

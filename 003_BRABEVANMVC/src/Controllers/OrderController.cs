@@ -304,7 +304,7 @@ namespace BRABEVAN.MVC.Controllers
 
 		}
 
-		public List<StockItem> SessionStockItems1
+		public List<StockItem> SessionStockItems
 		{
 
 			get

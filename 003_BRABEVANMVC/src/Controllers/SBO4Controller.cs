@@ -255,17 +255,17 @@ namespace BRABEVAN.MVC.Controllers
             {
                 String pickEntry = filter.Value.ToString();
 
-                var dict = PickLinesDictionary.Keys.Where(s => s.PickEntry.ToString() == pickEntry).FirstOrDefault();
-                if (dict != null)
+                var pickLine = PickLinesDictionary.Keys.Where(s => s.PickEntry.ToString() == pickEntry).FirstOrDefault();
+                if (pickLine != null)
                 {
                     // Bins load lazily the first time a line is expanded, and the cached list is
                     // reused after that.
-                    if (PickLinesDictionary[dict] == null)
+                    if (PickLinesDictionary[pickLine] == null)
                     {
-                        PickLinesDictionary[dict] = new OrderService().GetPickedLindsWithBin(CurrentSession, SelectedPicked, int.Parse(pickEntry)).ToList();
+                        PickLinesDictionary[pickLine] = new OrderService().GetPickedLindsWithBin(CurrentSession, SelectedPicked, int.Parse(pickEntry)).ToList();
                     }
 
-                    return this.Jsonp(PickLinesDictionary[dict], "callback");
+                    return this.Jsonp(PickLinesDictionary[pickLine], "callback");
                 }
             }
 
@@ -297,10 +297,10 @@ namespace BRABEVAN.MVC.Controllers
             }
             foreach (var lineToUpdate in models)
             {
-                var line_ = PickLinesDictionary[line].Where(s => s.BinCode == lineToUpdate.BinCode).FirstOrDefault();
+                var binLine = PickLinesDictionary[line].Where(s => s.BinCode == lineToUpdate.BinCode).FirstOrDefault();
 
                 // Writes into the cached bin object so the change persists in the session.
-                line_.Qty = lineToUpdate.Qty;
+                binLine.Qty = lineToUpdate.Qty;
             }
             // The line total is updated only after all rows have passed both checks.
             line.PickQtty = pickQtty;

@@ -260,8 +260,8 @@ namespace BRABEVAN.MVC.Service
 
             var url = string.Format(ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetLoadListNumber?connectionstring={0}&paramConnectionString={1}&ERPSystem={2}&warehouseCode={3}&companyDatabaseGuid={4}", UrlValue(sessionContext.ErpConnection), UrlValue(connectionString), UrlValue(sessionContext.ERPSystem), UrlValue(warehouseCode), UrlValue(companyDatabaseGuid));
             var result = CallApi(url, HTTPAction.GET, null);
-            string lllistNumber = new JavaScriptSerializer().Deserialize<string>(result);
-            return lllistNumber;
+            string loadListNumber = new JavaScriptSerializer().Deserialize<string>(result);
+            return loadListNumber;
         }
 
         /// <summary>
