@@ -32,7 +32,6 @@ namespace BRABEVAN.MVC.Controllers
             var connString = context.ConnectionString;
             var url = context.Url;
             var user = context.LogInUserName;
-            var pass = password;
             var customerId = context.CurrentCustomerId;
 
             var dtfrom = DateTime.Now;
@@ -42,7 +41,7 @@ namespace BRABEVAN.MVC.Controllers
             string dateTo = dtfrom.ToString("dd/MM/yyyy");
             string itemcode = "";
 
-            string url2 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetSalesHistoryByCustomerByInventoryId_MirrorCache?url=" + Uri.EscapeDataString(url) + "&user=" + Uri.EscapeDataString(user) + "&password=" + Uri.EscapeDataString(pass ?? "") + "&customerId=" + Uri.EscapeDataString(customerId ?? "") + "&itemCode=" + Uri.EscapeDataString(itemcode.Trim()) + "&dateFrom=" + dateFrom + "&dateTo=" + dateTo + "&connectionstring=" + Uri.EscapeDataString(connString);
+            string url2 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetSalesHistoryByCustomerByInventoryId_MirrorCache?url=" + Uri.EscapeDataString(url) + "&user=" + Uri.EscapeDataString(user) + "&password=" + Uri.EscapeDataString(password ?? "") + "&customerId=" + Uri.EscapeDataString(customerId ?? "") + "&itemCode=" + Uri.EscapeDataString(itemcode.Trim()) + "&dateFrom=" + dateFrom + "&dateTo=" + dateTo + "&connectionstring=" + Uri.EscapeDataString(connString);
             string result2 = CallApi(url2, HTTPAction.GET, null); ;
             JavaScriptSerializer serializer2 = new JavaScriptSerializer();
             List<ItemPriceHistory> itempricelsit = serializer2.Deserialize<List<ItemPriceHistory>>(result2);

@@ -456,12 +456,10 @@ namespace BRABEVAN.MVC.Controllers
         IQueryable<ItemPriceHistory> Itempricehistorydetails(string stockcode)
         {
             string password = (string)this.Session["password"];
-            string code = stockcode;
             SessionContext sc = CurrentSession;
             string url = sc.Url;
             string userName = sc.LogInUserName;
-            string key = password;
-            string version = sc.ConnectionString;
+            string connectionString = sc.ConnectionString;
             string customerId = sc.CurrentCustomerId;
             DateTime dtFrom = DateTime.Now;
             
@@ -470,11 +468,11 @@ namespace BRABEVAN.MVC.Controllers
             DateTime dtTo = DateTime.Now;
             
             string dateTo = dtTo.ToString("dd/MM/yyyy");
-            string url2 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetSalesHistoryByCustomerByInventoryIdforstock_MirrorCache?url=" + Uri.EscapeDataString(url) + "&user=" + Uri.EscapeDataString(userName) + "&password=" + Uri.EscapeDataString(key ?? "") + "&customerId=" + Uri.EscapeDataString(customerId ?? "") + "&itemCode=" + Uri.EscapeDataString(code.Trim()) + "&dateFrom=" + dateFrom + "&dateTo=" + dateTo + "&connectionstring=" + Uri.EscapeDataString(version); ;
+            string url2 = ConfigurationManager.AppSettings["BaseServiceUrl"] + "Order/GetSalesHistoryByCustomerByInventoryIdforstock_MirrorCache?url=" + Uri.EscapeDataString(url) + "&user=" + Uri.EscapeDataString(userName) + "&password=" + Uri.EscapeDataString(password ?? "") + "&customerId=" + Uri.EscapeDataString(customerId ?? "") + "&itemCode=" + Uri.EscapeDataString(stockcode.Trim()) + "&dateFrom=" + dateFrom + "&dateTo=" + dateTo + "&connectionstring=" + Uri.EscapeDataString(connectionString); ;
             string result = CallApi(url2, HTTPAction.GET);
             List<ItemPriceHistory> itemPriceHistories = new JavaScriptSerializer().Deserialize<List<ItemPriceHistory>>(result);
-            var itemPriceHistories1 = this.getGroupedItemHistoryData(itemPriceHistories);
-            return itemPriceHistories1.AsQueryable<ItemPriceHistory>();
+            var groupedHistories = this.getGroupedItemHistoryData(itemPriceHistories);
+            return groupedHistories.AsQueryable<ItemPriceHistory>();
         }
         public ActionResult ItemPricehistorybycustomer()
         {
