@@ -592,27 +592,27 @@ namespace BRABEVAN.MVC.Controllers
             }
         }
 
-        private void SaveAllConfigurations(MySettings mus)
+        private void SaveAllConfigurations(MySettings settings)
         {
-            SaveConfiguration("BarcodePrinter", mus.gsBarcodePrinter);
-            SaveConfiguration("ERPSystem", mus.ERPSystem);
-            SaveConfiguration("BarcodeExtraPrinter", mus.gsBarcodeExtraPrinter);
-            SaveConfiguration("TemplatePath", mus.gsTemplatePath);
-            SaveConfiguration("LabelFormat", mus.gsLabelFormat);
-            SaveConfiguration("ExtraLabelFormat", mus.gsExtraLabelFormat);
-            SaveConfiguration("LayoutAdhocPrintingButtonText", mus.gsLayoutAdhocPrintingButtonText);
-            SaveConfiguration("LayoutDispatchLabelPrintingButtonText", mus.gsLayoutDispatchLabelPrintingButtonText);
-            SaveConfiguration("LayoutOrderSearchButtonText", mus.gsLayoutOrderSearchButtonText);
-            SaveConfiguration("LayoutPrintPDALabelsButtonText", mus.gsLayoutPrintPDALabelsButtonText);
-            SaveConfiguration("LayoutPrintRRPLabelsButtonText", mus.gsLayoutPrintRRPLabelsButtonText);
-            SaveConfiguration("LayoutBinLocationsButtonText", mus.gsLayoutBinLocationsButtonText);
-            SaveConfiguration("LayoutDeliveryRunNotesButtonText", mus.gsLayoutDeliveryRunNotesButtonText);
-            SaveConfiguration("LayoutExtraFields1", mus.gsLayoutExtraFields1);
-            SaveConfiguration("LayoutExtraFields2", mus.gsLayoutExtraFields2);
-            SaveConfiguration("PrintSSCCForAdhocLabels", mus.gbPrintSSCCForAdhocLabels ? "Y" : "N");
-            SaveConfiguration("PrintBatchOrSerialForLabels", mus.gbPrintBatchOrSerialForLabels ? "Y" : "N");
-            SaveConfiguration("AdHocDataManualEntryStockItems", mus.gbAdHocDataManualEntryStockItems ? "Y" : "N");
-            SaveConfiguration("HOServiceURL", mus.HOServiceURL);
+            SaveConfiguration("BarcodePrinter", settings.gsBarcodePrinter);
+            SaveConfiguration("ERPSystem", settings.ERPSystem);
+            SaveConfiguration("BarcodeExtraPrinter", settings.gsBarcodeExtraPrinter);
+            SaveConfiguration("TemplatePath", settings.gsTemplatePath);
+            SaveConfiguration("LabelFormat", settings.gsLabelFormat);
+            SaveConfiguration("ExtraLabelFormat", settings.gsExtraLabelFormat);
+            SaveConfiguration("LayoutAdhocPrintingButtonText", settings.gsLayoutAdhocPrintingButtonText);
+            SaveConfiguration("LayoutDispatchLabelPrintingButtonText", settings.gsLayoutDispatchLabelPrintingButtonText);
+            SaveConfiguration("LayoutOrderSearchButtonText", settings.gsLayoutOrderSearchButtonText);
+            SaveConfiguration("LayoutPrintPDALabelsButtonText", settings.gsLayoutPrintPDALabelsButtonText);
+            SaveConfiguration("LayoutPrintRRPLabelsButtonText", settings.gsLayoutPrintRRPLabelsButtonText);
+            SaveConfiguration("LayoutBinLocationsButtonText", settings.gsLayoutBinLocationsButtonText);
+            SaveConfiguration("LayoutDeliveryRunNotesButtonText", settings.gsLayoutDeliveryRunNotesButtonText);
+            SaveConfiguration("LayoutExtraFields1", settings.gsLayoutExtraFields1);
+            SaveConfiguration("LayoutExtraFields2", settings.gsLayoutExtraFields2);
+            SaveConfiguration("PrintSSCCForAdhocLabels", settings.gbPrintSSCCForAdhocLabels ? "Y" : "N");
+            SaveConfiguration("PrintBatchOrSerialForLabels", settings.gbPrintBatchOrSerialForLabels ? "Y" : "N");
+            SaveConfiguration("AdHocDataManualEntryStockItems", settings.gbAdHocDataManualEntryStockItems ? "Y" : "N");
+            SaveConfiguration("HOServiceURL", settings.HOServiceURL);
         }
 
         private void SaveConfiguration(string paramFunctionName, string value)
