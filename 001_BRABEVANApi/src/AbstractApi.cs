@@ -32,11 +32,11 @@ namespace BRABEVAN.Api
 
 
                 DataSet ds = new DataSet();
-                string retrunValue = client.fVALBERO_PickFunctions(exoFunctionType, param, accInfo, ref ds);
+                string reply = client.fVALBERO_PickFunctions(exoFunctionType, param, accInfo, ref ds);
                 accInfo.Dispose();
                 // A reply shorter than five characters makes Substring throw, and the catch below
                 // turns that into a null result.
-                if (retrunValue.Substring(0, 5) != "ERR~~")
+                if (reply.Substring(0, 5) != "ERR~~")
                 {
                     if (ds != null)
                     {
@@ -77,9 +77,9 @@ namespace BRABEVAN.Api
                 client.Endpoint.Binding.SendTimeout = inTime;
 
                 DataSet ds = new DataSet();
-                string retrunValue = client.fEXOFunctions("ExecuteSQL_MirrorDatabase", sSql, accInfo, ref ds);
+                string reply = client.fEXOFunctions("ExecuteSQL_MirrorDatabase", sSql, accInfo, ref ds);
                 accInfo.Dispose();
-                if (retrunValue.Substring(0, 5) != "ERR~~")
+                if (reply.Substring(0, 5) != "ERR~~")
                 {
                     if (ds != null)
                     {
@@ -120,10 +120,10 @@ namespace BRABEVAN.Api
 
             try
             {
-                String retrunValue = client.fEXOFunctions("EXOGetDataset", sql, ds, ref dsOut);
-                if (retrunValue.Substring(0, 5) != "ERR~~")
+                String reply = client.fEXOFunctions("EXOGetDataset", sql, ds, ref dsOut);
+                if (reply.Substring(0, 5) != "ERR~~")
                 {
-                    return retrunValue;
+                    return reply;
                 }
 
             }
@@ -156,7 +156,7 @@ namespace BRABEVAN.Api
 
             try
             {
-                string retrunValue = client.fEXOFunctions("MirrorGetDataset", sql, ds, ref dsOut);
+                client.fEXOFunctions("MirrorGetDataset", sql, ds, ref dsOut);
 
             }
             catch (Exception ex)
@@ -198,7 +198,7 @@ namespace BRABEVAN.Api
 
             try
             {
-                string retrunValue = client.fEXOFunctions("EXOGetDataset", sql, ds, ref dsOut);
+                client.fEXOFunctions("EXOGetDataset", sql, ds, ref dsOut);
 
             }
             catch (Exception ex)
@@ -237,7 +237,7 @@ namespace BRABEVAN.Api
 
             try
             {
-                string retrunValue = client.fEXOFunctions("EXOGetDataset", sql, ds, ref dsOut);
+                client.fEXOFunctions("EXOGetDataset", sql, ds, ref dsOut);
 
             }
             catch (Exception ex)
@@ -277,7 +277,7 @@ namespace BRABEVAN.Api
 
             try
             {
-                string retrunValue = client.fEXOFunctions(database, sql, ds, ref dsOut);
+                client.fEXOFunctions(database, sql, ds, ref dsOut);
 
             }
             catch (Exception ex)
@@ -339,8 +339,7 @@ namespace BRABEVAN.Api
 
             try
             {
-                string retrunValue = client.fEXOFunctions(functionName, sSql, inputData, ref outputData);
-                return retrunValue;
+                return client.fEXOFunctions(functionName, sSql, inputData, ref outputData);
 
             }
             catch (Exception ex)
@@ -367,8 +366,7 @@ namespace BRABEVAN.Api
 
             try
             {
-                string retrunValue = client.fEXOFunctions(functionType, sSql, ds, ref outputData);
-                return retrunValue;
+                return client.fEXOFunctions(functionType, sSql, ds, ref outputData);
 
             }
             catch (Exception ex)
@@ -396,8 +394,7 @@ namespace BRABEVAN.Api
                 // The three values are joined with commas, e.g. ("MUS", "X", "*") becomes
                 // "MUS,X,*". A comma inside any value shifts the fields.
                 string sParam = Param_Type + "," + Param_Function_Name + "," + ERPSystem;
-                string retrunValue = client.fUtilities("GetSystemParamsUsingVALBEROService", sParam, accInfo);
-                return retrunValue;
+                return client.fUtilities("GetSystemParamsUsingVALBEROService", sParam, accInfo);
             }
             catch (Exception ex)
             {
@@ -432,11 +429,11 @@ namespace BRABEVAN.Api
 
                 DataSet dsOut = new DataSet();
 
-                string retrunValue = client.fVALBERO_PickFunctions("Get_Printer_List_on_Server", null, queryDS, ref dsOut);
+                string reply = client.fVALBERO_PickFunctions("Get_Printer_List_on_Server", null, queryDS, ref dsOut);
 
-                if (retrunValue.Contains("~~"))
+                if (reply.Contains("~~"))
                 {
-                    return retrunValue;
+                    return reply;
                 }
                 else
                 {
@@ -505,11 +502,11 @@ namespace BRABEVAN.Api
                 // culture, so 1.5 may be sent as "1,5".
                 string sParam = sItemCode + "~~" + sPrinter + "~~" + sLabelFormat + "~~" + iNumberOfLabels + "~~" + iSSCCQty + "~~" + sSSCCSerialBatch + "~~" + sSSCCExpDate;
 
-                string retrunValue = client.fVALBERO_PickFunctions("Label4PrintSSCCsByItem", sParam, queryDS, ref dsOut);
+                string reply = client.fVALBERO_PickFunctions("Label4PrintSSCCsByItem", sParam, queryDS, ref dsOut);
 
                 // Success means the reply starts with "OK ~~". A reply shorter than five
                 // characters throws here, and the catch returns false.
-                if (retrunValue.Substring(0, 5) == "OK ~~")
+                if (reply.Substring(0, 5) == "OK ~~")
                 {
                     return true;
                 }
@@ -548,9 +545,9 @@ namespace BRABEVAN.Api
                 client.Endpoint.Binding.SendTimeout = inTime;
 
                 DataSet ds = new DataSet();
-                string retrunValue = client.fVALBERO_PickFunctions(exoFunctionType, param, accInfo, ref ds);
+                string reply = client.fVALBERO_PickFunctions(exoFunctionType, param, accInfo, ref ds);
                 accInfo.Dispose();
-                if (retrunValue.Substring(0, 5) != "ERR~~")
+                if (reply.Substring(0, 5) != "ERR~~")
                 {
                     if (ds != null)
                     {
