@@ -18,9 +18,9 @@ namespace BRABEVAN.Api
         /// Runs a named pick function and returns the first table of the reply. Returns null when
         /// the reply starts with "ERR~~", when it has no tables, or when the call throws.
         /// </summary>
-        public DataTable ExecuteDataTable(string exoFunctionType, string param)
+        public DataTable ExecuteDataTable(string functionType, string param)
         {
-            DataSet accInfo = new DataSet();
+            DataSet inputData = new DataSet();
 
             ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
             try
@@ -32,8 +32,8 @@ namespace BRABEVAN.Api
 
 
                 DataSet ds = new DataSet();
-                string reply = client.fVALBERO_PickFunctions(exoFunctionType, param, accInfo, ref ds);
-                accInfo.Dispose();
+                string reply = client.fVALBERO_PickFunctions(functionType, param, inputData, ref ds);
+                inputData.Dispose();
                 // A reply shorter than five characters makes Substring throw, and the catch below
                 // turns that into a null result.
                 if (reply.Substring(0, 5) != "ERR~~")
@@ -68,7 +68,7 @@ namespace BRABEVAN.Api
         /// </summary>
         public DataTable ExecuteSQL_MirrorDatabase(string sSql)
         {
-            DataSet accInfo = new DataSet();
+            DataSet inputData = new DataSet();
 
             ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
             try
@@ -77,8 +77,8 @@ namespace BRABEVAN.Api
                 client.Endpoint.Binding.SendTimeout = inTime;
 
                 DataSet ds = new DataSet();
-                string reply = client.fEXOFunctions("ExecuteSQL_MirrorDatabase", sSql, accInfo, ref ds);
-                accInfo.Dispose();
+                string reply = client.fEXOFunctions("ExecuteSQL_MirrorDatabase", sSql, inputData, ref ds);
+                inputData.Dispose();
                 if (reply.Substring(0, 5) != "ERR~~")
                 {
                     if (ds != null)
@@ -384,7 +384,7 @@ namespace BRABEVAN.Api
 
         public string GetSystemParam(string Param_Type, string Param_Function_Name, string ERPSystem)
         {
-            DataSet accInfo = new DataSet();
+            DataSet inputData = new DataSet();
 
             ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
             try
@@ -394,7 +394,7 @@ namespace BRABEVAN.Api
                 // The three values are joined with commas, e.g. ("MUS", "X", "*") becomes
                 // "MUS,X,*". A comma inside any value shifts the fields.
                 string sParam = Param_Type + "," + Param_Function_Name + "," + ERPSystem;
-                return client.fUtilities("GetSystemParamsUsingVALBEROService", sParam, accInfo);
+                return client.fUtilities("GetSystemParamsUsingVALBEROService", sParam, inputData);
             }
             catch (Exception ex)
             {
@@ -534,9 +534,9 @@ namespace BRABEVAN.Api
         /// Same call as ExecuteDataTable but returns the whole DataSet. Returns null on failure or
         /// when there are no tables.
         /// </summary>
-        public DataSet ExecuteDataSet(string exoFunctionType, string param)
+        public DataSet ExecuteDataSet(string functionType, string param)
         {
-            DataSet accInfo = new DataSet();
+            DataSet inputData = new DataSet();
 
             ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
             try
@@ -545,8 +545,8 @@ namespace BRABEVAN.Api
                 client.Endpoint.Binding.SendTimeout = inTime;
 
                 DataSet ds = new DataSet();
-                string reply = client.fVALBERO_PickFunctions(exoFunctionType, param, accInfo, ref ds);
-                accInfo.Dispose();
+                string reply = client.fVALBERO_PickFunctions(functionType, param, inputData, ref ds);
+                inputData.Dispose();
                 if (reply.Substring(0, 5) != "ERR~~")
                 {
                     if (ds != null)
