@@ -27,8 +27,7 @@ namespace BRABEVAN.Api
             {
                 // TimeSpan(0, 2, 0) is two minutes. It is set on the binding before the call is
                 // made.
-                TimeSpan inTime = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
-                client.Endpoint.Binding.SendTimeout = inTime;
+                client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
 
 
                 DataSet ds = new DataSet();
@@ -73,8 +72,7 @@ namespace BRABEVAN.Api
             ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
             try
             {
-                TimeSpan inTime = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
-                client.Endpoint.Binding.SendTimeout = inTime;
+                client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
 
                 DataSet ds = new DataSet();
                 string reply = client.fEXOFunctions("ExecuteSQL_MirrorDatabase", sSql, inputData, ref ds);
@@ -112,8 +110,7 @@ namespace BRABEVAN.Api
         public String GetDataSetFromApi_MirrorDatabase123(string sql)
         {
             ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
-            TimeSpan inTime = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
-            client.Endpoint.Binding.SendTimeout = inTime;
+            client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
 
             DataSet ds = new DataSet();
             DataSet dsOut = new DataSet();
@@ -148,8 +145,7 @@ namespace BRABEVAN.Api
         public DataSet GetDataSetFromApi_MirrorDatabase(string sql)
         {
             ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
-            TimeSpan inTime = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
-            client.Endpoint.Binding.SendTimeout = inTime;
+            client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
 
             DataSet ds = new DataSet();
             DataSet dsOut = new DataSet();
@@ -190,8 +186,7 @@ namespace BRABEVAN.Api
         public DataSet GetDataSetFromApi(string sql, DataSet inputDataSet)
         {
             VALBEROService.ServiceVALBERO_MirrorDBClient client = new VALBEROService.ServiceVALBERO_MirrorDBClient();
-            TimeSpan inTime = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
-            client.Endpoint.Binding.SendTimeout = inTime;
+            client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
 
             DataSet ds = new DataSet();
             DataSet dsOut = new DataSet();
@@ -229,8 +224,7 @@ namespace BRABEVAN.Api
         public DataSet GetDataSetFromApiWpf(string sql, DataSet inputDataSet)
         {
             VALBEROService.ServiceVALBERO_MirrorDBClient client = new VALBEROService.ServiceVALBERO_MirrorDBClient();
-            TimeSpan inTime = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
-            client.Endpoint.Binding.SendTimeout = inTime;
+            client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
 
             DataSet ds = new DataSet();
             DataSet dsOut = new DataSet();
@@ -269,8 +263,7 @@ namespace BRABEVAN.Api
         public DataSet GetDataSetFromApi(string sql, DataSet inputDataSet, string database)
         {
             VALBEROService.ServiceVALBERO_MirrorDBClient client = new VALBEROService.ServiceVALBERO_MirrorDBClient();
-            TimeSpan inTime = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
-            client.Endpoint.Binding.SendTimeout = inTime;
+            client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
 
             DataSet ds = new DataSet();
             DataSet dsOut = new DataSet();
@@ -389,8 +382,7 @@ namespace BRABEVAN.Api
             ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
             try
             {
-                TimeSpan inTime = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
-                client.Endpoint.Binding.SendTimeout = inTime;
+                client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
                 // The three values are joined with commas, e.g. ("MUS", "X", "*") becomes
                 // "MUS,X,*". A comma inside any value shifts the fields.
                 string sParam = Param_Type + "," + Param_Function_Name + "," + ERPSystem;
@@ -424,8 +416,7 @@ namespace BRABEVAN.Api
 
                 client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
 
-                TimeSpan inTime = new TimeSpan(0, 0, 10);//TIMEOUT ON API CALL
-                client.Endpoint.Binding.SendTimeout = inTime;
+                client.Endpoint.Binding.SendTimeout = new TimeSpan(0, 0, 10);//TIMEOUT ON API CALL
 
                 DataSet dsOut = new DataSet();
 
@@ -469,8 +460,7 @@ namespace BRABEVAN.Api
 
             try
             {
-                TimeSpan inTime = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
-                client.Endpoint.Binding.SendTimeout = inTime;
+                client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
                 if (string.IsNullOrEmpty(sItemCode))
                 {
                     sItemCode = " ";
@@ -541,8 +531,7 @@ namespace BRABEVAN.Api
             ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
             try
             {
-                TimeSpan inTime = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
-                client.Endpoint.Binding.SendTimeout = inTime;
+                client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
 
                 DataSet ds = new DataSet();
                 string reply = client.fVALBERO_PickFunctions(functionType, param, inputData, ref ds);
@@ -589,11 +578,7 @@ namespace BRABEVAN.Api
             try
             {
                 
-                TimeSpan inTime = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
-                client.Endpoint.Binding.SendTimeout = inTime;
-                string sParam = (printer + "~~" + labelFormat + "~~" + numberOfLabels);
-
-                DataSet queryDS = new DataSet();
+                client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
                 string strValues = client.fUtilities("GetConnectionServiceSettings", "", ds);
 
                 // Settings arrive as "~~"-separated "name=~=~=value" entries. If more than one
