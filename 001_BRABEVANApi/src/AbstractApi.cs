@@ -107,7 +107,7 @@ namespace BRABEVAN.Api
         /// Returns the service's reply string, not its data. Returns null on an "ERR~~" reply or on
         /// any exception. Uses a five-minute timeout.
         /// </summary>
-        public String GetDataSetFromApi_MirrorDatabase123(string sql)
+        public String GetReplyFromApi_MirrorDatabase(string sql)
         {
             ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
             client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
