@@ -18,25 +18,24 @@ namespace BRABEVAN.Api
         /// Runs a named pick function and returns the first table of the reply. Returns null when
         /// the reply starts with "ERR~~", when it has no tables, or when the call throws.
         /// </summary>
-        public DataTable ExecuteDataTable(string exoFunctionType, string param)
+        public DataTable ExecuteDataTable(string functionType, string param)
         {
-            DataSet accInfo = new DataSet();
+            DataSet inputData = new DataSet();
 
             ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
             try
             {
                 // TimeSpan(0, 2, 0) is two minutes. It is set on the binding before the call is
                 // made.
-                TimeSpan inTime = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
-                client.Endpoint.Binding.SendTimeout = inTime;
+                client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
 
 
                 DataSet ds = new DataSet();
-                string retrunValue = client.fVALBERO_PickFunctions(exoFunctionType, param, accInfo, ref ds);
-                accInfo.Dispose();
+                string reply = client.fVALBERO_PickFunctions(functionType, param, inputData, ref ds);
+                inputData.Dispose();
                 // A reply shorter than five characters makes Substring throw, and the catch below
                 // turns that into a null result.
-                if (retrunValue.Substring(0, 5) != "ERR~~")
+                if (reply.Substring(0, 5) != "ERR~~")
                 {
                     if (ds != null)
                     {
@@ -68,18 +67,17 @@ namespace BRABEVAN.Api
         /// </summary>
         public DataTable ExecuteSQL_MirrorDatabase(string sSql)
         {
-            DataSet accInfo = new DataSet();
+            DataSet inputData = new DataSet();
 
             ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
             try
             {
-                TimeSpan inTime = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
-                client.Endpoint.Binding.SendTimeout = inTime;
+                client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
 
                 DataSet ds = new DataSet();
-                string retrunValue = client.fEXOFunctions("ExecuteSQL_MirrorDatabase", sSql, accInfo, ref ds);
-                accInfo.Dispose();
-                if (retrunValue.Substring(0, 5) != "ERR~~")
+                string reply = client.fEXOFunctions("ExecuteSQL_MirrorDatabase", sSql, inputData, ref ds);
+                inputData.Dispose();
+                if (reply.Substring(0, 5) != "ERR~~")
                 {
                     if (ds != null)
                     {
@@ -109,21 +107,20 @@ namespace BRABEVAN.Api
         /// Returns the service's reply string, not its data. Returns null on an "ERR~~" reply or on
         /// any exception. Uses a five-minute timeout.
         /// </summary>
-        public String GetDataSetFromApi_MirrorDatabase123(string sql)
+        public String GetReplyFromApi_MirrorDatabase(string sql)
         {
             ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
-            TimeSpan inTime = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
-            client.Endpoint.Binding.SendTimeout = inTime;
+            client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
 
             DataSet ds = new DataSet();
             DataSet dsOut = new DataSet();
 
             try
             {
-                String retrunValue = client.fEXOFunctions("EXOGetDataset", sql, ds, ref dsOut);
-                if (retrunValue.Substring(0, 5) != "ERR~~")
+                String reply = client.fEXOFunctions("EXOGetDataset", sql, ds, ref dsOut);
+                if (reply.Substring(0, 5) != "ERR~~")
                 {
-                    return retrunValue;
+                    return reply;
                 }
 
             }
@@ -148,15 +145,14 @@ namespace BRABEVAN.Api
         public DataSet GetDataSetFromApi_MirrorDatabase(string sql)
         {
             ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
-            TimeSpan inTime = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
-            client.Endpoint.Binding.SendTimeout = inTime;
+            client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
 
             DataSet ds = new DataSet();
             DataSet dsOut = new DataSet();
 
             try
             {
-                string retrunValue = client.fEXOFunctions("MirrorGetDataset", sql, ds, ref dsOut);
+                client.fEXOFunctions("MirrorGetDataset", sql, ds, ref dsOut);
 
             }
             catch (Exception ex)
@@ -190,15 +186,14 @@ namespace BRABEVAN.Api
         public DataSet GetDataSetFromApi(string sql, DataSet inputDataSet)
         {
             VALBEROService.ServiceVALBERO_MirrorDBClient client = new VALBEROService.ServiceVALBERO_MirrorDBClient();
-            TimeSpan inTime = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
-            client.Endpoint.Binding.SendTimeout = inTime;
+            client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
 
             DataSet ds = new DataSet();
             DataSet dsOut = new DataSet();
 
             try
             {
-                string retrunValue = client.fEXOFunctions("EXOGetDataset", sql, ds, ref dsOut);
+                client.fEXOFunctions("EXOGetDataset", sql, ds, ref dsOut);
 
             }
             catch (Exception ex)
@@ -229,15 +224,14 @@ namespace BRABEVAN.Api
         public DataSet GetDataSetFromApiWpf(string sql, DataSet inputDataSet)
         {
             VALBEROService.ServiceVALBERO_MirrorDBClient client = new VALBEROService.ServiceVALBERO_MirrorDBClient();
-            TimeSpan inTime = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
-            client.Endpoint.Binding.SendTimeout = inTime;
+            client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
 
             DataSet ds = new DataSet();
             DataSet dsOut = new DataSet();
 
             try
             {
-                string retrunValue = client.fEXOFunctions("EXOGetDataset", sql, ds, ref dsOut);
+                client.fEXOFunctions("EXOGetDataset", sql, ds, ref dsOut);
 
             }
             catch (Exception ex)
@@ -269,15 +263,14 @@ namespace BRABEVAN.Api
         public DataSet GetDataSetFromApi(string sql, DataSet inputDataSet, string database)
         {
             VALBEROService.ServiceVALBERO_MirrorDBClient client = new VALBEROService.ServiceVALBERO_MirrorDBClient();
-            TimeSpan inTime = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
-            client.Endpoint.Binding.SendTimeout = inTime;
+            client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 5, 00);//TIMEOUT ON API CALL
 
             DataSet ds = new DataSet();
             DataSet dsOut = new DataSet();
 
             try
             {
-                string retrunValue = client.fEXOFunctions(database, sql, ds, ref dsOut);
+                client.fEXOFunctions(database, sql, ds, ref dsOut);
 
             }
             catch (Exception ex)
@@ -339,8 +332,7 @@ namespace BRABEVAN.Api
 
             try
             {
-                string retrunValue = client.fEXOFunctions(functionName, sSql, inputData, ref outputData);
-                return retrunValue;
+                return client.fEXOFunctions(functionName, sSql, inputData, ref outputData);
 
             }
             catch (Exception ex)
@@ -367,8 +359,7 @@ namespace BRABEVAN.Api
 
             try
             {
-                string retrunValue = client.fEXOFunctions(functionType, sSql, ds, ref outputData);
-                return retrunValue;
+                return client.fEXOFunctions(functionType, sSql, ds, ref outputData);
 
             }
             catch (Exception ex)
@@ -386,18 +377,16 @@ namespace BRABEVAN.Api
 
         public string GetSystemParam(string Param_Type, string Param_Function_Name, string ERPSystem)
         {
-            DataSet accInfo = new DataSet();
+            DataSet inputData = new DataSet();
 
             ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
             try
             {
-                TimeSpan inTime = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
-                client.Endpoint.Binding.SendTimeout = inTime;
+                client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
                 // The three values are joined with commas, e.g. ("MUS", "X", "*") becomes
                 // "MUS,X,*". A comma inside any value shifts the fields.
                 string sParam = Param_Type + "," + Param_Function_Name + "," + ERPSystem;
-                string retrunValue = client.fUtilities("GetSystemParamsUsingVALBEROService", sParam, accInfo);
-                return retrunValue;
+                return client.fUtilities("GetSystemParamsUsingVALBEROService", sParam, inputData);
             }
             catch (Exception ex)
             {
@@ -427,16 +416,15 @@ namespace BRABEVAN.Api
 
                 client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
 
-                TimeSpan inTime = new TimeSpan(0, 0, 10);//TIMEOUT ON API CALL
-                client.Endpoint.Binding.SendTimeout = inTime;
+                client.Endpoint.Binding.SendTimeout = new TimeSpan(0, 0, 10);//TIMEOUT ON API CALL
 
                 DataSet dsOut = new DataSet();
 
-                string retrunValue = client.fVALBERO_PickFunctions("Get_Printer_List_on_Server", null, queryDS, ref dsOut);
+                string reply = client.fVALBERO_PickFunctions("Get_Printer_List_on_Server", null, queryDS, ref dsOut);
 
-                if (retrunValue.Contains("~~"))
+                if (reply.Contains("~~"))
                 {
-                    return retrunValue;
+                    return reply;
                 }
                 else
                 {
@@ -472,8 +460,7 @@ namespace BRABEVAN.Api
 
             try
             {
-                TimeSpan inTime = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
-                client.Endpoint.Binding.SendTimeout = inTime;
+                client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
                 if (string.IsNullOrEmpty(sItemCode))
                 {
                     sItemCode = " ";
@@ -505,11 +492,11 @@ namespace BRABEVAN.Api
                 // culture, so 1.5 may be sent as "1,5".
                 string sParam = sItemCode + "~~" + sPrinter + "~~" + sLabelFormat + "~~" + iNumberOfLabels + "~~" + iSSCCQty + "~~" + sSSCCSerialBatch + "~~" + sSSCCExpDate;
 
-                string retrunValue = client.fVALBERO_PickFunctions("Label4PrintSSCCsByItem", sParam, queryDS, ref dsOut);
+                string reply = client.fVALBERO_PickFunctions("Label4PrintSSCCsByItem", sParam, queryDS, ref dsOut);
 
                 // Success means the reply starts with "OK ~~". A reply shorter than five
                 // characters throws here, and the catch returns false.
-                if (retrunValue.Substring(0, 5) == "OK ~~")
+                if (reply.Substring(0, 5) == "OK ~~")
                 {
                     return true;
                 }
@@ -537,20 +524,19 @@ namespace BRABEVAN.Api
         /// Same call as ExecuteDataTable but returns the whole DataSet. Returns null on failure or
         /// when there are no tables.
         /// </summary>
-        public DataSet ExecuteDataSet(string exoFunctionType, string param)
+        public DataSet ExecuteDataSet(string functionType, string param)
         {
-            DataSet accInfo = new DataSet();
+            DataSet inputData = new DataSet();
 
             ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient client = new ServiceVALBERO_MirrorDB.ServiceVALBERO_MirrorDBClient();
             try
             {
-                TimeSpan inTime = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
-                client.Endpoint.Binding.SendTimeout = inTime;
+                client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
 
                 DataSet ds = new DataSet();
-                string retrunValue = client.fVALBERO_PickFunctions(exoFunctionType, param, accInfo, ref ds);
-                accInfo.Dispose();
-                if (retrunValue.Substring(0, 5) != "ERR~~")
+                string reply = client.fVALBERO_PickFunctions(functionType, param, inputData, ref ds);
+                inputData.Dispose();
+                if (reply.Substring(0, 5) != "ERR~~")
                 {
                     if (ds != null)
                     {
@@ -592,11 +578,7 @@ namespace BRABEVAN.Api
             try
             {
                 
-                TimeSpan inTime = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
-                client.Endpoint.Binding.SendTimeout = inTime;
-                string sParam = (printer + "~~" + labelFormat + "~~" + numberOfLabels);
-
-                DataSet queryDS = new DataSet();
+                client.Endpoint.Binding.SendTimeout = new TimeSpan(00, 2, 00);//TIMEOUT ON API CALL
                 string strValues = client.fUtilities("GetConnectionServiceSettings", "", ds);
 
                 // Settings arrive as "~~"-separated "name=~=~=value" entries. If more than one
