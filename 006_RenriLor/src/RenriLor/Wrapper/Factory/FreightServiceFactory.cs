@@ -70,7 +70,7 @@ namespace RenriLor.Wrapper.Factory
             if (CheckIfStarTrack(cartonDetail.ShipVia, connectionString))
             {
                 //Build a Star Track Freight Request
-                var retVal = new StarTractProcessRequest()
+                var retVal = new StarTrackProcessRequest()
                 {
                     PickId = cartonDetail.PickID,
                     CardCode = salesHeader.CardCode,
@@ -161,7 +161,7 @@ namespace RenriLor.Wrapper.Factory
                 // Uses the first distinct pick status of the pick's lines, or null when the pick
                 // has no lines.
                 var pickStatusRet = pickDetailsService.ReadByPickId(frieghtEntry.PickID).Select(s => s.PickStatus).Distinct().FirstOrDefault();
-                StarTractFreightManifestData data = new StarTractFreightManifestData()
+                StarTrackFreightManifestData data = new StarTrackFreightManifestData()
                 {
                     ConnoteID = frieghtEntry.ConnoteID,
                     SalesOrderNumber = frieghtEntry.DocNum,

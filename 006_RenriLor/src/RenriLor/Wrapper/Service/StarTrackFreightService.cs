@@ -20,7 +20,7 @@ namespace RenriLor.Wrapper.Service
 
         public IFrieghtDatabaseModel ProcessFreight(IProcessFrieightRequest request, IPrintService printService)
         {
-            var r = (StarTractProcessRequest)request;
+            var r = (StarTrackProcessRequest)request;
             var web = new StarTrack.StarTrackWebService();
             string articleId = web.CreateArticle(r.OverrideConsignmentNumber, r.CartonNo);
             byte[] label = web.GetLabel(r.OverrideConsignmentNumber, articleId, r.ServiceCode,
@@ -42,7 +42,7 @@ namespace RenriLor.Wrapper.Service
             var text = new StringBuilder();
             text.AppendLine("Despatch report " + Path.GetFileName(manefestFilePath) + " " + DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
             text.AppendLine("Sender: " + senderCode + " " + senderName);
-            foreach (var m in manifestData.Cast<StarTractFreightManifestData>())
+            foreach (var m in manifestData.Cast<StarTrackFreightManifestData>())
             {
                 text.AppendLine(string.Join("  ", m.ConnoteID, m.ArticleId, m.SalesOrderNumber, m.CustomerName, m.DestCity, m.NoOfItems, m.CartonWeight));
             }
@@ -65,7 +65,7 @@ namespace RenriLor.Wrapper.Service
         public void GetManifest(IList<IFreightManifest> manifest, string path, string filename, string accountNumber)
         {
             var lines = new List<string> { "A," + accountNumber };
-            foreach (var m in manifest.Cast<StarTractFreightManifestData>())
+            foreach (var m in manifest.Cast<StarTrackFreightManifestData>())
             {
                 lines.Add(string.Join(",", "C", m.ConnoteID, m.ArticleId, m.SalesOrderNumber, m.PickID, m.ServiceCode, m.CustomerCode, m.CustomerName,
                     m.DestAddr1, m.DestAddr2, m.DestCity, m.DestState, m.DestPostCode, m.DestCountry, m.DestPhone, m.NoOfItems,

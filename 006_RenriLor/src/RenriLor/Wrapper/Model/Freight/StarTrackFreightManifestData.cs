@@ -2,7 +2,7 @@ using System;
 
 namespace RenriLor.Wrapper.Model.Freight
 {
-    public class StarTractFreightManifestData : IFreightManifest
+    public class StarTrackFreightManifestData : IFreightManifest
     {
         public string ConnoteID { get; set; }
         public string SalesOrderNumber { get; set; }

@@ -6,7 +6,7 @@ namespace RenriLor.Wrapper.Model.Freight
     /// Carries the details needed to request a freight label for one carton. Boolean options are
     /// false unless set.
     /// </summary>
-    public class StarTractProcessRequest : IProcessFrieightRequest
+    public class StarTrackProcessRequest : IProcessFrieightRequest
     {
         public string SSCCBarCode { get; set; }
         public string B2PCCode { get; set; }
@@ -55,7 +55,7 @@ namespace RenriLor.Wrapper.Model.Freight
             );
         }
 
-        public StarTractProcessRequest() 
+        public StarTrackProcessRequest() 
         {
             // Sets the default explicitly. A new request is a first print, not a reprint.
             this.Reprint = false;
