@@ -128,7 +128,7 @@ namespace RenriLor.WebApi.Controllers
       bool printed = false;
       foreach (var carton in new CartonDetailService(conn).ReadByPickId(pickId))
       {
-        var service = FreightServiceFactory.ObtainFrieghtService(conn, company.ERPSystem, carton.ShipVia);
+        var service = FreightServiceFactory.ObtainFreightService(conn, company.ERPSystem, carton.ShipVia);
         if (service != null)
         {
           service.ProcessFreight(FreightServiceFactory.ObtainFreightRequest(conn, carton, true), PrinterServiceFactory.ObtainPrinterService(conn));

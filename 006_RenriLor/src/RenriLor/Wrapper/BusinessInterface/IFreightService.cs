@@ -10,8 +10,8 @@ namespace RenriLor.Wrapper.BusinessInterface
         /// <summary>
         /// The print service is passed in on each call, so the caller chooses where labels go.
         /// </summary>
-        IFrieghtDatabaseModel ProcessFreight(IProcessFrieightRequest request, IPrintService printService);
-        void PrintDespatchReport(IList<IFreightManifest> manifestData, string manefestFilePath, string prefix,
+        IFreightDatabaseModel ProcessFreight(IProcessFreightRequest request, IPrintService printService);
+        void PrintDespatchReport(IList<IFreightManifest> manifestData, string manifestFilePath, string prefix,
             string printerName, string destPath, string senderCode, string senderName, IPrintService printService);
         void GetManifest(IList<IFreightManifest> manifest, string path, string filename, string accountNumber);
     }

@@ -16,7 +16,7 @@ namespace RenriLor.Wrapper.Factory
         /// Only the "MYOBAdvanced" ERP with a StarTrack ship method yields a service; every other
         /// combination returns null, so callers must handle null.
         /// </summary>
-        public static IFreightService ObtainFrieghtService(string connectionString, string erpSystem, string shipVia)
+        public static IFreightService ObtainFreightService(string connectionString, string erpSystem, string shipVia)
         {
 
             switch (erpSystem)
@@ -36,7 +36,7 @@ namespace RenriLor.Wrapper.Factory
         /// Builds a StarTrack request for one carton, or returns null when the carton's ship method
         /// is not StarTrack.
         /// </summary>
-        public static IProcessFrieightRequest ObtainFreightRequest(string connectionString, tAPI_CartonDetails cartonDetail, bool reprint = false)
+        public static IProcessFreightRequest ObtainFreightRequest(string connectionString, tAPI_CartonDetails cartonDetail, bool reprint = false)
 
         {
             SystemParamService systemParamService = new SystemParamService(connectionString);
@@ -65,7 +65,7 @@ namespace RenriLor.Wrapper.Factory
 
             barCodeSuffix = string.Format("{0}{1}", prefix, barCodeSuffix);
 
-            // The same ship method lookup as in ObtainFrieghtService decides whether a request is
+            // The same ship method lookup as in ObtainFreightService decides whether a request is
             // built.
             if (CheckIfStarTrack(cartonDetail.ShipVia, connectionString))
             {
@@ -155,40 +155,40 @@ namespace RenriLor.Wrapper.Factory
             tPickDetailsService pickDetailsService = new tPickDetailsService(connectionString);
 
             List<IFreightManifest> retList = new List<IFreightManifest>();
-            foreach (var frieghtEntry in freightRequirements)
+            foreach (var freightEntry in freightRequirements)
             {
-                var cust = apiCustomerService.ReadByCardCode((string)frieghtEntry.CardCode);
+                var cust = apiCustomerService.ReadByCardCode((string)freightEntry.CardCode);
                 // Uses the first distinct pick status of the pick's lines, or null when the pick
                 // has no lines.
-                var pickStatusRet = pickDetailsService.ReadByPickId(frieghtEntry.PickID).Select(s => s.PickStatus).Distinct().FirstOrDefault();
+                var pickStatusRet = pickDetailsService.ReadByPickId(freightEntry.PickID).Select(s => s.PickStatus).Distinct().FirstOrDefault();
                 StarTrackFreightManifestData data = new StarTrackFreightManifestData()
                 {
-                    ConnoteID = frieghtEntry.ConnoteID,
-                    SalesOrderNumber = frieghtEntry.DocNum,
-                    PickID = frieghtEntry.PickID,
-                    ServiceCode = frieghtEntry.ShipPriority,
+                    ConnoteID = freightEntry.ConnoteID,
+                    SalesOrderNumber = freightEntry.DocNum,
+                    PickID = freightEntry.PickID,
+                    ServiceCode = freightEntry.ShipPriority,
                     //Calculated field
-                    CartonVolume = Double.Parse(((frieghtEntry.CartonHeight * frieghtEntry.CartonLength * frieghtEntry.CartonWidth)).ToString()),
-                    UnitType = frieghtEntry.UnitOfMeasure,
+                    CartonVolume = Double.Parse(((freightEntry.CartonHeight * freightEntry.CartonLength * freightEntry.CartonWidth)).ToString()),
+                    UnitType = freightEntry.UnitOfMeasure,
 
                     CustomerName = cust.Name,
-                    CartonWeight = Double.Parse(frieghtEntry.CartonWeight.ToString()),
-                    DestPostCode = frieghtEntry.DestPostCode,
+                    CartonWeight = Double.Parse(freightEntry.CartonWeight.ToString()),
+                    DestPostCode = freightEntry.DestPostCode,
 
-                    DestCity = frieghtEntry.DestCity,
-                    DestAddr1 = frieghtEntry.DestAddr1,
-                    DestAddr2 = frieghtEntry.DestAddr2 ?? "",
-                    DestCountry = frieghtEntry.DestCountry ?? "",
-                    ArticleId = frieghtEntry.ArticleNo ?? "",
-                    CustomerCode = frieghtEntry.CardCode,
+                    DestCity = freightEntry.DestCity,
+                    DestAddr1 = freightEntry.DestAddr1,
+                    DestAddr2 = freightEntry.DestAddr2 ?? "",
+                    DestCountry = freightEntry.DestCountry ?? "",
+                    ArticleId = freightEntry.ArticleNo ?? "",
+                    CustomerCode = freightEntry.CardCode,
                     DestPhone = cust.Phone1,
-                    DestState = frieghtEntry.DestState ?? "",
-                    NoOfItems = frieghtEntry.NoOfItems,
+                    DestState = freightEntry.DestState ?? "",
+                    NoOfItems = freightEntry.NoOfItems,
                     PickStatus = pickStatusRet,
                     UseSSCC = false,
                     IsReprint = true,
                     DateCreated = DateTime.Now,
-                    UnitCount = frieghtEntry.CartonNo,
+                    UnitCount = freightEntry.CartonNo,
                 };
 
                 // Every entry is marked as a reprint and stamped with the current local time at

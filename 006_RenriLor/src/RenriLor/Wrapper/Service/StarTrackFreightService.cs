@@ -18,7 +18,7 @@ namespace RenriLor.Wrapper.Service
     {
         public StarTrackFreightService(string connectionString) : base(connectionString) { }
 
-        public IFrieghtDatabaseModel ProcessFreight(IProcessFrieightRequest request, IPrintService printService)
+        public IFreightDatabaseModel ProcessFreight(IProcessFreightRequest request, IPrintService printService)
         {
             var r = (StarTrackProcessRequest)request;
             var web = new StarTrack.StarTrackWebService();
@@ -36,18 +36,18 @@ namespace RenriLor.Wrapper.Service
             return row;
         }
 
-        public void PrintDespatchReport(IList<IFreightManifest> manifestData, string manefestFilePath, string prefix,
+        public void PrintDespatchReport(IList<IFreightManifest> manifestData, string manifestFilePath, string prefix,
             string printerName, string destPath, string senderCode, string senderName, IPrintService printService)
         {
             var text = new StringBuilder();
-            text.AppendLine("Despatch report " + Path.GetFileName(manefestFilePath) + " " + DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
+            text.AppendLine("Despatch report " + Path.GetFileName(manifestFilePath) + " " + DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
             text.AppendLine("Sender: " + senderCode + " " + senderName);
             foreach (var m in manifestData.Cast<StarTrackFreightManifestData>())
             {
                 text.AppendLine(string.Join("  ", m.ConnoteID, m.ArticleId, m.SalesOrderNumber, m.CustomerName, m.DestCity, m.NoOfItems, m.CartonWeight));
             }
             byte[] report = Encoding.UTF8.GetBytes(text.ToString());
-            File.WriteAllBytes(Path.Combine(destPath, DespatchReportName(Path.GetFileName(manefestFilePath))), report);
+            File.WriteAllBytes(Path.Combine(destPath, DespatchReportName(Path.GetFileName(manifestFilePath))), report);
             printService.PrintLabel(printerName, report);
         }
 

@@ -4,9 +4,9 @@ namespace RenriLor.Wrapper.Model.Freight
 
     public interface INearestSpots { }
 
-    public interface IProcessFrieightRequest { }
+    public interface IProcessFreightRequest { }
 
-    public interface IFrieghtDatabaseModel { }
+    public interface IFreightDatabaseModel { }
 
     public interface IFreightManifest { }
 }

@@ -3,5 +3,5 @@ namespace RenriLor.Wrapper.Model.Freight
     /// <summary>
     /// The consignment barcode row that processing one carton's freight writes.
     /// </summary>
-    public class StarTrackFreightDatabaseModel : SAPB1StarTrackConnectIDSCC, IFrieghtDatabaseModel { }
+    public class StarTrackFreightDatabaseModel : SAPB1StarTrackConnectIDSCC, IFreightDatabaseModel { }
 }

@@ -6,7 +6,7 @@ namespace RenriLor.Wrapper.Model.Freight
     /// Carries the details needed to request a freight label for one carton. Boolean options are
     /// false unless set.
     /// </summary>
-    public class StarTrackProcessRequest : IProcessFrieightRequest
+    public class StarTrackProcessRequest : IProcessFreightRequest
     {
         public string SSCCBarCode { get; set; }
         public string B2PCCode { get; set; }
