@@ -46,7 +46,7 @@ namespace RenriLor.Wrapper.Factory
             tPickDetailsService tPickDetailsService = new tPickDetailsService(connectionString);
 
             var salesHeader = salesHDRService.ReadByDocEntry(cartonDetail.PickID);
-            var customer = apiCustomerService.ReadByCardCode((string)salesHeader.CardCode);
+            var customer = apiCustomerService.ReadByCardCode(salesHeader.CardCode);
             string warehouseCode = tPickDetailsService.ReadWarehouseLocationByPickId(cartonDetail.PickID);
 
             // Each request describes a single carton, so the total carton count is always "1"
@@ -54,7 +54,7 @@ namespace RenriLor.Wrapper.Factory
             string totalCartonNo = (1).ToString();
 
             //Obtain warehouse information
-            var wh = warehousesService.ReadByCode((string)warehouseCode);
+            var wh = warehousesService.ReadByCode(warehouseCode);
 
             // The consignment number comes from the carton's LatestNumber, padded to eight digits
             // and prefixed, e.g. prefix "AB" and 1234 gives "AB00001234".
@@ -70,7 +70,7 @@ namespace RenriLor.Wrapper.Factory
             if (CheckIfStarTrack(cartonDetail.ShipVia, connectionString))
             {
                 //Build a Star Track Freight Request
-                var retVal = new StarTrackProcessRequest()
+                return new StarTrackProcessRequest()
                 {
                     PickId = cartonDetail.PickID,
                     CardCode = salesHeader.CardCode,
@@ -123,8 +123,6 @@ namespace RenriLor.Wrapper.Factory
                     ReceiverPhoneNo = customer.Phone1 ?? string.Empty,
                     UseSSCCBarcode = systemParamService.Read("SAPB1_StarTrack_UseSSCCRoutineBarcode", "*") == "Y"
                 };
-
-                return retVal;
             }
 
             return null;
@@ -157,7 +155,7 @@ namespace RenriLor.Wrapper.Factory
             List<IFreightManifest> retList = new List<IFreightManifest>();
             foreach (var freightEntry in freightRequirements)
             {
-                var cust = apiCustomerService.ReadByCardCode((string)freightEntry.CardCode);
+                var cust = apiCustomerService.ReadByCardCode(freightEntry.CardCode);
                 // Uses the first distinct pick status of the pick's lines, or null when the pick
                 // has no lines.
                 var pickStatusRet = pickDetailsService.ReadByPickId(freightEntry.PickID).Select(s => s.PickStatus).Distinct().FirstOrDefault();

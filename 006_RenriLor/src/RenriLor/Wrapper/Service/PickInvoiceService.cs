@@ -32,8 +32,7 @@ namespace RenriLor.Wrapper.Service
             invoice.InvoiceLines = lines;
             foreach(InvoiceLine lin in lines)
             {
-                IList<InvoiceAllocation> allocations = new InvoiceAllocationService(_connectionString).ReadAllocationByLineId(lin.Id);
-                lin.Allocations = allocations;
+                lin.Allocations = new InvoiceAllocationService(_connectionString).ReadAllocationByLineId(lin.Id);
             }
             return invoice;
         }

@@ -45,8 +45,7 @@ namespace RenriLor.Wrapper.DataAccess.Report
                  salesOrderStatisticse.IsPicked =
                     Convert.ToInt32(_access.GetDataTable(query, _mirror, new object[] {salesOrderStatisticse.SalesOrder}).Rows[0][0]) > 0;
             }
-           IList<SalesOrderStatistics> list = salesOsList.ToList();
-            return list;
+            return salesOsList;
         }
     }
 }
