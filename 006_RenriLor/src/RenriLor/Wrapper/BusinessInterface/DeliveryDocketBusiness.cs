@@ -26,8 +26,8 @@ namespace RenriLor.Wrapper.BusinessInterface {
             try
             {
                 var soDocEntry = _salesOrderService.ReadBySalesOrderNumber(salesOrder).DocEntry;
-                var deliveryDetaillList = _deliveryDetailService.ReadBySalesOrderEntry(soDocEntry);
-                deliveryDocEntry = deliveryDetaillList.Select(s => s.DocEntry).Max();
+                var deliveryDetailList = _deliveryDetailService.ReadBySalesOrderEntry(soDocEntry);
+                deliveryDocEntry = deliveryDetailList.Select(s => s.DocEntry).Max();
             }
             catch (Exception ex) {
                 var msg = string.Format("GetDeliveryHeaderDocEntry Sales Order {0} does not exist.", salesOrder);

@@ -124,7 +124,7 @@ WHERE        (DateProcessed2File IS NULL)";
         /// The key arguments locate the existing row, so the model may change ConnoteID or
         /// SSCCFullBarcode itself.
         /// </summary>
-        public void Update(SAPB1StarTrackConnectIDSCC model, string connonId, string fullbarcode)
+        public void Update(SAPB1StarTrackConnectIDSCC model, string connoteId, string fullbarcode)
         {
             string sql1 = @"UPDATE [dbo].[tSAPB1_StarTrack_ConnoteID_SSCC]
    SET [ConnoteID] =@1
@@ -146,7 +146,7 @@ WHERE        (DateProcessed2File IS NULL)";
             // clause above.
             DataAccess.AdapterFactory.ExecuteNonQuery(sql1, _connectionString,
                 model.ConnoteID, model.LatestNumber, model.SSCCFullBarcode, model.SSCCFullBarcode2,
-                model.SalesOrderNumber, model.SAPB1_TrnspCode, model.DateInserted, model.Processed2File, model.DateProcessed2File, model.CardCode, connonId, fullbarcode, model.Label_Base64, model.IsPrint, model.IsReprint);
+                model.SalesOrderNumber, model.SAPB1_TrnspCode, model.DateInserted, model.Processed2File, model.DateProcessed2File, model.CardCode, connoteId, fullbarcode, model.Label_Base64, model.IsPrint, model.IsReprint);
         }
 
         /// <summary>

@@ -78,8 +78,8 @@ namespace RenriLor.Wrapper.DataAccess.Mirror
         /// </summary>
         public string GetConsignmentNumberByPickAndShipVia(string pickId,string shipViaCode)
         {
-            var customerCodes = ReadByPickId(pickId).Where(s=>!s.Processed2File).Select(x => x.CardCode).Distinct().FirstOrDefault();
-            var allCtns =  ReadByCustomerCode(customerCodes);
+            var customerCode = ReadByPickId(pickId).Where(s=>!s.Processed2File).Select(x => x.CardCode).Distinct().FirstOrDefault();
+            var allCtns =  ReadByCustomerCode(customerCode);
             return allCtns.Where(s => !s.Processed2File && s.ShipVia == shipViaCode && !string.IsNullOrEmpty(s.ConnoteID)).Select(s => s.ConnoteID).Distinct().FirstOrDefault();
         }
 

@@ -15,8 +15,8 @@ namespace RenriLor.Wrapper.DataAccess.Mirror
        /// <summary>
        /// Matches SaleID exactly and returns every carton weight row for that order.
        /// </summary>
-       public IList<tSalesOrderCartonWeights> ReadBySalesNumber(string salsOrder) {
-           var dict = new Dictionary<string, object>()  { { "SaleID", salsOrder} };
+       public IList<tSalesOrderCartonWeights> ReadBySalesNumber(string salesOrder) {
+           var dict = new Dictionary<string, object>()  { { "SaleID", salesOrder} };
            return base.ReadByKey(dict);
        }
 
@@ -24,9 +24,9 @@ namespace RenriLor.Wrapper.DataAccess.Mirror
        /// Uses the same sale ID lookup with a fixed ShipmentCarrier value added to the key
        /// dictionary.
        /// </summary>
-       public IList<tSalesOrderCartonWeights> ReadStarTrackBySalesNumber(string salsOrder)
+       public IList<tSalesOrderCartonWeights> ReadStarTrackBySalesNumber(string salesOrder)
        {
-           var dict = new Dictionary<string, object>() { { "SaleID", salsOrder }, { "ShipmentCarrier", "StarTrack" }};
+           var dict = new Dictionary<string, object>() { { "SaleID", salesOrder }, { "ShipmentCarrier", "StarTrack" }};
            return base.ReadByKey(dict);
        }
 

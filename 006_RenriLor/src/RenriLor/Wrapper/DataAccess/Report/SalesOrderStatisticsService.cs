@@ -39,11 +39,11 @@ namespace RenriLor.Wrapper.DataAccess.Report
                                    }).ToList();
             // This runs one mirror query per order. COUNT(*) always returns one row, and IsPicked
             // is true when any tSales row for that SaleId has PickingStatus '4'.
-            foreach (var salesOrderStatisticse in salesOsList)
+            foreach (var salesOrderStatistics in salesOsList)
             {
                  query = "SELECT COUNT(*)  FROM tSales WHERE SaleId = @1 AND PickingStatus = '4'";
-                 salesOrderStatisticse.IsPicked =
-                    Convert.ToInt32(_access.GetDataTable(query, _mirror, new object[] {salesOrderStatisticse.SalesOrder}).Rows[0][0]) > 0;
+                 salesOrderStatistics.IsPicked =
+                    Convert.ToInt32(_access.GetDataTable(query, _mirror, new object[] {salesOrderStatistics.SalesOrder}).Rows[0][0]) > 0;
             }
             return salesOsList;
         }
