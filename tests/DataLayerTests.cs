@@ -68,8 +68,8 @@ namespace Tests
         {
             var service = new LatestNumberService(Db.Cache);
             string subtype = Guid.NewGuid().ToString("N");
-            Assert.Equal(0m, service.ReadAndUpdateLastestNumber("Test", subtype));
-            Assert.Equal(1m, service.ReadAndUpdateLastestNumber("Test", subtype));
+            Assert.Equal(0m, service.ReadAndUpdateLatestNumber("Test", subtype));
+            Assert.Equal(1m, service.ReadAndUpdateLatestNumber("Test", subtype));
             Assert.Equal(2m, service.ReadLatestNumber("Test", subtype));
         }
 

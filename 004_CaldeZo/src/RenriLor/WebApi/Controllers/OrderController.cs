@@ -51,7 +51,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public string GetInvoiceNumber(string paramConnectionString, string warehouseCode)
     {
-      return (new LatestNumberService(paramConnectionString).ReadAndUpdateLastestNumber("InvoiceNumber", warehouseCode) + 1).ToString("0");
+      return (new LatestNumberService(paramConnectionString).ReadAndUpdateLatestNumber("InvoiceNumber", warehouseCode) + 1).ToString("0");
     }
 
     /// <summary>

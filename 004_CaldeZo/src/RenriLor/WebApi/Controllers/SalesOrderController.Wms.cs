@@ -129,7 +129,7 @@ namespace RenriLor.WebApi.Controllers
     public bool CreateShipment(ShipmentRequest request)
     {
       string connection = request.Connectionstring;
-      string number = "SH" + (new LatestNumberService(connection).ReadAndUpdateLastestNumber("Shipment", "WMS") + 1).ToString("0");
+      string number = "SH" + (new LatestNumberService(connection).ReadAndUpdateLatestNumber("Shipment", "WMS") + 1).ToString("0");
       var access = new DataAccessAbs();
       access.ExecuteNonQuery(@"INSERT INTO tShipmentDetails (ShipNbr, BaseDocNbr, SOLineID, ItemCode, ItemDescription, OrdQty, ShipQty, WhsCode, ShipType, ShipVia, ShipTotalCartons, FreightAmount, ConnoteID, SSCC)
  SELECT @1, d.HDR_SalesID, d.SOLINEID, d.STOCKCODE, d.Description, d.ORD_QUANT, d.PickQtty, d.LOCATION, @4, t.ShipVia,

@@ -60,7 +60,7 @@ namespace RenriLor.WebApi.Controllers
     [HttpGet]
     public string GetNewConsignmentNumber(string connectionstring)
     {
-      decimal number = new LatestNumberService(connectionstring).ReadAndUpdateLastestNumber("Consignment", "StarTrack");
+      decimal number = new LatestNumberService(connectionstring).ReadAndUpdateLatestNumber("Consignment", "StarTrack");
       return new SystemParamService(connectionstring).Read("API_StarTrack_Prefix", "*") + number.ToString("00000000");
     }
 

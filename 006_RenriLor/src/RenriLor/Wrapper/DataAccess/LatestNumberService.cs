@@ -43,7 +43,7 @@ namespace RenriLor.Wrapper.DataAccess
         /// next yields 1. The read and the update are separate statements with no lock between
         /// them.
         /// </summary>
-        public decimal ReadAndUpdateLastestNumber(string type, string subtype)
+        public decimal ReadAndUpdateLatestNumber(string type, string subtype)
         {
             var val = ReadLatestNumber(type, subtype);
             UpdateLatestNumber(type, subtype, val + 1);
