@@ -16,7 +16,7 @@ namespace RenriLor.Wrapper.Factory
         /// Only the "MYOBAdvanced" ERP with a StarTrack ship method yields a service; every other
         /// combination returns null, so callers must handle null.
         /// </summary>
-        public static IFreightService ObtainFrieghtService(string connectionString, string erpSystem, string shipVia)
+        public static IFreightService ObtainFreightService(string connectionString, string erpSystem, string shipVia)
         {
 
             switch (erpSystem)
@@ -36,7 +36,7 @@ namespace RenriLor.Wrapper.Factory
         /// Builds a StarTrack request for one carton, or returns null when the carton's ship method
         /// is not StarTrack.
         /// </summary>
-        public static IProcessFrieightRequest ObtainFreightRequest(string connectionString, tAPI_CartonDetails cartonDetail, bool reprint = false)
+        public static IProcessFreightRequest ObtainFreightRequest(string connectionString, tAPI_CartonDetails cartonDetail, bool reprint = false)
 
         {
             SystemParamService systemParamService = new SystemParamService(connectionString);
@@ -46,7 +46,7 @@ namespace RenriLor.Wrapper.Factory
             tPickDetailsService tPickDetailsService = new tPickDetailsService(connectionString);
 
             var salesHeader = salesHDRService.ReadByDocEntry(cartonDetail.PickID);
-            var customer = apiCustomerService.ReadByCardCode((string)salesHeader.CardCode);
+            var customer = apiCustomerService.ReadByCardCode(salesHeader.CardCode);
             string warehouseCode = tPickDetailsService.ReadWarehouseLocationByPickId(cartonDetail.PickID);
 
             // Each request describes a single carton, so the total carton count is always "1"
@@ -54,7 +54,7 @@ namespace RenriLor.Wrapper.Factory
             string totalCartonNo = (1).ToString();
 
             //Obtain warehouse information
-            var wh = warehousesService.ReadByCode((string)warehouseCode);
+            var wh = warehousesService.ReadByCode(warehouseCode);
 
             // The consignment number comes from the carton's LatestNumber, padded to eight digits
             // and prefixed, e.g. prefix "AB" and 1234 gives "AB00001234".
@@ -65,12 +65,12 @@ namespace RenriLor.Wrapper.Factory
 
             barCodeSuffix = string.Format("{0}{1}", prefix, barCodeSuffix);
 
-            // The same ship method lookup as in ObtainFrieghtService decides whether a request is
+            // The same ship method lookup as in ObtainFreightService decides whether a request is
             // built.
             if (CheckIfStarTrack(cartonDetail.ShipVia, connectionString))
             {
                 //Build a Star Track Freight Request
-                var retVal = new StarTractProcessRequest()
+                return new StarTrackProcessRequest()
                 {
                     PickId = cartonDetail.PickID,
                     CardCode = salesHeader.CardCode,
@@ -123,8 +123,6 @@ namespace RenriLor.Wrapper.Factory
                     ReceiverPhoneNo = customer.Phone1 ?? string.Empty,
                     UseSSCCBarcode = systemParamService.Read("SAPB1_StarTrack_UseSSCCRoutineBarcode", "*") == "Y"
                 };
-
-                return retVal;
             }
 
             return null;
@@ -155,40 +153,40 @@ namespace RenriLor.Wrapper.Factory
             tPickDetailsService pickDetailsService = new tPickDetailsService(connectionString);
 
             List<IFreightManifest> retList = new List<IFreightManifest>();
-            foreach (var frieghtEntry in freightRequirements)
+            foreach (var freightEntry in freightRequirements)
             {
-                var cust = apiCustomerService.ReadByCardCode((string)frieghtEntry.CardCode);
+                var cust = apiCustomerService.ReadByCardCode(freightEntry.CardCode);
                 // Uses the first distinct pick status of the pick's lines, or null when the pick
                 // has no lines.
-                var pickStatusRet = pickDetailsService.ReadByPickId(frieghtEntry.PickID).Select(s => s.PickStatus).Distinct().FirstOrDefault();
-                StarTractFreightManifestData data = new StarTractFreightManifestData()
+                var pickStatusRet = pickDetailsService.ReadByPickId(freightEntry.PickID).Select(s => s.PickStatus).Distinct().FirstOrDefault();
+                StarTrackFreightManifestData data = new StarTrackFreightManifestData()
                 {
-                    ConnoteID = frieghtEntry.ConnoteID,
-                    SalesOrderNumber = frieghtEntry.DocNum,
-                    PickID = frieghtEntry.PickID,
-                    ServiceCode = frieghtEntry.ShipPriority,
+                    ConnoteID = freightEntry.ConnoteID,
+                    SalesOrderNumber = freightEntry.DocNum,
+                    PickID = freightEntry.PickID,
+                    ServiceCode = freightEntry.ShipPriority,
                     //Calculated field
-                    CartonVolume = Double.Parse(((frieghtEntry.CartonHeight * frieghtEntry.CartonLength * frieghtEntry.CartonWidth)).ToString()),
-                    UnitType = frieghtEntry.UnitOfMeasure,
+                    CartonVolume = Double.Parse(((freightEntry.CartonHeight * freightEntry.CartonLength * freightEntry.CartonWidth)).ToString()),
+                    UnitType = freightEntry.UnitOfMeasure,
 
                     CustomerName = cust.Name,
-                    CartonWeight = Double.Parse(frieghtEntry.CartonWeight.ToString()),
-                    DestPostCode = frieghtEntry.DestPostCode,
+                    CartonWeight = Double.Parse(freightEntry.CartonWeight.ToString()),
+                    DestPostCode = freightEntry.DestPostCode,
 
-                    DestCity = frieghtEntry.DestCity,
-                    DestAddr1 = frieghtEntry.DestAddr1,
-                    DestAddr2 = frieghtEntry.DestAddr2 ?? "",
-                    DestCountry = frieghtEntry.DestCountry ?? "",
-                    ArticleId = frieghtEntry.ArticleNo ?? "",
-                    CustomerCode = frieghtEntry.CardCode,
+                    DestCity = freightEntry.DestCity,
+                    DestAddr1 = freightEntry.DestAddr1,
+                    DestAddr2 = freightEntry.DestAddr2 ?? "",
+                    DestCountry = freightEntry.DestCountry ?? "",
+                    ArticleId = freightEntry.ArticleNo ?? "",
+                    CustomerCode = freightEntry.CardCode,
                     DestPhone = cust.Phone1,
-                    DestState = frieghtEntry.DestState ?? "",
-                    NoOfItems = frieghtEntry.NoOfItems,
+                    DestState = freightEntry.DestState ?? "",
+                    NoOfItems = freightEntry.NoOfItems,
                     PickStatus = pickStatusRet,
                     UseSSCC = false,
                     IsReprint = true,
                     DateCreated = DateTime.Now,
-                    UnitCount = frieghtEntry.CartonNo,
+                    UnitCount = freightEntry.CartonNo,
                 };
 
                 // Every entry is marked as a reprint and stamped with the current local time at
