@@ -22,8 +22,8 @@ echo "MariaDB ready on 127.0.0.1:3306"
 
 # The web apps: one fastcgi-mono-server4 each, behind nginx.
 # name, content root, public port, fastcgi port
-apps="backend:004_CaldeZo/src:8081:9081 site:003_BRABEVANMVC/src:8080:9080"
-[ -f 004_CaldeZo/src/bin/CaldeZo.dll ] || dotnet build Enterprise.slnx -nologo -v q
+apps="backend:CaldeZo/src:8081:9081 site:BRABEVANMVC/src:8080:9080"
+[ -f CaldeZo/src/bin/CaldeZo.dll ] || dotnet build Enterprise.slnx -nologo -v q
 
 # The MirrorDB stand-in (stubs/MirrorDb), a WCF service on 127.0.0.1:8733, before the web apps.
 mirror=stubs/MirrorDb/bin/Debug/net48/MirrorDb.exe

@@ -1,5 +1,5 @@
 -- Freight: the StarTrack manifests written and whether each was sent to the carrier's FTP server,
--- and the freight settings (folders are relative to the backend's folder, 004_CaldeZo/src).
+-- and the freight settings (folders are relative to the backend's folder, CaldeZo/src).
 CREATE DATABASE IF NOT EXISTS valbero_cache;
 USE valbero_cache;
 
